@@ -1,0 +1,12 @@
+internal sealed class OptionalNode : DecoratorNode
+{
+    public OptionalNode(Member inner) : base(inner)
+    {
+    }
+
+    public override NodeKind Kind => NodeKind.Optional;
+
+    public override bool IsOptional => true;
+
+    public override string Description => string.Concat(base.Description, Helpers.GetString("", 60878));
+}
