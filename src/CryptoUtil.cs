@@ -77,8 +77,8 @@ internal static partial class CryptoUtil
 	public static void ProcessKeys()
 	{
 		string source = EmbeddedStringTable.LookupString(101359);
-		string converted = bgt(source);
-		string result = bgu(converted);
+		string converted = EncryptString(source);
+		string result = DecryptString(converted);
 	}
 	public static void EncryptThenDecrypt()
 	{

@@ -23,7 +23,7 @@ internal abstract class DecoratorNode : Member
             {
                 return Description;
             }
-            return Description + Helpers.GetString("", 57963) + Info.Name;
+            return Description + EmbeddedStringTable.LookupString(57963) + Info.Name;
         }
     }
 

@@ -195,9 +195,9 @@
 		{
 			internal static System.IO.Stream WrapStream(System.IO.Stream stream)
 			{
-				if (stream == null) throw new System.InvalidOperationException(Helpers.cym("", 60751));
+				if (stream == null) throw new System.InvalidOperationException(EmbeddedStringTable.LookupString(60751));
 
-				System.IO.Stream wrapped = StreamDecorator.dem(stream);
+				System.IO.Stream wrapped = stream;
 
 				return wrapped;
 			}

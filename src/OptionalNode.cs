@@ -8,5 +8,5 @@ internal sealed class OptionalNode : DecoratorNode
 
     public override bool IsOptional => true;
 
-    public override string Description => string.Concat(base.Description, Helpers.GetString("", 60878));
+    public override string Description => string.Concat(base.Description, EmbeddedStringTable.LookupString(60878));
 }

@@ -11,6 +11,21 @@ class PayloadCodec
     byte[] IV = new byte[16]; // placeholder
     byte[] IV256bit = new byte[16]; // placeholder
     private static AesCipher test;
+    public PayloadCodec()
+    {
+    }
+    /// <summary>
+    /// Keys the shared AES cipher of UnpackFile and DecryptTrimmedText: the four bytes of seed, each
+    /// xored with type, repeated to a 16-byte key.
+    /// </summary>
+    public PayloadCodec(int seed, byte type)
+    {
+        byte[] seedBytes = BitConverter.GetBytes(seed);
+        byte[] aesKey = new byte[AesCipher.KeySize];
+        for (int i = 0; i < aesKey.Length; i++) aesKey[i] = (byte)(seedBytes[i % seedBytes.Length] ^ type);
+        test = new AesCipher();
+        test.Key = aesKey;
+    }
     public void UnpackFile(System.IO.FileStream myFile, System.IO.MemoryStream myOutStream)
     {
         byte[] MyBytes = new byte[myFile.Length];

@@ -23,15 +23,15 @@ internal sealed class RepeatNode : DecoratorNode
         if (_suffix == null)
         {
             var builder = new StringBuilder();
-            builder.Append(Helpers.GetString("", 59117));
+            builder.Append(EmbeddedStringTable.LookupString(59117));
             for (var i = 0; i < _count; i++)
             {
                 if (i < _count - 1)
                 {
-                    builder.Append(Helpers.GetString("", 57782));
+                    builder.Append(EmbeddedStringTable.LookupString(57782));
                 }
             }
-            builder.Append(Helpers.GetString("", 63016));
+            builder.Append(EmbeddedStringTable.LookupString(63016));
             _suffix = builder.ToString();
         }
         return _suffix;

@@ -8,5 +8,5 @@ internal sealed class TerminatorNode : DecoratorNode
     {
     }
 
-    public override string Description => string.Concat(base.Description, Helpers.GetString("", 57917));
+    public override string Description => string.Concat(base.Description, EmbeddedStringTable.LookupString(57917));
 }

@@ -101,6 +101,7 @@ namespace RENNOZA
         public int[] TEMPO_RISPOSTA_PERCENTUALE=new int[5];
 
         public int CORREZIONE_OFFSET;
+        public float DOPPIO_STEP_CORREZIONE;
 
         public bool[] EFFETTUA_RICIRC2 = new bool[12];
         public bool[] EFFETTUA_PREINIEZ2 = new bool[12];
@@ -874,6 +875,17 @@ namespace RENNOZA
             Form1.Conn_C3I.OFFSET_TEMPO = 12;
             Form1.vialibera_coder = true;
             Form1.fase_coder = "pwm";
+        }
+
+        // Opens the recirculation valve of injector 1 to 6 (DRV_OUT1.bit7, then DRV_OUT2 bits 0, 1, 2, 3 and 6) and closes the others.
+        public void ATTIVA_EVRICIRCOLO(int iniettore)
+        {
+            Form1.DRV_OUT1.bit7 = iniettore == 1;
+            Form1.DRV_OUT2.bit0 = iniettore == 2;
+            Form1.DRV_OUT2.bit1 = iniettore == 3;
+            Form1.DRV_OUT2.bit2 = iniettore == 4;
+            Form1.DRV_OUT2.bit3 = iniettore == 5;
+            Form1.DRV_OUT2.bit6 = iniettore == 6;
         }
     }
 }

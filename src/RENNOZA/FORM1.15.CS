@@ -551,14 +551,33 @@ namespace RENNOZA
 
                     if (ANSWER_CONNESSO == true)
                     {
-                        invia_comandi_answer();
+                        invia_comandi_coder();
                     }
 
                     if (QRCODER_CONNESSO == true)
                     {
-                        invia_comandi_ciclici_qrcoder();
+                        invia_comandi_coder();
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Sends the coder (C3I, answer or QR coder) the frame its phase waits for, one at a time:
+        /// serialPort_coder_DataReceived sets vialibera_coder again on the reply, timer1_Tick after a
+        /// silence. The one frame built here is the unlock reply, which the 0x33 handler writes into
+        /// comando.AUTENTICAZIONE_MAGIC before it sets "C3I1".
+        /// </summary>
+        private void invia_comandi_coder()
+        {
+            if (vialibera_coder == false)
+            {
+                return;
+            }
+            if (fase_coder == "C3I1")
+            {
+                vialibera_coder = false;
+                serialPort_coder.Write(Conn_C3I.comando.AUTENTICAZIONE_MAGIC, 0, Conn_C3I.comando.AUTENTICAZIONE_MAGIC.Length);
             }
         }
 

@@ -660,10 +660,9 @@ namespace RENNOZA
         // svuota filtro uscita
         public void svuotafiltroinj()
         {
-            // ultimoflux must hold at least NPTS entries, or this loop throws
-            // IndexOutOfRangeException. With NPTS at 0, nothing is cleared, but the flag is still
-            // reset.
-            for (int idx = 0; idx < NPTS; idx++)
+            // ultimoflux must hold at least FILTERMAX + 1 entries, the filter's length (Form1.14.cs),
+            // or this loop throws IndexOutOfRangeException.
+            for (int idx = 0; idx < FILTERMAX + 1; idx++)
                 ultimoflux[idx] = 0;
             // The request flag is cleared only after the buffer is zeroed, so each request empties
             // the filter once.

@@ -402,6 +402,49 @@ namespace RENNOZA
         }
 
         /// <summary>
+        /// Shows in the comms log ("vel (ms)") the mean time between one board's replies over the
+        /// last tick, "-" when the board gave none.
+        /// </summary>
+        private void calcolavelocitaseriale()
+        {
+            formlog.labelINJvel.Text = (INJcoms > OLDINJcoms) ? (timer1sec.Interval / (INJcoms - OLDINJcoms)).ToString() : "-";
+            formlog.labelRELEvel.Text = (RELEcoms > OLDRELEcoms) ? (timer1sec.Interval / (RELEcoms - OLDRELEcoms)).ToString() : "-";
+            formlog.labelDRVvel.Text = (DRVcoms > OLDDRVcoms) ? (timer1sec.Interval / (DRVcoms - OLDDRVcoms)).ToString() : "-";
+            formlog.labelDENSOvel.Text = (DENSOcoms > OLDDENSOcoms) ? (timer1sec.Interval / (DENSOcoms - OLDDENSOcoms)).ToString() : "-";
+            OLDINJcoms = INJcoms;
+            OLDRELEcoms = RELEcoms;
+            OLDDRVcoms = DRVcoms;
+            OLDDENSOcoms = DENSOcoms;
+        }
+
+        /// <summary>
+        /// Adds this tick's reading to the chart of the running test at X = offset_axisx: injector
+        /// flow on the injector windows, pump flow on Formpompa (rail pressure in the low-speed
+        /// test, which grades presrail; Formpompa.7.cs:258 picks that test by the same name) and
+        /// the selected flow on Formfree. Each test's set-up leaves one series on its chart.
+        /// </summary>
+        private void AGGIORNA_GRAFICI()
+        {
+            if (VISUALIZZAGRAFICO)
+            {
+                if (!Injector200.IsDisposed) Injector200.chart1.Series[0].Points.AddXY(offset_axisx, storagedata.fluxinj);
+                if (!Injector100.IsDisposed) Injector100.chart1.Series[0].Points.AddXY(offset_axisx, storagedata.fluxinj);
+                if (!forminj_tellevex.IsDisposed) forminj_tellevex.chart1.Series[0].Points.AddXY(offset_axisx, storagedata.fluxinj);
+            }
+            if (VISUALIZZAGRAFICO_POMPA)
+            {
+                string test = formtestpompa.NOME_TEST_DAESEGUIRE;
+                bool bassoregime = test.Length > 2 && test.Substring(0, 3) == EmbeddedStringTable.LookupString(21386);
+                formtestpompa.chart1.Series[0].Points.AddXY(offset_axisx, bassoregime ? storagedata.presrail : storagedata.fluxpompa);
+            }
+            if (VISUALIZZAGRAFICO_FREE)
+            {
+                formtestfree.chart1.Series[0].Points.AddXY(offset_axisx, TESTFREEPOMPA ? storagedata.fluxpompa : storagedata.fluxinj);
+            }
+            offset_axisx++;
+        }
+
+        /// <summary>
         /// Checks for an exact, case-sensitive string match against the ten injector slots. A null
         /// argument matches any slot that is null.
         /// </summary>

@@ -721,6 +721,38 @@ namespace RENNOZA
 		}
 
 		/// <summary>
+		/// Texts InjectorTestForm.17.cs shows and compares, as the twin windows write them at the
+		/// same places: InjectorTestForm2.17.cs:127-140 and 201-292, InjectorTestForm2.16.cs:627-650,
+		/// forminj_tellevex.Designer.cs:7-107 (CanCode).
+		/// </summary>
+		public static class GVR_HTML
+		{
+			public const string ERES_TEST_SUBMIT_LB = "state_corrected";
+			public const string RED = "state_lt";
+			public const string BLUE = "state_gt";
+			public const string BLACK = "state_ok";
+			public const string CODING_ERROR = "INVALID CODE";
+			public const string CODING_ERROR_ILLEGAL_RT = "ILLEGAL R TIME";
+			public const string IM_UTA_0 = "SINGOLO";
+			public const string BLOWER_C2I = "FINITO";
+			public const string IM_UTA_1 = "DNS";
+			public const string BLOWER_DENSO = "DENSO";
+			public const string EF = "##";
+			public const string BOSCHDRW_MANUF = "DENSO";
+			public const string MANUF_Y_C3I = "IXDALIN";
+			public const string ISP = "CodiceVuoto";
+			public const string ERR_LIC_ISP_NOTFOUND = "License expired";
+			public const string IMAN_3 = "ZEXEL";
+			public const string EMPTY_S = "";
+			public const string ERR_QRCODER_NOT = "QRCoder to read/update injector code not detected!";
+			public const string CODER_LICENZA_ERRATA = "QRCoder to read/update injector code license; QRCoder connected incompatible with software license!";
+			public const string ERR_LIC_QR_EXPIRED = "QRCoder subscription not updated";
+			public const string CODERTYPE_1 = "TRUE";
+			public const string ILEGACY = "QR2";
+			public const string ERR_LIC_ILEGACY_NOTFOUND = "The button is disabled because the injector has no code!";
+		}
+
+		/// <summary>
 		/// MyDelegate, MyDelegate2 and serial_delegate share one parameterless void signature. They
 		/// are still distinct delegate types, so an instance of one cannot be assigned to a
 		/// variable of another.

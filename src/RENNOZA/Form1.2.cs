@@ -332,20 +332,7 @@ namespace RENNOZA
         #region BATTERIE INIETTORI E POMPE
 
         /// <summary>
-        /// The arrays in this struct are null until assigned. Copying a DATATEST copies only the
-        /// references, so two copies share and change the same bool arrays.
-        /// </summary>
-        public struct DATATEST
-        {
-            public bool[] LOWSPEED;
-            public bool[] PRESSURELOST;
-            public bool[] EFFICIENCY;
-            public bool[] REGULATOR;
-            public bool[] DENSOEXT;
-        }
-        /// <summary>
-        /// Null until allocated. Each element then starts with all five arrays null, and those have
-        /// to be created before any index is written.
+        /// Null until allocated. Each element then starts with all five strings null.
         /// </summary>
         public static DATATEST[,] datatest;
         #endregion
@@ -375,39 +362,6 @@ namespace RENNOZA
 
         public static bool policies_verificate;
 
-        /// <summary>
-        /// A struct, so every flag is false until set. policies below therefore grants nothing
-        /// until something assigns it, and copies of it are independent of each other.
-        /// </summary>
-        public struct POLICIES
-        {
-            public bool Calibrating;
-            public bool Check;
-            public bool Surveying;
-            public bool Bitstandard;
-            public bool Bitprofessional;
-            public bool Importexport;
-            public bool Seal;
-
-            public bool Pilot;
-            public bool Priority;
-            public bool Automatic;
-            public bool Graphcheck;
-            public bool Durability;
-            public bool BenchCode;
-            public bool BenchCust;
-
-            public bool BitCoding;
-            public bool BitTiming;
-            public bool BitPiezoHD;
-            public bool BitDelphiHD;
-            public bool BitHeui;
-            public bool BitDenso;
-            public bool BitSiemens;
-
-            public bool BitAdblue;
-        }
-
         public static POLICIES policies;
         #endregion
         #region variabili DEL REPORT
@@ -418,21 +372,13 @@ namespace RENNOZA
         #endregion
         #region VARIABILI GLOBALI X TEST
 
-        /// <summary>
-        /// Same rule as DATATEST: the six array fields are null until assigned and are shared
-        /// between copies of the struct.
-        /// </summary>
-        public struct DATITEST
-        {
-            public bool[] dataint1;
-            public bool[] dataint2;
-            public bool[] dataint3;
-            public bool[] dataint4;
-            public bool[] dataint5;
-            public bool[] dataint6;
-        }
-
         public static DATITEST[,] datitest;
+        // Test slots per injector in datitest, as Common.copiadatitest copies them (0 to 53); NUM_TESTS is the last one.
+        public const int NMAXSOLUZIONIXFORMA = 54;
+        public const int NUM_TESTS = NMAXSOLUZIONIXFORMA - 1;
+        // Injector-test options read by InjectorTestForm2.6.cs:58 and InjectorTestForm.4.cs:627.
+        public static bool APPLICA_RPM1000_FRA_UN_TEST;
+        public static string DensoManualeSecondaFase = "DENSO";
         #endregion
 
         #region VARIABILI LOGIN E CIFRATURA
@@ -464,6 +410,8 @@ namespace RENNOZA
         public static float BASETEMPI_NORMAL;
         public static float BASETEMPI_SPECIAL;
         public static float BASETEMPI;
+        // Divisor of slopes and off time in the injector frame of InjectorTestForm2.5.cs; forminj_tellevex.9.cs:72-99 writes 25.
+        public const int BASETENSIONI = 25;
         #endregion
 
         #region variabili per routine di pulizia serbatoio
@@ -642,15 +590,6 @@ namespace RENNOZA
 
         #region struttura dati pompa
 
-        public struct DATIPOMPA
-        {
-            public  int SUBTEST_LOWSPEED;
-            public int SUBTEST_PRESSURELOST;
-            public int SUBTEST_EFFICIENCY;
-            public int SUBTEST_REGULATOR;
-            public int SUBTEST_DENSOEXT;
-        }
-
         public static DATIPOMPA datipompa;
 
         #endregion
@@ -722,88 +661,20 @@ namespace RENNOZA
         public static string inj_test7name;
 
         #region struttura dati DENSO
-        public static DATIINIETTORE[] datiiniettore;
+        public static DATIINIETTORE[] datiiniettore = new DATIINIETTORE[11];
 
         #endregion
 
         #endregion
 
         #region struttura dati unitaria per report completo
-        /// <summary>
-        /// Every field starts null. A copy of this struct shares its byte arrays with the original,
-        /// so filling one copy fills the other, and storagedata below starts with nothing
-        /// allocated.
-        /// </summary>
-        public struct STORAGE
-        {
-            public byte[] AC1;
-            public byte[] AC2;
-
-            public byte[] LS1;
-            public byte[] LS2;
-            public byte[] LS3;
-            public byte[] LS4;
-            public byte[] LS5;
-
-            public byte[] PL1;
-            public byte[] PL2;
-            public byte[] PL3;
-            public byte[] PL4;
-            public byte[] PL5;
-
-            public byte[] EF1;
-            public byte[] EF2;
-            public byte[] EF3;
-            public byte[] EF4;
-            public byte[] EF5;
-
-            public byte[] RG1;
-            public byte[] RG2;
-            public byte[] RG3;
-            public byte[] RG4;
-            public byte[] RG5;
-
-            public byte[] DX1;
-            public byte[] DX2;
-            public byte[] DX3;
-            public byte[] DX4;
-            public byte[] DX5;
-        }
        public static STORAGE storagedata;
         #endregion
         #region REGISTRI PER COMUNICAZIONE E DIAGNOSTICA
-        public struct FRASE
-        {
-            public string NONE;
-            public string STOP;
-            public string START;
-            public string TASTODESTRA;
-            public string TASTOSINISTRA;
-            public string BLOCK;
-            public string RELEASE;
-
-        }
-
        /// <summary>
        /// All FRASE strings are null until set.
        /// </summary>
        public static FRASE frasedadire;
-
-        /// <summary>
-        /// REGISTRO is a value type. Reading one of the static registers below into a local gives a
-        /// copy, and changes to that copy never reach the static field. Writing through the field
-        /// itself, as in DRV_OUT1.REG_TX = value, changes the shared one.
-        /// </summary>
-        public struct REGISTRO
-        {
-            public byte mostrato;
-            public byte REG_TX;
-            public byte REG_RX;
-            public string REG_TX_STR;
-            public string REG_RX_STR;
-            public string DESCRIZIONE;
-
-        }
 
         #region registri inietutture
        public static REGISTRO DRV_OUT1;
@@ -952,10 +823,10 @@ namespace RENNOZA
 
         #region classi di dati per PID
         /// <summary>
-        /// Created once by the static initializer and shared by every user in the process.
+        /// Created once by the Form1 constructor and shared by every user in the process.
         /// Replacing it drops any state the old instance held.
         /// </summary>
-        public static PID My_PID = new PID();
+        public static PID My_PID;
         #endregion
 
         #region CALIBERATORE 24BIT NEW
@@ -1158,6 +1029,9 @@ namespace RENNOZA
         public static string operation_failed;
 
         public static string overwrite_file;
+
+        // Language texts looked up by key (InjectorTestForm2.6.cs) or by number (loadlangmsg).
+        public static System.Resources.ResourceManager strManager = Properties.Resources.ResourceManager;
         #endregion
 
         #endregion
@@ -1282,6 +1156,8 @@ namespace RENNOZA
         /// 7 by 9: the first index runs 0 to 6 and the second 0 to 8. All entries start false.
         /// </summary>
         public static bool[,] TestProgrammato=new bool[7,9];
+        // Last second index of TestProgrammato the injector windows clear (InjectorTestForm2.4.cs:320 runs it to 7).
+        public const int NUMERO_INIETTORI_LINEA = 7;
         #endregion
         #endregion
 

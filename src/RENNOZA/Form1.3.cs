@@ -116,7 +116,7 @@ namespace RENNOZA
             {
                 RENNOZA.Form1.ParametersDate = System.DateTime.MinValue;
             }
-            bool flag7 = System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\taratura_new.exs");
+            bool flag7 = System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\newtaratura.dll");
             bool flag8 = flag7;
             bool flag9 = flag8;
             if (flag9)

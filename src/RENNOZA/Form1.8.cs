@@ -79,175 +79,175 @@ namespace RENNOZA
                 // check. they must already be created before this method runs, since a null field
                 // here throws NullReferenceException and stops the rest of the captions from being
                 // set.
-                this.formtestpompa.tabPageSelezionePompa.Text = Resources.dmg;
-                this.formtestpompa.tabPageTest.Text = Resources.doc;
-                this.formtestpompa.tabReports.Text = Resources.dol;
-                this.formtestpompa.labeltipo.Text = Resources.dor;
-                this.formtestpompa.labelrelease.Text = Resources.dox;
-                this.formtestpompa.buttonSaveNotes.Text = Resources.dpj;
-                this.formtestpompa.labelnominal.Text = Resources.dpp;
-                this.formtestpompa.labelrange.Text = Resources.dpv;
-                this.formtestpompa.button_refresh.Text = Resources.dmm;
-                this.formtestpompa.button_customer.Text = Resources.dms;
-                this.formtestpompa.button_clear.Text = Resources.dmy;
-                this.formtestpompa.button1.Text = Resources.dne;
+                formtestpompa.tabPageSelezionePompa.Text = Resources.dmg;
+                formtestpompa.tabPageTest.Text = Resources.doc;
+                formtestpompa.tabReports.Text = Resources.dol;
+                formtestpompa.labeltipo.Text = Resources.dor;
+                formtestpompa.labelrelease.Text = Resources.dox;
+                formtestpompa.buttonSaveNotes.Text = Resources.dpj;
+                formtestpompa.labelnominal.Text = Resources.dpp;
+                formtestpompa.labelrange.Text = Resources.dpv;
+                formtestpompa.button_refresh.Text = Resources.dmm;
+                formtestpompa.button_customer.Text = Resources.dms;
+                formtestpompa.button_clear.Text = Resources.dmy;
+                formtestpompa.button1.Text = Resources.dne;
                 // an injector form that has already been disposed is skipped, so changing the
                 // language after closing one leaves its controls alone. the field itself must
                 // still hold an object, because reading IsDisposed through a null field throws
                 // NullReferenceException.
-                if (!this.Injector200.IsDisposed)
+                if (!Injector200.IsDisposed)
                 {
-                    this.Injector200.tabPage1.Text = Resources.dqb;
-                    this.Injector200.tabPage2.Text = Resources.dsp;
-                    this.Injector200.tabPage3.Text = Resources.dtq;
-                    this.Injector200.tabPage4.Text = Resources.dtw;
-                    this.Injector200.label3.Text = Resources.dui;
-                    this.Injector200.label8.Text = Resources.duo;
-                    this.Injector200.label10.Text = Resources.duu;
-                    this.Injector200.label20.Text = Resources.dqn;
-                    this.Injector200.label39.Text = Resources.dqt;
-                    this.Injector200.label22.Text = Resources.dqz;
-                    this.Injector200.label18.Text = Resources.drf;
-                    this.Injector200.label27.Text = Resources.drl;
-                    this.Injector200.label21.Text = Resources.drr;
-                    this.Injector200.button_refresh.Text = Resources.drx;
-                    this.Injector200.button_customer.Text = Resources.dsd;
-                    this.Injector200.button_clear.Text = Resources.dsj;
-                    this.Injector200.label_cavo.Text = Resources.dsv;
+                    Injector200.tabPage1.Text = Resources.dqb;
+                    Injector200.tabPage2.Text = Resources.dsp;
+                    Injector200.tabPage3.Text = Resources.dtq;
+                    Injector200.tabPage4.Text = Resources.dtw;
+                    Injector200.label3.Text = Resources.dui;
+                    Injector200.label8.Text = Resources.duo;
+                    Injector200.label10.Text = Resources.duu;
+                    Injector200.label20.Text = Resources.dqn;
+                    Injector200.label39.Text = Resources.dqt;
+                    Injector200.label22.Text = Resources.dqz;
+                    Injector200.label18.Text = Resources.drf;
+                    Injector200.label27.Text = Resources.drl;
+                    Injector200.label21.Text = Resources.drr;
+                    Injector200.button_refresh.Text = Resources.drx;
+                    Injector200.button_customer.Text = Resources.dsd;
+                    Injector200.button_clear.Text = Resources.dsj;
+                    Injector200.label_cavo.Text = Resources.dsv;
                     // label6 and label9 get literals rather than resources. "EL.POW." is the same
                     // in every branch that uses a literal here, so in those branches only label6
                     // changes with the language.
-                    this.Injector200.label6.Text = "ARIA";
-                    this.Injector200.label9.Text = "EL.POW.";
+                    Injector200.label6.Text = "ARIA";
+                    Injector200.label9.Text = "EL.POW.";
                 }
-                if (!this.Injector200.IsDisposed)
+                if (!Injector200.IsDisposed)
                 {
-                    this.Injector200.tabPage1.Text = Resources.dqb;
-                    this.Injector200.tabPage2.Text = Resources.dsp;
-                    this.Injector200.tabPage3.Text = Resources.dtq;
-                    this.Injector200.tabPage4.Text = Resources.dtw;
-                    this.Injector200.label3.Text = Resources.dui;
-                    this.Injector200.label8.Text = Resources.duo;
-                    this.Injector200.label10.Text = Resources.duu;
-                    this.Injector200.label20.Text = Resources.dqn;
-                    this.Injector200.label39.Text = Resources.dqt;
-                    this.Injector200.label22.Text = Resources.dqz;
-                    this.Injector200.label18.Text = Resources.drf;
-                    this.Injector200.label27.Text = Resources.drl;
-                    this.Injector200.label21.Text = Resources.drr;
-                    this.Injector200.button_refresh.Text = Resources.drx;
-                    this.Injector200.button_customer.Text = Resources.dsd;
-                    this.Injector200.button_clear.Text = Resources.dsj;
-                    this.Injector200.label_cavo.Text = Resources.dsv;
-                    this.Injector200.label6.Text = "ARIA";
-                    this.Injector200.label9.Text = "EL.POW.";
+                    Injector200.tabPage1.Text = Resources.dqb;
+                    Injector200.tabPage2.Text = Resources.dsp;
+                    Injector200.tabPage3.Text = Resources.dtq;
+                    Injector200.tabPage4.Text = Resources.dtw;
+                    Injector200.label3.Text = Resources.dui;
+                    Injector200.label8.Text = Resources.duo;
+                    Injector200.label10.Text = Resources.duu;
+                    Injector200.label20.Text = Resources.dqn;
+                    Injector200.label39.Text = Resources.dqt;
+                    Injector200.label22.Text = Resources.dqz;
+                    Injector200.label18.Text = Resources.drf;
+                    Injector200.label27.Text = Resources.drl;
+                    Injector200.label21.Text = Resources.drr;
+                    Injector200.button_refresh.Text = Resources.drx;
+                    Injector200.button_customer.Text = Resources.dsd;
+                    Injector200.button_clear.Text = Resources.dsj;
+                    Injector200.label_cavo.Text = Resources.dsv;
+                    Injector200.label6.Text = "ARIA";
+                    Injector200.label9.Text = "EL.POW.";
                 }
                 // Injector100 takes the same resource entries as Injector200 for its tabs, labels
                 // and buttons, so editing one of those entries changes the text on both forms.
-                if (!this.Injector100.IsDisposed)
+                if (!Injector100.IsDisposed)
                 {
-                    this.Injector100.tabPage1.Text = Resources.dqb;
-                    this.Injector100.tabPage2.Text = Resources.dsp;
-                    this.Injector100.tabPage3.Text = Resources.dtq;
-                    this.Injector100.tabPage4.Text = Resources.dtw;
-                    this.Injector100.label3.Text = Resources.dui;
-                    this.Injector100.label8.Text = Resources.duo;
-                    this.Injector100.label10.Text = Resources.duu;
-                    this.Injector100.label20.Text = Resources.dqn;
-                    this.Injector100.label39.Text = Resources.dqt;
-                    this.Injector100.label22.Text = Resources.dqz;
-                    this.Injector100.label18.Text = Resources.drf;
-                    this.Injector100.label27.Text = Resources.drl;
-                    this.Injector100.label21.Text = Resources.drr;
-                    this.Injector100.button_refresh.Text = Resources.drx;
-                    this.Injector100.button_customer.Text = Resources.dsd;
-                    this.Injector100.button_clear.Text = Resources.dsj;
-                    this.Injector100.label_cavo.Text = Resources.dsv;
-                    this.Injector100.label6.Text = "ARIA";
+                    Injector100.tabPage1.Text = Resources.dqb;
+                    Injector100.tabPage2.Text = Resources.dsp;
+                    Injector100.tabPage3.Text = Resources.dtq;
+                    Injector100.tabPage4.Text = Resources.dtw;
+                    Injector100.label3.Text = Resources.dui;
+                    Injector100.label8.Text = Resources.duo;
+                    Injector100.label10.Text = Resources.duu;
+                    Injector100.label20.Text = Resources.dqn;
+                    Injector100.label39.Text = Resources.dqt;
+                    Injector100.label22.Text = Resources.dqz;
+                    Injector100.label18.Text = Resources.drf;
+                    Injector100.label27.Text = Resources.drl;
+                    Injector100.label21.Text = Resources.drr;
+                    Injector100.button_refresh.Text = Resources.drx;
+                    Injector100.button_customer.Text = Resources.dsd;
+                    Injector100.button_clear.Text = Resources.dsj;
+                    Injector100.label_cavo.Text = Resources.dsv;
+                    Injector100.label6.Text = "ARIA";
                     // on Injector100 the "EL.POW." caption goes on label12, not on label9 as on
                     // Injector200 and forminj_tellevex. label9 of Injector100 is not written by this
                     // method.
-                    this.Injector100.label12.Text = "EL.POW.";
+                    Injector100.label12.Text = "EL.POW.";
                 }
                 // forminj_tellevex gets no tabPage2 caption in any branch. all its other captions
                 // use the same entries as the two injector forms above, so a change to one of
                 // those entries shows on all three.
-                if (!this.forminj_tellevex.IsDisposed)
+                if (!forminj_tellevex.IsDisposed)
                 {
-                    this.forminj_tellevex.tabPage1.Text = Resources.dqb;
-                    this.forminj_tellevex.tabPage3.Text = Resources.dtq;
-                    this.forminj_tellevex.tabPage4.Text = Resources.dtw;
-                    this.forminj_tellevex.label3.Text = Resources.dui;
-                    this.forminj_tellevex.label8.Text = Resources.duo;
-                    this.forminj_tellevex.label10.Text = Resources.duu;
-                    this.forminj_tellevex.label20.Text = Resources.dqn;
-                    this.forminj_tellevex.label39.Text = Resources.dqt;
-                    this.forminj_tellevex.label22.Text = Resources.dqz;
-                    this.forminj_tellevex.label18.Text = Resources.drf;
-                    this.forminj_tellevex.label27.Text = Resources.drl;
-                    this.forminj_tellevex.label21.Text = Resources.drr;
-                    this.forminj_tellevex.button_refresh.Text = Resources.drx;
-                    this.forminj_tellevex.button_customer.Text = Resources.dsd;
-                    this.forminj_tellevex.button_clear.Text = Resources.dsj;
-                    this.forminj_tellevex.label_cavo.Text = Resources.dsv;
-                    this.forminj_tellevex.label6.Text = "ARIA";
-                    this.forminj_tellevex.label9.Text = "EL.POW.";
+                    forminj_tellevex.tabPage1.Text = Resources.dqb;
+                    forminj_tellevex.tabPage3.Text = Resources.dtq;
+                    forminj_tellevex.tabPage4.Text = Resources.dtw;
+                    forminj_tellevex.label3.Text = Resources.dui;
+                    forminj_tellevex.label8.Text = Resources.duo;
+                    forminj_tellevex.label10.Text = Resources.duu;
+                    forminj_tellevex.label20.Text = Resources.dqn;
+                    forminj_tellevex.label39.Text = Resources.dqt;
+                    forminj_tellevex.label22.Text = Resources.dqz;
+                    forminj_tellevex.label18.Text = Resources.drf;
+                    forminj_tellevex.label27.Text = Resources.drl;
+                    forminj_tellevex.label21.Text = Resources.drr;
+                    forminj_tellevex.button_refresh.Text = Resources.drx;
+                    forminj_tellevex.button_customer.Text = Resources.dsd;
+                    forminj_tellevex.button_clear.Text = Resources.dsj;
+                    forminj_tellevex.label_cavo.Text = Resources.dsv;
+                    forminj_tellevex.label6.Text = "ARIA";
+                    forminj_tellevex.label9.Text = "EL.POW.";
                 }
-                if (!this.forminj_tellevex.IsDisposed)
+                if (!forminj_tellevex.IsDisposed)
                 {
-                    this.forminj_tellevex.tabPage1.Text = Resources.dqb;
-                    this.forminj_tellevex.tabPage3.Text = Resources.dtq;
-                    this.forminj_tellevex.tabPage4.Text = Resources.dtw;
-                    this.forminj_tellevex.label3.Text = Resources.dui;
-                    this.forminj_tellevex.label8.Text = Resources.duo;
-                    this.forminj_tellevex.label10.Text = Resources.duu;
-                    this.forminj_tellevex.label20.Text = Resources.dqn;
-                    this.forminj_tellevex.label39.Text = Resources.dqt;
-                    this.forminj_tellevex.label22.Text = Resources.dqz;
-                    this.forminj_tellevex.label18.Text = Resources.drf;
-                    this.forminj_tellevex.label27.Text = Resources.drl;
-                    this.forminj_tellevex.label21.Text = Resources.drr;
-                    this.forminj_tellevex.button_refresh.Text = Resources.drx;
-                    this.forminj_tellevex.button_customer.Text = Resources.dsd;
-                    this.forminj_tellevex.button_clear.Text = Resources.dsj;
-                    this.forminj_tellevex.label_cavo.Text = Resources.dsv;
-                    this.forminj_tellevex.label6.Text = "ARIA";
-                    this.forminj_tellevex.label9.Text = "EL.POW.";
+                    forminj_tellevex.tabPage1.Text = Resources.dqb;
+                    forminj_tellevex.tabPage3.Text = Resources.dtq;
+                    forminj_tellevex.tabPage4.Text = Resources.dtw;
+                    forminj_tellevex.label3.Text = Resources.dui;
+                    forminj_tellevex.label8.Text = Resources.duo;
+                    forminj_tellevex.label10.Text = Resources.duu;
+                    forminj_tellevex.label20.Text = Resources.dqn;
+                    forminj_tellevex.label39.Text = Resources.dqt;
+                    forminj_tellevex.label22.Text = Resources.dqz;
+                    forminj_tellevex.label18.Text = Resources.drf;
+                    forminj_tellevex.label27.Text = Resources.drl;
+                    forminj_tellevex.label21.Text = Resources.drr;
+                    forminj_tellevex.button_refresh.Text = Resources.drx;
+                    forminj_tellevex.button_customer.Text = Resources.dsd;
+                    forminj_tellevex.button_clear.Text = Resources.dsj;
+                    forminj_tellevex.label_cavo.Text = Resources.dsv;
+                    forminj_tellevex.label6.Text = "ARIA";
+                    forminj_tellevex.label9.Text = "EL.POW.";
                 }
-                if (!this.forminj_tellevex.IsDisposed)
+                if (!forminj_tellevex.IsDisposed)
                 {
-                    this.forminj_tellevex.tabPage1.Text = Resources.dqb;
-                    this.forminj_tellevex.tabPage3.Text = Resources.dtq;
-                    this.forminj_tellevex.tabPage4.Text = Resources.dtw;
-                    this.forminj_tellevex.label3.Text = Resources.dui;
-                    this.forminj_tellevex.label8.Text = Resources.duo;
-                    this.forminj_tellevex.label10.Text = Resources.duu;
-                    this.forminj_tellevex.label20.Text = Resources.dqn;
-                    this.forminj_tellevex.label39.Text = Resources.dqt;
-                    this.forminj_tellevex.label22.Text = Resources.dqz;
-                    this.forminj_tellevex.label18.Text = Resources.drf;
-                    this.forminj_tellevex.label27.Text = Resources.drl;
-                    this.forminj_tellevex.label21.Text = Resources.drr;
-                    this.forminj_tellevex.button_refresh.Text = Resources.drx;
-                    this.forminj_tellevex.button_customer.Text = Resources.dsd;
-                    this.forminj_tellevex.button_clear.Text = Resources.dsj;
-                    this.forminj_tellevex.label_cavo.Text = Resources.dsv;
-                    this.forminj_tellevex.label6.Text = "ARIA";
-                    this.forminj_tellevex.label9.Text = "EL.POW.";
+                    forminj_tellevex.tabPage1.Text = Resources.dqb;
+                    forminj_tellevex.tabPage3.Text = Resources.dtq;
+                    forminj_tellevex.tabPage4.Text = Resources.dtw;
+                    forminj_tellevex.label3.Text = Resources.dui;
+                    forminj_tellevex.label8.Text = Resources.duo;
+                    forminj_tellevex.label10.Text = Resources.duu;
+                    forminj_tellevex.label20.Text = Resources.dqn;
+                    forminj_tellevex.label39.Text = Resources.dqt;
+                    forminj_tellevex.label22.Text = Resources.dqz;
+                    forminj_tellevex.label18.Text = Resources.drf;
+                    forminj_tellevex.label27.Text = Resources.drl;
+                    forminj_tellevex.label21.Text = Resources.drr;
+                    forminj_tellevex.button_refresh.Text = Resources.drx;
+                    forminj_tellevex.button_customer.Text = Resources.dsd;
+                    forminj_tellevex.button_clear.Text = Resources.dsj;
+                    forminj_tellevex.label_cavo.Text = Resources.dsv;
+                    forminj_tellevex.label6.Text = "ARIA";
+                    forminj_tellevex.label9.Text = "EL.POW.";
                 }
                 // formtestdrv has only two tab pages, label1, label5 and two buttons written here.
                 // any other caption on that form is not touched by a language change.
-                this.formtestdrv.tabPageContinuita.Text = Resources.dvg;
-                this.formtestdrv.tabPageReports.Text = Resources.dvy;
-                this.formtestdrv.label1.Text = Resources.dwe;
-                this.formtestdrv.label5.Text = Resources.dwk;
-                this.formtestdrv.button_customer.Text = Resources.dww;
-                this.formtestdrv.button_clear.Text = Resources.dxc;
+                formtestdrv.tabPageContinuita.Text = Resources.dvg;
+                formtestdrv.tabPageReports.Text = Resources.dvy;
+                formtestdrv.label1.Text = Resources.dwe;
+                formtestdrv.label5.Text = Resources.dwk;
+                formtestdrv.button_customer.Text = Resources.dww;
+                formtestdrv.button_clear.Text = Resources.dxc;
                 // formtestfree captions are literals in this branch. "SERIE/TYPE" is also used by
                 // the "F" branch and by the branch matching string-table entry 1793, so each copy
                 // has to be edited on its own.
-                this.formtestfree.label3.Text = "SERIE/TYPE";
-                this.formtestfree.labelPump.Text = "TIPO";
+                formtestfree.label3.Text = "SERIE/TYPE";
+                formtestfree.labelPump.Text = "TIPO";
             }
             else
             {
@@ -296,159 +296,159 @@ namespace RENNOZA
                     this.VoceMenu3_7.Text = Resources.eez;
                     this.VoceMenu4_1.Text = Resources.egb;
                     this.VoceMenu4_2.Text = Resources.egi;
-                    this.formtestpompa.tabPageSelezionePompa.Text = Resources.dmd;
-                    this.formtestpompa.tabPageTest.Text = Resources.dnz;
-                    this.formtestpompa.tabReports.Text = Resources.doi;
-                    this.formtestpompa.labeltipo.Text = Resources.doo;
-                    this.formtestpompa.labelrelease.Text = Resources.dou;
-                    this.formtestpompa.buttonSaveNotes.Text = Resources.dpg;
-                    this.formtestpompa.labelnominal.Text = Resources.dpm;
-                    this.formtestpompa.labelrange.Text = Resources.dps;
-                    this.formtestpompa.button_refresh.Text = Resources.dmj;
-                    this.formtestpompa.button_customer.Text = Resources.dmp;
-                    this.formtestpompa.button_clear.Text = Resources.dmv;
-                    this.formtestpompa.button1.Text = Resources.dnb;
-                    if (!this.Injector200.IsDisposed)
+                    formtestpompa.tabPageSelezionePompa.Text = Resources.dmd;
+                    formtestpompa.tabPageTest.Text = Resources.dnz;
+                    formtestpompa.tabReports.Text = Resources.doi;
+                    formtestpompa.labeltipo.Text = Resources.doo;
+                    formtestpompa.labelrelease.Text = Resources.dou;
+                    formtestpompa.buttonSaveNotes.Text = Resources.dpg;
+                    formtestpompa.labelnominal.Text = Resources.dpm;
+                    formtestpompa.labelrange.Text = Resources.dps;
+                    formtestpompa.button_refresh.Text = Resources.dmj;
+                    formtestpompa.button_customer.Text = Resources.dmp;
+                    formtestpompa.button_clear.Text = Resources.dmv;
+                    formtestpompa.button1.Text = Resources.dnb;
+                    if (!Injector200.IsDisposed)
                     {
-                        this.Injector200.tabPage1.Text = Resources.dpy;
-                        this.Injector200.tabPage2.Text = Resources.dsm;
-                        this.Injector200.tabPage3.Text = Resources.dtn;
-                        this.Injector200.tabPage4.Text = Resources.dtt;
-                        this.Injector200.label3.Text = Resources.duf;
-                        this.Injector200.label8.Text = Resources.dul;
-                        this.Injector200.label10.Text = Resources.dur;
-                        this.Injector200.label20.Text = Resources.dqk;
-                        this.Injector200.label39.Text = Resources.dqq;
-                        this.Injector200.label22.Text = Resources.dqw;
-                        this.Injector200.label18.Text = Resources.drc;
-                        this.Injector200.label27.Text = Resources.dri;
-                        this.Injector200.label21.Text = Resources.dro;
-                        this.Injector200.button_refresh.Text = Resources.dru;
-                        this.Injector200.button_customer.Text = Resources.dsa;
-                        this.Injector200.button_clear.Text = Resources.dsg;
-                        this.Injector200.label_cavo.Text = Resources.dss;
+                        Injector200.tabPage1.Text = Resources.dpy;
+                        Injector200.tabPage2.Text = Resources.dsm;
+                        Injector200.tabPage3.Text = Resources.dtn;
+                        Injector200.tabPage4.Text = Resources.dtt;
+                        Injector200.label3.Text = Resources.duf;
+                        Injector200.label8.Text = Resources.dul;
+                        Injector200.label10.Text = Resources.dur;
+                        Injector200.label20.Text = Resources.dqk;
+                        Injector200.label39.Text = Resources.dqq;
+                        Injector200.label22.Text = Resources.dqw;
+                        Injector200.label18.Text = Resources.drc;
+                        Injector200.label27.Text = Resources.dri;
+                        Injector200.label21.Text = Resources.dro;
+                        Injector200.button_refresh.Text = Resources.dru;
+                        Injector200.button_customer.Text = Resources.dsa;
+                        Injector200.button_clear.Text = Resources.dsg;
+                        Injector200.label_cavo.Text = Resources.dss;
                         // "AIR" as the label6 caption is shared with the branches matching
                         // string-table entries 1797 and 1793.
-                        this.Injector200.label6.Text = "AIR";
-                        this.Injector200.label9.Text = "EL.POW.";
+                        Injector200.label6.Text = "AIR";
+                        Injector200.label9.Text = "EL.POW.";
                     }
-                    if (!this.Injector200.IsDisposed)
+                    if (!Injector200.IsDisposed)
                     {
-                        this.Injector200.tabPage1.Text = Resources.dpy;
-                        this.Injector200.tabPage2.Text = Resources.dsm;
-                        this.Injector200.tabPage3.Text = Resources.dtn;
-                        this.Injector200.tabPage4.Text = Resources.dtt;
-                        this.Injector200.label3.Text = Resources.duf;
-                        this.Injector200.label8.Text = Resources.dul;
-                        this.Injector200.label10.Text = Resources.dur;
-                        this.Injector200.label20.Text = Resources.dqk;
-                        this.Injector200.label39.Text = Resources.dqq;
-                        this.Injector200.label22.Text = Resources.dqw;
-                        this.Injector200.label18.Text = Resources.drc;
-                        this.Injector200.label27.Text = Resources.dri;
-                        this.Injector200.label21.Text = Resources.dro;
-                        this.Injector200.button_refresh.Text = Resources.dru;
-                        this.Injector200.button_customer.Text = Resources.dsa;
-                        this.Injector200.button_clear.Text = Resources.dsg;
-                        this.Injector200.label_cavo.Text = Resources.dss;
-                        this.Injector200.label6.Text = "AIR";
-                        this.Injector200.label9.Text = "EL.POW.";
+                        Injector200.tabPage1.Text = Resources.dpy;
+                        Injector200.tabPage2.Text = Resources.dsm;
+                        Injector200.tabPage3.Text = Resources.dtn;
+                        Injector200.tabPage4.Text = Resources.dtt;
+                        Injector200.label3.Text = Resources.duf;
+                        Injector200.label8.Text = Resources.dul;
+                        Injector200.label10.Text = Resources.dur;
+                        Injector200.label20.Text = Resources.dqk;
+                        Injector200.label39.Text = Resources.dqq;
+                        Injector200.label22.Text = Resources.dqw;
+                        Injector200.label18.Text = Resources.drc;
+                        Injector200.label27.Text = Resources.dri;
+                        Injector200.label21.Text = Resources.dro;
+                        Injector200.button_refresh.Text = Resources.dru;
+                        Injector200.button_customer.Text = Resources.dsa;
+                        Injector200.button_clear.Text = Resources.dsg;
+                        Injector200.label_cavo.Text = Resources.dss;
+                        Injector200.label6.Text = "AIR";
+                        Injector200.label9.Text = "EL.POW.";
                     }
-                    if (!this.Injector100.IsDisposed)
+                    if (!Injector100.IsDisposed)
                     {
-                        this.Injector100.tabPage1.Text = Resources.dpy;
-                        this.Injector100.tabPage2.Text = Resources.dsm;
-                        this.Injector100.tabPage3.Text = Resources.dtn;
-                        this.Injector100.tabPage4.Text = Resources.dtt;
-                        this.Injector100.label3.Text = Resources.duf;
-                        this.Injector100.label8.Text = Resources.dul;
-                        this.Injector100.label10.Text = Resources.dur;
-                        this.Injector100.label20.Text = Resources.dqk;
-                        this.Injector100.label39.Text = Resources.dqq;
-                        this.Injector100.label22.Text = Resources.dqw;
-                        this.Injector100.label18.Text = Resources.drc;
-                        this.Injector100.label27.Text = Resources.dri;
-                        this.Injector100.label21.Text = Resources.dro;
-                        this.Injector100.button_refresh.Text = Resources.dru;
-                        this.Injector100.button_customer.Text = Resources.dsa;
-                        this.Injector100.button_clear.Text = Resources.dsg;
-                        this.Injector100.label_cavo.Text = Resources.dss;
-                        this.Injector100.label6.Text = "AIR";
-                        this.Injector100.label12.Text = "EL.POW.";
+                        Injector100.tabPage1.Text = Resources.dpy;
+                        Injector100.tabPage2.Text = Resources.dsm;
+                        Injector100.tabPage3.Text = Resources.dtn;
+                        Injector100.tabPage4.Text = Resources.dtt;
+                        Injector100.label3.Text = Resources.duf;
+                        Injector100.label8.Text = Resources.dul;
+                        Injector100.label10.Text = Resources.dur;
+                        Injector100.label20.Text = Resources.dqk;
+                        Injector100.label39.Text = Resources.dqq;
+                        Injector100.label22.Text = Resources.dqw;
+                        Injector100.label18.Text = Resources.drc;
+                        Injector100.label27.Text = Resources.dri;
+                        Injector100.label21.Text = Resources.dro;
+                        Injector100.button_refresh.Text = Resources.dru;
+                        Injector100.button_customer.Text = Resources.dsa;
+                        Injector100.button_clear.Text = Resources.dsg;
+                        Injector100.label_cavo.Text = Resources.dss;
+                        Injector100.label6.Text = "AIR";
+                        Injector100.label12.Text = "EL.POW.";
                     }
-                    if (!this.forminj_tellevex.IsDisposed)
+                    if (!forminj_tellevex.IsDisposed)
                     {
-                        this.forminj_tellevex.tabPage1.Text = Resources.dpy;
-                        this.forminj_tellevex.tabPage3.Text = Resources.dtn;
-                        this.forminj_tellevex.tabPage4.Text = Resources.dtt;
-                        this.forminj_tellevex.label3.Text = Resources.duf;
-                        this.forminj_tellevex.label8.Text = Resources.dul;
-                        this.forminj_tellevex.label10.Text = Resources.dur;
-                        this.forminj_tellevex.label20.Text = Resources.dqk;
-                        this.forminj_tellevex.label39.Text = Resources.dqq;
-                        this.forminj_tellevex.label22.Text = Resources.dqw;
-                        this.forminj_tellevex.label18.Text = Resources.drc;
-                        this.forminj_tellevex.label27.Text = Resources.dri;
-                        this.forminj_tellevex.label21.Text = Resources.dro;
-                        this.forminj_tellevex.button_refresh.Text = Resources.dru;
-                        this.forminj_tellevex.button_customer.Text = Resources.dsa;
-                        this.forminj_tellevex.button_clear.Text = Resources.dsg;
-                        this.forminj_tellevex.label_cavo.Text = Resources.dss;
-                        this.forminj_tellevex.label6.Text = "AIR";
-                        this.forminj_tellevex.label9.Text = "EL.POW.";
+                        forminj_tellevex.tabPage1.Text = Resources.dpy;
+                        forminj_tellevex.tabPage3.Text = Resources.dtn;
+                        forminj_tellevex.tabPage4.Text = Resources.dtt;
+                        forminj_tellevex.label3.Text = Resources.duf;
+                        forminj_tellevex.label8.Text = Resources.dul;
+                        forminj_tellevex.label10.Text = Resources.dur;
+                        forminj_tellevex.label20.Text = Resources.dqk;
+                        forminj_tellevex.label39.Text = Resources.dqq;
+                        forminj_tellevex.label22.Text = Resources.dqw;
+                        forminj_tellevex.label18.Text = Resources.drc;
+                        forminj_tellevex.label27.Text = Resources.dri;
+                        forminj_tellevex.label21.Text = Resources.dro;
+                        forminj_tellevex.button_refresh.Text = Resources.dru;
+                        forminj_tellevex.button_customer.Text = Resources.dsa;
+                        forminj_tellevex.button_clear.Text = Resources.dsg;
+                        forminj_tellevex.label_cavo.Text = Resources.dss;
+                        forminj_tellevex.label6.Text = "AIR";
+                        forminj_tellevex.label9.Text = "EL.POW.";
                     }
-                    if (!this.forminj_tellevex.IsDisposed)
+                    if (!forminj_tellevex.IsDisposed)
                     {
-                        this.forminj_tellevex.tabPage1.Text = Resources.dpy;
-                        this.forminj_tellevex.tabPage3.Text = Resources.dtn;
-                        this.forminj_tellevex.tabPage4.Text = Resources.dtt;
-                        this.forminj_tellevex.label3.Text = Resources.duf;
-                        this.forminj_tellevex.label8.Text = Resources.dul;
-                        this.forminj_tellevex.label10.Text = Resources.dur;
-                        this.forminj_tellevex.label20.Text = Resources.dqk;
-                        this.forminj_tellevex.label39.Text = Resources.dqq;
-                        this.forminj_tellevex.label22.Text = Resources.dqw;
-                        this.forminj_tellevex.label18.Text = Resources.drc;
-                        this.forminj_tellevex.label27.Text = Resources.dri;
-                        this.forminj_tellevex.label21.Text = Resources.dro;
-                        this.forminj_tellevex.button_refresh.Text = Resources.dru;
-                        this.forminj_tellevex.button_customer.Text = Resources.dsa;
-                        this.forminj_tellevex.button_clear.Text = Resources.dsg;
-                        this.forminj_tellevex.label_cavo.Text = Resources.dss;
-                        this.forminj_tellevex.label6.Text = "AIR";
-                        this.forminj_tellevex.label9.Text = "EL.POW.";
+                        forminj_tellevex.tabPage1.Text = Resources.dpy;
+                        forminj_tellevex.tabPage3.Text = Resources.dtn;
+                        forminj_tellevex.tabPage4.Text = Resources.dtt;
+                        forminj_tellevex.label3.Text = Resources.duf;
+                        forminj_tellevex.label8.Text = Resources.dul;
+                        forminj_tellevex.label10.Text = Resources.dur;
+                        forminj_tellevex.label20.Text = Resources.dqk;
+                        forminj_tellevex.label39.Text = Resources.dqq;
+                        forminj_tellevex.label22.Text = Resources.dqw;
+                        forminj_tellevex.label18.Text = Resources.drc;
+                        forminj_tellevex.label27.Text = Resources.dri;
+                        forminj_tellevex.label21.Text = Resources.dro;
+                        forminj_tellevex.button_refresh.Text = Resources.dru;
+                        forminj_tellevex.button_customer.Text = Resources.dsa;
+                        forminj_tellevex.button_clear.Text = Resources.dsg;
+                        forminj_tellevex.label_cavo.Text = Resources.dss;
+                        forminj_tellevex.label6.Text = "AIR";
+                        forminj_tellevex.label9.Text = "EL.POW.";
                     }
-                    if (!this.forminj_tellevex.IsDisposed)
+                    if (!forminj_tellevex.IsDisposed)
                     {
-                        this.forminj_tellevex.tabPage1.Text = Resources.dpy;
-                        this.forminj_tellevex.tabPage3.Text = Resources.dtn;
-                        this.forminj_tellevex.tabPage4.Text = Resources.dtt;
-                        this.forminj_tellevex.label3.Text = Resources.duf;
-                        this.forminj_tellevex.label8.Text = Resources.dul;
-                        this.forminj_tellevex.label10.Text = Resources.dur;
-                        this.forminj_tellevex.label20.Text = Resources.dqk;
-                        this.forminj_tellevex.label39.Text = Resources.dqq;
-                        this.forminj_tellevex.label22.Text = Resources.dqw;
-                        this.forminj_tellevex.label18.Text = Resources.drc;
-                        this.forminj_tellevex.label27.Text = Resources.dri;
-                        this.forminj_tellevex.label21.Text = Resources.dro;
-                        this.forminj_tellevex.button_refresh.Text = Resources.dru;
-                        this.forminj_tellevex.button_customer.Text = Resources.dsa;
-                        this.forminj_tellevex.button_clear.Text = Resources.dsg;
-                        this.forminj_tellevex.label_cavo.Text = Resources.dss;
-                        this.forminj_tellevex.label6.Text = "AIR";
-                        this.forminj_tellevex.label9.Text = "EL.POW.";
+                        forminj_tellevex.tabPage1.Text = Resources.dpy;
+                        forminj_tellevex.tabPage3.Text = Resources.dtn;
+                        forminj_tellevex.tabPage4.Text = Resources.dtt;
+                        forminj_tellevex.label3.Text = Resources.duf;
+                        forminj_tellevex.label8.Text = Resources.dul;
+                        forminj_tellevex.label10.Text = Resources.dur;
+                        forminj_tellevex.label20.Text = Resources.dqk;
+                        forminj_tellevex.label39.Text = Resources.dqq;
+                        forminj_tellevex.label22.Text = Resources.dqw;
+                        forminj_tellevex.label18.Text = Resources.drc;
+                        forminj_tellevex.label27.Text = Resources.dri;
+                        forminj_tellevex.label21.Text = Resources.dro;
+                        forminj_tellevex.button_refresh.Text = Resources.dru;
+                        forminj_tellevex.button_customer.Text = Resources.dsa;
+                        forminj_tellevex.button_clear.Text = Resources.dsg;
+                        forminj_tellevex.label_cavo.Text = Resources.dss;
+                        forminj_tellevex.label6.Text = "AIR";
+                        forminj_tellevex.label9.Text = "EL.POW.";
                     }
-                    this.formtestdrv.tabPageContinuita.Text = Resources.dvd;
-                    this.formtestdrv.tabPageReports.Text = Resources.dvv;
-                    this.formtestdrv.label1.Text = Resources.dwb;
-                    this.formtestdrv.label5.Text = Resources.dwh;
-                    this.formtestdrv.button_customer.Text = Resources.dwt;
-                    this.formtestdrv.button_clear.Text = Resources.dwz;
+                    formtestdrv.tabPageContinuita.Text = Resources.dvd;
+                    formtestdrv.tabPageReports.Text = Resources.dvv;
+                    formtestdrv.label1.Text = Resources.dwb;
+                    formtestdrv.label5.Text = Resources.dwh;
+                    formtestdrv.button_customer.Text = Resources.dwt;
+                    formtestdrv.button_clear.Text = Resources.dwz;
                     // this pair is written as literals, and "SERIE/TYPE" also appears in the "I"
                     // branch. "TYPE" also appears in the branch matching entry 1793.
-                    this.formtestfree.label3.Text = "SERIE/TYPE";
-                    this.formtestfree.labelPump.Text = "TYPE";
+                    formtestfree.label3.Text = "SERIE/TYPE";
+                    formtestfree.labelPump.Text = "TYPE";
                 }
                 else
                 {
@@ -497,159 +497,159 @@ namespace RENNOZA
                         this.VoceMenu3_7.Text = Resources.efa;
                         this.VoceMenu4_1.Text = Resources.egc;
                         this.VoceMenu4_2.Text = Resources.egj;
-                        this.formtestpompa.tabPageSelezionePompa.Text = Resources.dme;
-                        this.formtestpompa.tabPageTest.Text = Resources.doa;
-                        this.formtestpompa.tabReports.Text = Resources.doj;
-                        this.formtestpompa.labeltipo.Text = Resources.dop;
-                        this.formtestpompa.labelrelease.Text = Resources.dov;
-                        this.formtestpompa.buttonSaveNotes.Text = Resources.dph;
-                        this.formtestpompa.labelnominal.Text = Resources.dpn;
-                        this.formtestpompa.labelrange.Text = Resources.dpt;
-                        this.formtestpompa.button_refresh.Text = Resources.dmk;
-                        this.formtestpompa.button_customer.Text = Resources.dmq;
-                        this.formtestpompa.button_clear.Text = Resources.dmw;
-                        this.formtestpompa.button1.Text = Resources.dnc;
-                        if (!this.Injector200.IsDisposed)
+                        formtestpompa.tabPageSelezionePompa.Text = Resources.dme;
+                        formtestpompa.tabPageTest.Text = Resources.doa;
+                        formtestpompa.tabReports.Text = Resources.doj;
+                        formtestpompa.labeltipo.Text = Resources.dop;
+                        formtestpompa.labelrelease.Text = Resources.dov;
+                        formtestpompa.buttonSaveNotes.Text = Resources.dph;
+                        formtestpompa.labelnominal.Text = Resources.dpn;
+                        formtestpompa.labelrange.Text = Resources.dpt;
+                        formtestpompa.button_refresh.Text = Resources.dmk;
+                        formtestpompa.button_customer.Text = Resources.dmq;
+                        formtestpompa.button_clear.Text = Resources.dmw;
+                        formtestpompa.button1.Text = Resources.dnc;
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = Resources.dpz;
-                            this.Injector200.tabPage2.Text = Resources.dsn;
-                            this.Injector200.tabPage3.Text = Resources.dto;
-                            this.Injector200.tabPage4.Text = Resources.dtu;
-                            this.Injector200.label3.Text = Resources.dug;
-                            this.Injector200.label8.Text = Resources.dum;
-                            this.Injector200.label10.Text = Resources.dus;
-                            this.Injector200.label20.Text = Resources.dql;
-                            this.Injector200.label39.Text = Resources.dqr;
-                            this.Injector200.label22.Text = Resources.dqx;
-                            this.Injector200.label18.Text = Resources.drd;
-                            this.Injector200.label27.Text = Resources.drj;
-                            this.Injector200.label21.Text = Resources.drp;
-                            this.Injector200.button_refresh.Text = Resources.drv;
-                            this.Injector200.button_customer.Text = Resources.dsb;
-                            this.Injector200.button_clear.Text = Resources.dsh;
-                            this.Injector200.label_cavo.Text = Resources.dst;
+                            Injector200.tabPage1.Text = Resources.dpz;
+                            Injector200.tabPage2.Text = Resources.dsn;
+                            Injector200.tabPage3.Text = Resources.dto;
+                            Injector200.tabPage4.Text = Resources.dtu;
+                            Injector200.label3.Text = Resources.dug;
+                            Injector200.label8.Text = Resources.dum;
+                            Injector200.label10.Text = Resources.dus;
+                            Injector200.label20.Text = Resources.dql;
+                            Injector200.label39.Text = Resources.dqr;
+                            Injector200.label22.Text = Resources.dqx;
+                            Injector200.label18.Text = Resources.drd;
+                            Injector200.label27.Text = Resources.drj;
+                            Injector200.label21.Text = Resources.drp;
+                            Injector200.button_refresh.Text = Resources.drv;
+                            Injector200.button_customer.Text = Resources.dsb;
+                            Injector200.button_clear.Text = Resources.dsh;
+                            Injector200.label_cavo.Text = Resources.dst;
                             // "LUFT" goes into label6 on all three injector forms in this branch,
                             // and each copy has to be edited separately.
-                            this.Injector200.label6.Text = "LUFT";
-                            this.Injector200.label9.Text = "EL.POW.";
+                            Injector200.label6.Text = "LUFT";
+                            Injector200.label9.Text = "EL.POW.";
                         }
-                        if (!this.Injector200.IsDisposed)
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = Resources.dpz;
-                            this.Injector200.tabPage2.Text = Resources.dsn;
-                            this.Injector200.tabPage3.Text = Resources.dto;
-                            this.Injector200.tabPage4.Text = Resources.dtu;
-                            this.Injector200.label3.Text = Resources.dug;
-                            this.Injector200.label8.Text = Resources.dum;
-                            this.Injector200.label10.Text = Resources.dus;
-                            this.Injector200.label20.Text = Resources.dql;
-                            this.Injector200.label39.Text = Resources.dqr;
-                            this.Injector200.label22.Text = Resources.dqx;
-                            this.Injector200.label18.Text = Resources.drd;
-                            this.Injector200.label27.Text = Resources.drj;
-                            this.Injector200.label21.Text = Resources.drp;
-                            this.Injector200.button_refresh.Text = Resources.drv;
-                            this.Injector200.button_customer.Text = Resources.dsb;
-                            this.Injector200.button_clear.Text = Resources.dsh;
-                            this.Injector200.label_cavo.Text = Resources.dst;
-                            this.Injector200.label6.Text = "LUFT";
-                            this.Injector200.label9.Text = "EL.POW.";
+                            Injector200.tabPage1.Text = Resources.dpz;
+                            Injector200.tabPage2.Text = Resources.dsn;
+                            Injector200.tabPage3.Text = Resources.dto;
+                            Injector200.tabPage4.Text = Resources.dtu;
+                            Injector200.label3.Text = Resources.dug;
+                            Injector200.label8.Text = Resources.dum;
+                            Injector200.label10.Text = Resources.dus;
+                            Injector200.label20.Text = Resources.dql;
+                            Injector200.label39.Text = Resources.dqr;
+                            Injector200.label22.Text = Resources.dqx;
+                            Injector200.label18.Text = Resources.drd;
+                            Injector200.label27.Text = Resources.drj;
+                            Injector200.label21.Text = Resources.drp;
+                            Injector200.button_refresh.Text = Resources.drv;
+                            Injector200.button_customer.Text = Resources.dsb;
+                            Injector200.button_clear.Text = Resources.dsh;
+                            Injector200.label_cavo.Text = Resources.dst;
+                            Injector200.label6.Text = "LUFT";
+                            Injector200.label9.Text = "EL.POW.";
                         }
-                        if (!this.Injector100.IsDisposed)
+                        if (!Injector100.IsDisposed)
                         {
-                            this.Injector100.tabPage1.Text = Resources.dpz;
-                            this.Injector100.tabPage2.Text = Resources.dsn;
-                            this.Injector100.tabPage3.Text = Resources.dto;
-                            this.Injector100.tabPage4.Text = Resources.dtu;
-                            this.Injector100.label3.Text = Resources.dug;
-                            this.Injector100.label8.Text = Resources.dum;
-                            this.Injector100.label10.Text = Resources.dus;
-                            this.Injector100.label20.Text = Resources.dql;
-                            this.Injector100.label39.Text = Resources.dqr;
-                            this.Injector100.label22.Text = Resources.dqx;
-                            this.Injector100.label18.Text = Resources.drd;
-                            this.Injector100.label27.Text = Resources.drj;
-                            this.Injector100.label21.Text = Resources.drp;
-                            this.Injector100.button_refresh.Text = Resources.drv;
-                            this.Injector100.button_customer.Text = Resources.dsb;
-                            this.Injector100.button_clear.Text = Resources.dsh;
-                            this.Injector100.label_cavo.Text = Resources.dst;
-                            this.Injector100.label6.Text = "LUFT";
-                            this.Injector100.label12.Text = "EL.POW.";
+                            Injector100.tabPage1.Text = Resources.dpz;
+                            Injector100.tabPage2.Text = Resources.dsn;
+                            Injector100.tabPage3.Text = Resources.dto;
+                            Injector100.tabPage4.Text = Resources.dtu;
+                            Injector100.label3.Text = Resources.dug;
+                            Injector100.label8.Text = Resources.dum;
+                            Injector100.label10.Text = Resources.dus;
+                            Injector100.label20.Text = Resources.dql;
+                            Injector100.label39.Text = Resources.dqr;
+                            Injector100.label22.Text = Resources.dqx;
+                            Injector100.label18.Text = Resources.drd;
+                            Injector100.label27.Text = Resources.drj;
+                            Injector100.label21.Text = Resources.drp;
+                            Injector100.button_refresh.Text = Resources.drv;
+                            Injector100.button_customer.Text = Resources.dsb;
+                            Injector100.button_clear.Text = Resources.dsh;
+                            Injector100.label_cavo.Text = Resources.dst;
+                            Injector100.label6.Text = "LUFT";
+                            Injector100.label12.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dpz;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dto;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtu;
-                            this.forminj_tellevex.label3.Text = Resources.dug;
-                            this.forminj_tellevex.label8.Text = Resources.dum;
-                            this.forminj_tellevex.label10.Text = Resources.dus;
-                            this.forminj_tellevex.label20.Text = Resources.dql;
-                            this.forminj_tellevex.label39.Text = Resources.dqr;
-                            this.forminj_tellevex.label22.Text = Resources.dqx;
-                            this.forminj_tellevex.label18.Text = Resources.drd;
-                            this.forminj_tellevex.label27.Text = Resources.drj;
-                            this.forminj_tellevex.label21.Text = Resources.drp;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drv;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsb;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsh;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dst;
-                            this.forminj_tellevex.label6.Text = "LUFT";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.tabPage1.Text = Resources.dpz;
+                            forminj_tellevex.tabPage3.Text = Resources.dto;
+                            forminj_tellevex.tabPage4.Text = Resources.dtu;
+                            forminj_tellevex.label3.Text = Resources.dug;
+                            forminj_tellevex.label8.Text = Resources.dum;
+                            forminj_tellevex.label10.Text = Resources.dus;
+                            forminj_tellevex.label20.Text = Resources.dql;
+                            forminj_tellevex.label39.Text = Resources.dqr;
+                            forminj_tellevex.label22.Text = Resources.dqx;
+                            forminj_tellevex.label18.Text = Resources.drd;
+                            forminj_tellevex.label27.Text = Resources.drj;
+                            forminj_tellevex.label21.Text = Resources.drp;
+                            forminj_tellevex.button_refresh.Text = Resources.drv;
+                            forminj_tellevex.button_customer.Text = Resources.dsb;
+                            forminj_tellevex.button_clear.Text = Resources.dsh;
+                            forminj_tellevex.label_cavo.Text = Resources.dst;
+                            forminj_tellevex.label6.Text = "LUFT";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dpz;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dto;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtu;
-                            this.forminj_tellevex.label3.Text = Resources.dug;
-                            this.forminj_tellevex.label8.Text = Resources.dum;
-                            this.forminj_tellevex.label10.Text = Resources.dus;
-                            this.forminj_tellevex.label20.Text = Resources.dql;
-                            this.forminj_tellevex.label39.Text = Resources.dqr;
-                            this.forminj_tellevex.label22.Text = Resources.dqx;
-                            this.forminj_tellevex.label18.Text = Resources.drd;
-                            this.forminj_tellevex.label27.Text = Resources.drj;
-                            this.forminj_tellevex.label21.Text = Resources.drp;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drv;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsb;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsh;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dst;
-                            this.forminj_tellevex.label6.Text = "LUFT";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.tabPage1.Text = Resources.dpz;
+                            forminj_tellevex.tabPage3.Text = Resources.dto;
+                            forminj_tellevex.tabPage4.Text = Resources.dtu;
+                            forminj_tellevex.label3.Text = Resources.dug;
+                            forminj_tellevex.label8.Text = Resources.dum;
+                            forminj_tellevex.label10.Text = Resources.dus;
+                            forminj_tellevex.label20.Text = Resources.dql;
+                            forminj_tellevex.label39.Text = Resources.dqr;
+                            forminj_tellevex.label22.Text = Resources.dqx;
+                            forminj_tellevex.label18.Text = Resources.drd;
+                            forminj_tellevex.label27.Text = Resources.drj;
+                            forminj_tellevex.label21.Text = Resources.drp;
+                            forminj_tellevex.button_refresh.Text = Resources.drv;
+                            forminj_tellevex.button_customer.Text = Resources.dsb;
+                            forminj_tellevex.button_clear.Text = Resources.dsh;
+                            forminj_tellevex.label_cavo.Text = Resources.dst;
+                            forminj_tellevex.label6.Text = "LUFT";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dpz;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dto;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtu;
-                            this.forminj_tellevex.label3.Text = Resources.dug;
-                            this.forminj_tellevex.label8.Text = Resources.dum;
-                            this.forminj_tellevex.label10.Text = Resources.dus;
-                            this.forminj_tellevex.label20.Text = Resources.dql;
-                            this.forminj_tellevex.label39.Text = Resources.dqr;
-                            this.forminj_tellevex.label22.Text = Resources.dqx;
-                            this.forminj_tellevex.label18.Text = Resources.drd;
-                            this.forminj_tellevex.label27.Text = Resources.drj;
-                            this.forminj_tellevex.label21.Text = Resources.drp;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drv;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsb;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsh;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dst;
-                            this.forminj_tellevex.label6.Text = "LUFT";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.tabPage1.Text = Resources.dpz;
+                            forminj_tellevex.tabPage3.Text = Resources.dto;
+                            forminj_tellevex.tabPage4.Text = Resources.dtu;
+                            forminj_tellevex.label3.Text = Resources.dug;
+                            forminj_tellevex.label8.Text = Resources.dum;
+                            forminj_tellevex.label10.Text = Resources.dus;
+                            forminj_tellevex.label20.Text = Resources.dql;
+                            forminj_tellevex.label39.Text = Resources.dqr;
+                            forminj_tellevex.label22.Text = Resources.dqx;
+                            forminj_tellevex.label18.Text = Resources.drd;
+                            forminj_tellevex.label27.Text = Resources.drj;
+                            forminj_tellevex.label21.Text = Resources.drp;
+                            forminj_tellevex.button_refresh.Text = Resources.drv;
+                            forminj_tellevex.button_customer.Text = Resources.dsb;
+                            forminj_tellevex.button_clear.Text = Resources.dsh;
+                            forminj_tellevex.label_cavo.Text = Resources.dst;
+                            forminj_tellevex.label6.Text = "LUFT";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        this.formtestdrv.tabPageContinuita.Text = Resources.dve;
-                        this.formtestdrv.tabPageReports.Text = Resources.dvw;
-                        this.formtestdrv.label1.Text = Resources.dwc;
-                        this.formtestdrv.label5.Text = Resources.dwi;
-                        this.formtestdrv.button_customer.Text = Resources.dwu;
-                        this.formtestdrv.button_clear.Text = Resources.dxa;
+                        formtestdrv.tabPageContinuita.Text = Resources.dve;
+                        formtestdrv.tabPageReports.Text = Resources.dvw;
+                        formtestdrv.label1.Text = Resources.dwc;
+                        formtestdrv.label5.Text = Resources.dwi;
+                        formtestdrv.button_customer.Text = Resources.dwu;
+                        formtestdrv.button_clear.Text = Resources.dxa;
                         // this branch is the only one with these two literals for formtestfree.
                         // the others use "SERIE/TYPE" and "TYPE" or string-table entries.
-                        this.formtestfree.label3.Text = "SERIE/TYP";
-                        this.formtestfree.labelPump.Text = "TYP";
+                        formtestfree.label3.Text = "SERIE/TYP";
+                        formtestfree.labelPump.Text = "TYP";
                     }
                     else if (string.CompareOrdinal(codice, EmbeddedStringTable.LookupString(1809)) == 0)
                     {
@@ -692,160 +692,160 @@ namespace RENNOZA
                         this.VoceMenu3_7.Text = Resources.efb;
                         this.VoceMenu4_1.Text = Resources.egd;
                         this.VoceMenu4_2.Text = Resources.egk;
-                        this.formtestpompa.tabPageSelezionePompa.Text = Resources.dmf;
-                        this.formtestpompa.tabPageTest.Text = Resources.dob;
-                        this.formtestpompa.tabReports.Text = Resources.dok;
-                        this.formtestpompa.labeltipo.Text = Resources.doq;
-                        this.formtestpompa.labelrelease.Text = Resources.dow;
-                        this.formtestpompa.buttonSaveNotes.Text = Resources.dpi;
-                        this.formtestpompa.labelnominal.Text = Resources.dpo;
-                        this.formtestpompa.labelrange.Text = Resources.dpu;
-                        this.formtestpompa.button_refresh.Text = Resources.dml;
-                        this.formtestpompa.button_customer.Text = Resources.dmr;
-                        this.formtestpompa.button_clear.Text = Resources.dmx;
-                        this.formtestpompa.button1.Text = Resources.dnd;
-                        if (!this.Injector200.IsDisposed)
+                        formtestpompa.tabPageSelezionePompa.Text = Resources.dmf;
+                        formtestpompa.tabPageTest.Text = Resources.dob;
+                        formtestpompa.tabReports.Text = Resources.dok;
+                        formtestpompa.labeltipo.Text = Resources.doq;
+                        formtestpompa.labelrelease.Text = Resources.dow;
+                        formtestpompa.buttonSaveNotes.Text = Resources.dpi;
+                        formtestpompa.labelnominal.Text = Resources.dpo;
+                        formtestpompa.labelrange.Text = Resources.dpu;
+                        formtestpompa.button_refresh.Text = Resources.dml;
+                        formtestpompa.button_customer.Text = Resources.dmr;
+                        formtestpompa.button_clear.Text = Resources.dmx;
+                        formtestpompa.button1.Text = Resources.dnd;
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = Resources.dqa;
-                            this.Injector200.tabPage2.Text = Resources.dso;
-                            this.Injector200.tabPage3.Text = Resources.dtp;
-                            this.Injector200.tabPage4.Text = Resources.dtv;
-                            this.Injector200.label3.Text = Resources.duh;
-                            this.Injector200.label8.Text = Resources.dun;
-                            this.Injector200.label10.Text = Resources.dut;
-                            this.Injector200.label20.Text = Resources.dqm;
-                            this.Injector200.label39.Text = Resources.dqs;
-                            this.Injector200.label22.Text = Resources.dqy;
-                            this.Injector200.label18.Text = Resources.dre;
-                            this.Injector200.label27.Text = Resources.drk;
-                            this.Injector200.label21.Text = Resources.drq;
-                            this.Injector200.button_refresh.Text = Resources.drw;
-                            this.Injector200.button_customer.Text = Resources.dsc;
-                            this.Injector200.button_clear.Text = Resources.dsi;
-                            this.Injector200.label_cavo.Text = Resources.dsu;
+                            Injector200.tabPage1.Text = Resources.dqa;
+                            Injector200.tabPage2.Text = Resources.dso;
+                            Injector200.tabPage3.Text = Resources.dtp;
+                            Injector200.tabPage4.Text = Resources.dtv;
+                            Injector200.label3.Text = Resources.duh;
+                            Injector200.label8.Text = Resources.dun;
+                            Injector200.label10.Text = Resources.dut;
+                            Injector200.label20.Text = Resources.dqm;
+                            Injector200.label39.Text = Resources.dqs;
+                            Injector200.label22.Text = Resources.dqy;
+                            Injector200.label18.Text = Resources.dre;
+                            Injector200.label27.Text = Resources.drk;
+                            Injector200.label21.Text = Resources.drq;
+                            Injector200.button_refresh.Text = Resources.drw;
+                            Injector200.button_customer.Text = Resources.dsc;
+                            Injector200.button_clear.Text = Resources.dsi;
+                            Injector200.label_cavo.Text = Resources.dsu;
                             // entries 196 and 182 feed label6 and the "EL.POW." slot on all three
                             // injector forms. a change to either entry shows on every open
                             // injector form.
-                            this.Injector200.label6.Text = EmbeddedStringTable.LookupString(196);
-                            this.Injector200.label9.Text = EmbeddedStringTable.LookupString(182);
+                            Injector200.label6.Text = EmbeddedStringTable.LookupString(196);
+                            Injector200.label9.Text = EmbeddedStringTable.LookupString(182);
                         }
-                        if (!this.Injector200.IsDisposed)
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = Resources.dqa;
-                            this.Injector200.tabPage2.Text = Resources.dso;
-                            this.Injector200.tabPage3.Text = Resources.dtp;
-                            this.Injector200.tabPage4.Text = Resources.dtv;
-                            this.Injector200.label3.Text = Resources.duh;
-                            this.Injector200.label8.Text = Resources.dun;
-                            this.Injector200.label10.Text = Resources.dut;
-                            this.Injector200.label20.Text = Resources.dqm;
-                            this.Injector200.label39.Text = Resources.dqs;
-                            this.Injector200.label22.Text = Resources.dqy;
-                            this.Injector200.label18.Text = Resources.dre;
-                            this.Injector200.label27.Text = Resources.drk;
-                            this.Injector200.label21.Text = Resources.drq;
-                            this.Injector200.button_refresh.Text = Resources.drw;
-                            this.Injector200.button_customer.Text = Resources.dsc;
-                            this.Injector200.button_clear.Text = Resources.dsi;
-                            this.Injector200.label_cavo.Text = Resources.dsu;
-                            this.Injector200.label6.Text = EmbeddedStringTable.LookupString(196);
-                            this.Injector200.label9.Text = EmbeddedStringTable.LookupString(182);
+                            Injector200.tabPage1.Text = Resources.dqa;
+                            Injector200.tabPage2.Text = Resources.dso;
+                            Injector200.tabPage3.Text = Resources.dtp;
+                            Injector200.tabPage4.Text = Resources.dtv;
+                            Injector200.label3.Text = Resources.duh;
+                            Injector200.label8.Text = Resources.dun;
+                            Injector200.label10.Text = Resources.dut;
+                            Injector200.label20.Text = Resources.dqm;
+                            Injector200.label39.Text = Resources.dqs;
+                            Injector200.label22.Text = Resources.dqy;
+                            Injector200.label18.Text = Resources.dre;
+                            Injector200.label27.Text = Resources.drk;
+                            Injector200.label21.Text = Resources.drq;
+                            Injector200.button_refresh.Text = Resources.drw;
+                            Injector200.button_customer.Text = Resources.dsc;
+                            Injector200.button_clear.Text = Resources.dsi;
+                            Injector200.label_cavo.Text = Resources.dsu;
+                            Injector200.label6.Text = EmbeddedStringTable.LookupString(196);
+                            Injector200.label9.Text = EmbeddedStringTable.LookupString(182);
                         }
-                        if (!this.Injector100.IsDisposed)
+                        if (!Injector100.IsDisposed)
                         {
-                            this.Injector100.tabPage1.Text = Resources.dqa;
-                            this.Injector100.tabPage2.Text = Resources.dso;
-                            this.Injector100.tabPage3.Text = Resources.dtp;
-                            this.Injector100.tabPage4.Text = Resources.dtv;
-                            this.Injector100.label3.Text = Resources.duh;
-                            this.Injector100.label8.Text = Resources.dun;
-                            this.Injector100.label10.Text = Resources.dut;
-                            this.Injector100.label20.Text = Resources.dqm;
-                            this.Injector100.label39.Text = Resources.dqs;
-                            this.Injector100.label22.Text = Resources.dqy;
-                            this.Injector100.label18.Text = Resources.dre;
-                            this.Injector100.label27.Text = Resources.drk;
-                            this.Injector100.label21.Text = Resources.drq;
-                            this.Injector100.button_refresh.Text = Resources.drw;
-                            this.Injector100.button_customer.Text = Resources.dsc;
-                            this.Injector100.button_clear.Text = Resources.dsi;
-                            this.Injector100.label_cavo.Text = Resources.dsu;
-                            this.Injector100.label6.Text = EmbeddedStringTable.LookupString(196);
-                            this.Injector100.label12.Text = EmbeddedStringTable.LookupString(182);
+                            Injector100.tabPage1.Text = Resources.dqa;
+                            Injector100.tabPage2.Text = Resources.dso;
+                            Injector100.tabPage3.Text = Resources.dtp;
+                            Injector100.tabPage4.Text = Resources.dtv;
+                            Injector100.label3.Text = Resources.duh;
+                            Injector100.label8.Text = Resources.dun;
+                            Injector100.label10.Text = Resources.dut;
+                            Injector100.label20.Text = Resources.dqm;
+                            Injector100.label39.Text = Resources.dqs;
+                            Injector100.label22.Text = Resources.dqy;
+                            Injector100.label18.Text = Resources.dre;
+                            Injector100.label27.Text = Resources.drk;
+                            Injector100.label21.Text = Resources.drq;
+                            Injector100.button_refresh.Text = Resources.drw;
+                            Injector100.button_customer.Text = Resources.dsc;
+                            Injector100.button_clear.Text = Resources.dsi;
+                            Injector100.label_cavo.Text = Resources.dsu;
+                            Injector100.label6.Text = EmbeddedStringTable.LookupString(196);
+                            Injector100.label12.Text = EmbeddedStringTable.LookupString(182);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqa;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dtp;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtv;
-                            this.forminj_tellevex.label3.Text = Resources.duh;
-                            this.forminj_tellevex.label8.Text = Resources.dun;
-                            this.forminj_tellevex.label10.Text = Resources.dut;
-                            this.forminj_tellevex.label20.Text = Resources.dqm;
-                            this.forminj_tellevex.label39.Text = Resources.dqs;
-                            this.forminj_tellevex.label22.Text = Resources.dqy;
-                            this.forminj_tellevex.label18.Text = Resources.dre;
-                            this.forminj_tellevex.label27.Text = Resources.drk;
-                            this.forminj_tellevex.label21.Text = Resources.drq;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drw;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsc;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsi;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsu;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(196);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(182);
+                            forminj_tellevex.tabPage1.Text = Resources.dqa;
+                            forminj_tellevex.tabPage3.Text = Resources.dtp;
+                            forminj_tellevex.tabPage4.Text = Resources.dtv;
+                            forminj_tellevex.label3.Text = Resources.duh;
+                            forminj_tellevex.label8.Text = Resources.dun;
+                            forminj_tellevex.label10.Text = Resources.dut;
+                            forminj_tellevex.label20.Text = Resources.dqm;
+                            forminj_tellevex.label39.Text = Resources.dqs;
+                            forminj_tellevex.label22.Text = Resources.dqy;
+                            forminj_tellevex.label18.Text = Resources.dre;
+                            forminj_tellevex.label27.Text = Resources.drk;
+                            forminj_tellevex.label21.Text = Resources.drq;
+                            forminj_tellevex.button_refresh.Text = Resources.drw;
+                            forminj_tellevex.button_customer.Text = Resources.dsc;
+                            forminj_tellevex.button_clear.Text = Resources.dsi;
+                            forminj_tellevex.label_cavo.Text = Resources.dsu;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(196);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(182);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqa;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dtp;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtv;
-                            this.forminj_tellevex.label3.Text = Resources.duh;
-                            this.forminj_tellevex.label8.Text = Resources.dun;
-                            this.forminj_tellevex.label10.Text = Resources.dut;
-                            this.forminj_tellevex.label20.Text = Resources.dqm;
-                            this.forminj_tellevex.label39.Text = Resources.dqs;
-                            this.forminj_tellevex.label22.Text = Resources.dqy;
-                            this.forminj_tellevex.label18.Text = Resources.dre;
-                            this.forminj_tellevex.label27.Text = Resources.drk;
-                            this.forminj_tellevex.label21.Text = Resources.drq;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drw;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsc;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsi;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsu;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(196);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(182);
+                            forminj_tellevex.tabPage1.Text = Resources.dqa;
+                            forminj_tellevex.tabPage3.Text = Resources.dtp;
+                            forminj_tellevex.tabPage4.Text = Resources.dtv;
+                            forminj_tellevex.label3.Text = Resources.duh;
+                            forminj_tellevex.label8.Text = Resources.dun;
+                            forminj_tellevex.label10.Text = Resources.dut;
+                            forminj_tellevex.label20.Text = Resources.dqm;
+                            forminj_tellevex.label39.Text = Resources.dqs;
+                            forminj_tellevex.label22.Text = Resources.dqy;
+                            forminj_tellevex.label18.Text = Resources.dre;
+                            forminj_tellevex.label27.Text = Resources.drk;
+                            forminj_tellevex.label21.Text = Resources.drq;
+                            forminj_tellevex.button_refresh.Text = Resources.drw;
+                            forminj_tellevex.button_customer.Text = Resources.dsc;
+                            forminj_tellevex.button_clear.Text = Resources.dsi;
+                            forminj_tellevex.label_cavo.Text = Resources.dsu;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(196);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(182);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqa;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dtp;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtv;
-                            this.forminj_tellevex.label3.Text = Resources.duh;
-                            this.forminj_tellevex.label8.Text = Resources.dun;
-                            this.forminj_tellevex.label10.Text = Resources.dut;
-                            this.forminj_tellevex.label20.Text = Resources.dqm;
-                            this.forminj_tellevex.label39.Text = Resources.dqs;
-                            this.forminj_tellevex.label22.Text = Resources.dqy;
-                            this.forminj_tellevex.label18.Text = Resources.dre;
-                            this.forminj_tellevex.label27.Text = Resources.drk;
-                            this.forminj_tellevex.label21.Text = Resources.drq;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drw;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsc;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsi;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsu;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(196);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(182);
+                            forminj_tellevex.tabPage1.Text = Resources.dqa;
+                            forminj_tellevex.tabPage3.Text = Resources.dtp;
+                            forminj_tellevex.tabPage4.Text = Resources.dtv;
+                            forminj_tellevex.label3.Text = Resources.duh;
+                            forminj_tellevex.label8.Text = Resources.dun;
+                            forminj_tellevex.label10.Text = Resources.dut;
+                            forminj_tellevex.label20.Text = Resources.dqm;
+                            forminj_tellevex.label39.Text = Resources.dqs;
+                            forminj_tellevex.label22.Text = Resources.dqy;
+                            forminj_tellevex.label18.Text = Resources.dre;
+                            forminj_tellevex.label27.Text = Resources.drk;
+                            forminj_tellevex.label21.Text = Resources.drq;
+                            forminj_tellevex.button_refresh.Text = Resources.drw;
+                            forminj_tellevex.button_customer.Text = Resources.dsc;
+                            forminj_tellevex.button_clear.Text = Resources.dsi;
+                            forminj_tellevex.label_cavo.Text = Resources.dsu;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(196);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(182);
                         }
-                        this.formtestdrv.tabPageContinuita.Text = Resources.dvf;
-                        this.formtestdrv.tabPageReports.Text = Resources.dvx;
-                        this.formtestdrv.label1.Text = Resources.dwd;
-                        this.formtestdrv.label5.Text = Resources.dwj;
-                        this.formtestdrv.button_customer.Text = Resources.dwv;
-                        this.formtestdrv.button_clear.Text = Resources.dxb;
+                        formtestdrv.tabPageContinuita.Text = Resources.dvf;
+                        formtestdrv.tabPageReports.Text = Resources.dvx;
+                        formtestdrv.label1.Text = Resources.dwd;
+                        formtestdrv.label5.Text = Resources.dwj;
+                        formtestdrv.button_customer.Text = Resources.dwv;
+                        formtestdrv.button_clear.Text = Resources.dxb;
                         // formtestfree uses string-table entries 155 and 142 here and in no other
                         // branch.
-                        this.formtestfree.label3.Text = EmbeddedStringTable.LookupString(155);
-                        this.formtestfree.labelPump.Text = EmbeddedStringTable.LookupString(142);
+                        formtestfree.label3.Text = EmbeddedStringTable.LookupString(155);
+                        formtestfree.labelPump.Text = EmbeddedStringTable.LookupString(142);
                     }
                     else if (string.CompareOrdinal(codice, EmbeddedStringTable.LookupString(1805)) == 0)
                     {
@@ -888,169 +888,169 @@ namespace RENNOZA
                         this.VoceMenu3_7.Text = Resources.efe;
                         this.VoceMenu4_1.Text = Resources.egg;
                         this.VoceMenu4_2.Text = Resources.egn;
-                        this.formtestpompa.tabPageSelezionePompa.Text = Resources.dmi;
-                        this.formtestpompa.tabPageTest.Text = Resources.doe;
-                        this.formtestpompa.tabReports.Text = Resources.don;
-                        this.formtestpompa.labeltipo.Text = Resources.dot;
-                        this.formtestpompa.labelrelease.Text = Resources.doz;
-                        this.formtestpompa.buttonSaveNotes.Text = Resources.dpl;
-                        this.formtestpompa.labelnominal.Text = Resources.dpr;
-                        this.formtestpompa.labelrange.Text = Resources.dpx;
-                        this.formtestpompa.button_refresh.Text = Resources.dmo;
-                        this.formtestpompa.button_customer.Text = Resources.dmu;
-                        this.formtestpompa.button_clear.Text = Resources.dna;
-                        this.formtestpompa.button1.Text = Resources.dng;
-                        if (!this.Injector200.IsDisposed)
+                        formtestpompa.tabPageSelezionePompa.Text = Resources.dmi;
+                        formtestpompa.tabPageTest.Text = Resources.doe;
+                        formtestpompa.tabReports.Text = Resources.don;
+                        formtestpompa.labeltipo.Text = Resources.dot;
+                        formtestpompa.labelrelease.Text = Resources.doz;
+                        formtestpompa.buttonSaveNotes.Text = Resources.dpl;
+                        formtestpompa.labelnominal.Text = Resources.dpr;
+                        formtestpompa.labelrange.Text = Resources.dpx;
+                        formtestpompa.button_refresh.Text = Resources.dmo;
+                        formtestpompa.button_customer.Text = Resources.dmu;
+                        formtestpompa.button_clear.Text = Resources.dna;
+                        formtestpompa.button1.Text = Resources.dng;
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = Resources.dqd;
-                            this.Injector200.tabPage2.Text = Resources.dsr;
-                            this.Injector200.tabPage3.Text = Resources.dts;
-                            this.Injector200.tabPage4.Text = Resources.dty;
-                            this.Injector200.label3.Text = Resources.duk;
-                            this.Injector200.label8.Text = Resources.duq;
-                            this.Injector200.label10.Text = Resources.duw;
-                            this.Injector200.label20.Text = Resources.dqp;
-                            this.Injector200.label39.Text = Resources.dqv;
-                            this.Injector200.label22.Text = Resources.drb;
-                            this.Injector200.label18.Text = Resources.drh;
-                            this.Injector200.label27.Text = Resources.drn;
-                            this.Injector200.label21.Text = Resources.drt;
-                            this.Injector200.button_refresh.Text = Resources.drz;
-                            this.Injector200.button_customer.Text = Resources.dsf;
-                            this.Injector200.button_clear.Text = Resources.dsl;
-                            this.Injector200.label_cavo.Text = Resources.dsx;
+                            Injector200.tabPage1.Text = Resources.dqd;
+                            Injector200.tabPage2.Text = Resources.dsr;
+                            Injector200.tabPage3.Text = Resources.dts;
+                            Injector200.tabPage4.Text = Resources.dty;
+                            Injector200.label3.Text = Resources.duk;
+                            Injector200.label8.Text = Resources.duq;
+                            Injector200.label10.Text = Resources.duw;
+                            Injector200.label20.Text = Resources.dqp;
+                            Injector200.label39.Text = Resources.dqv;
+                            Injector200.label22.Text = Resources.drb;
+                            Injector200.label18.Text = Resources.drh;
+                            Injector200.label27.Text = Resources.drn;
+                            Injector200.label21.Text = Resources.drt;
+                            Injector200.button_refresh.Text = Resources.drz;
+                            Injector200.button_customer.Text = Resources.dsf;
+                            Injector200.button_clear.Text = Resources.dsl;
+                            Injector200.label_cavo.Text = Resources.dsx;
                             // entries 365 and 346 are written to label6 and to the "EL.POW." slot,
                             // which is label9 or label12 on Injector100, on every injector form in
                             // this branch.
-                            this.Injector200.label6.Text = EmbeddedStringTable.LookupString(365);
-                            this.Injector200.label9.Text = EmbeddedStringTable.LookupString(346);
+                            Injector200.label6.Text = EmbeddedStringTable.LookupString(365);
+                            Injector200.label9.Text = EmbeddedStringTable.LookupString(346);
                         }
-                        if (!this.Injector200.IsDisposed)
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = Resources.dqd;
-                            this.Injector200.tabPage2.Text = Resources.dsr;
-                            this.Injector200.tabPage3.Text = Resources.dts;
-                            this.Injector200.tabPage4.Text = Resources.dty;
-                            this.Injector200.label3.Text = Resources.duk;
-                            this.Injector200.label8.Text = Resources.duq;
-                            this.Injector200.label10.Text = Resources.duw;
-                            this.Injector200.label20.Text = Resources.dqp;
-                            this.Injector200.label39.Text = Resources.dqv;
-                            this.Injector200.label22.Text = Resources.drb;
-                            this.Injector200.label18.Text = Resources.drh;
-                            this.Injector200.label27.Text = Resources.drn;
-                            this.Injector200.label21.Text = Resources.drt;
-                            this.Injector200.button_refresh.Text = Resources.drz;
-                            this.Injector200.button_customer.Text = Resources.dsf;
-                            this.Injector200.button_clear.Text = Resources.dsl;
-                            this.Injector200.label_cavo.Text = Resources.dsx;
-                            this.Injector200.label6.Text = EmbeddedStringTable.LookupString(365);
-                            this.Injector200.label9.Text = EmbeddedStringTable.LookupString(346);
+                            Injector200.tabPage1.Text = Resources.dqd;
+                            Injector200.tabPage2.Text = Resources.dsr;
+                            Injector200.tabPage3.Text = Resources.dts;
+                            Injector200.tabPage4.Text = Resources.dty;
+                            Injector200.label3.Text = Resources.duk;
+                            Injector200.label8.Text = Resources.duq;
+                            Injector200.label10.Text = Resources.duw;
+                            Injector200.label20.Text = Resources.dqp;
+                            Injector200.label39.Text = Resources.dqv;
+                            Injector200.label22.Text = Resources.drb;
+                            Injector200.label18.Text = Resources.drh;
+                            Injector200.label27.Text = Resources.drn;
+                            Injector200.label21.Text = Resources.drt;
+                            Injector200.button_refresh.Text = Resources.drz;
+                            Injector200.button_customer.Text = Resources.dsf;
+                            Injector200.button_clear.Text = Resources.dsl;
+                            Injector200.label_cavo.Text = Resources.dsx;
+                            Injector200.label6.Text = EmbeddedStringTable.LookupString(365);
+                            Injector200.label9.Text = EmbeddedStringTable.LookupString(346);
                         }
-                        if (!this.Injector100.IsDisposed)
+                        if (!Injector100.IsDisposed)
                         {
-                            this.Injector100.tabPage1.Text = Resources.dqd;
-                            this.Injector100.tabPage2.Text = Resources.dsr;
-                            this.Injector100.tabPage3.Text = Resources.dts;
-                            this.Injector100.tabPage4.Text = Resources.dty;
-                            this.Injector100.label3.Text = Resources.duk;
-                            this.Injector100.label8.Text = Resources.duq;
-                            this.Injector100.label10.Text = Resources.duw;
-                            this.Injector100.label20.Text = Resources.dqp;
-                            this.Injector100.label39.Text = Resources.dqv;
-                            this.Injector100.label22.Text = Resources.drb;
-                            this.Injector100.label18.Text = Resources.drh;
-                            this.Injector100.label27.Text = Resources.drn;
-                            this.Injector100.label21.Text = Resources.drt;
-                            this.Injector100.button_refresh.Text = Resources.drz;
-                            this.Injector100.button_customer.Text = Resources.dsf;
-                            this.Injector100.button_clear.Text = Resources.dsl;
-                            this.Injector100.label_cavo.Text = Resources.dsx;
-                            this.Injector100.label6.Text = EmbeddedStringTable.LookupString(365);
-                            this.Injector100.label12.Text = EmbeddedStringTable.LookupString(346);
+                            Injector100.tabPage1.Text = Resources.dqd;
+                            Injector100.tabPage2.Text = Resources.dsr;
+                            Injector100.tabPage3.Text = Resources.dts;
+                            Injector100.tabPage4.Text = Resources.dty;
+                            Injector100.label3.Text = Resources.duk;
+                            Injector100.label8.Text = Resources.duq;
+                            Injector100.label10.Text = Resources.duw;
+                            Injector100.label20.Text = Resources.dqp;
+                            Injector100.label39.Text = Resources.dqv;
+                            Injector100.label22.Text = Resources.drb;
+                            Injector100.label18.Text = Resources.drh;
+                            Injector100.label27.Text = Resources.drn;
+                            Injector100.label21.Text = Resources.drt;
+                            Injector100.button_refresh.Text = Resources.drz;
+                            Injector100.button_customer.Text = Resources.dsf;
+                            Injector100.button_clear.Text = Resources.dsl;
+                            Injector100.label_cavo.Text = Resources.dsx;
+                            Injector100.label6.Text = EmbeddedStringTable.LookupString(365);
+                            Injector100.label12.Text = EmbeddedStringTable.LookupString(346);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqd;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dts;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dty;
-                            this.forminj_tellevex.label3.Text = Resources.duk;
-                            this.forminj_tellevex.label8.Text = Resources.duq;
-                            this.forminj_tellevex.label10.Text = Resources.duw;
-                            this.forminj_tellevex.label20.Text = Resources.dqp;
-                            this.forminj_tellevex.label39.Text = Resources.dqv;
-                            this.forminj_tellevex.label22.Text = Resources.drb;
-                            this.forminj_tellevex.label18.Text = Resources.drh;
-                            this.forminj_tellevex.label27.Text = Resources.drn;
-                            this.forminj_tellevex.label21.Text = Resources.drt;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drz;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsf;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsl;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsx;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(365);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(346);
+                            forminj_tellevex.tabPage1.Text = Resources.dqd;
+                            forminj_tellevex.tabPage3.Text = Resources.dts;
+                            forminj_tellevex.tabPage4.Text = Resources.dty;
+                            forminj_tellevex.label3.Text = Resources.duk;
+                            forminj_tellevex.label8.Text = Resources.duq;
+                            forminj_tellevex.label10.Text = Resources.duw;
+                            forminj_tellevex.label20.Text = Resources.dqp;
+                            forminj_tellevex.label39.Text = Resources.dqv;
+                            forminj_tellevex.label22.Text = Resources.drb;
+                            forminj_tellevex.label18.Text = Resources.drh;
+                            forminj_tellevex.label27.Text = Resources.drn;
+                            forminj_tellevex.label21.Text = Resources.drt;
+                            forminj_tellevex.button_refresh.Text = Resources.drz;
+                            forminj_tellevex.button_customer.Text = Resources.dsf;
+                            forminj_tellevex.button_clear.Text = Resources.dsl;
+                            forminj_tellevex.label_cavo.Text = Resources.dsx;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(365);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(346);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqd;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dts;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dty;
-                            this.forminj_tellevex.label3.Text = Resources.duk;
-                            this.forminj_tellevex.label8.Text = Resources.duq;
-                            this.forminj_tellevex.label10.Text = Resources.duw;
-                            this.forminj_tellevex.label20.Text = Resources.dqp;
-                            this.forminj_tellevex.label39.Text = Resources.dqv;
-                            this.forminj_tellevex.label22.Text = Resources.drb;
-                            this.forminj_tellevex.label18.Text = Resources.drh;
-                            this.forminj_tellevex.label27.Text = Resources.drn;
-                            this.forminj_tellevex.label21.Text = Resources.drt;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drz;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsf;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsl;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsx;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(365);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(346);
+                            forminj_tellevex.tabPage1.Text = Resources.dqd;
+                            forminj_tellevex.tabPage3.Text = Resources.dts;
+                            forminj_tellevex.tabPage4.Text = Resources.dty;
+                            forminj_tellevex.label3.Text = Resources.duk;
+                            forminj_tellevex.label8.Text = Resources.duq;
+                            forminj_tellevex.label10.Text = Resources.duw;
+                            forminj_tellevex.label20.Text = Resources.dqp;
+                            forminj_tellevex.label39.Text = Resources.dqv;
+                            forminj_tellevex.label22.Text = Resources.drb;
+                            forminj_tellevex.label18.Text = Resources.drh;
+                            forminj_tellevex.label27.Text = Resources.drn;
+                            forminj_tellevex.label21.Text = Resources.drt;
+                            forminj_tellevex.button_refresh.Text = Resources.drz;
+                            forminj_tellevex.button_customer.Text = Resources.dsf;
+                            forminj_tellevex.button_clear.Text = Resources.dsl;
+                            forminj_tellevex.label_cavo.Text = Resources.dsx;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(365);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(346);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqd;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dts;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dty;
-                            this.forminj_tellevex.label3.Text = Resources.duk;
-                            this.forminj_tellevex.label8.Text = Resources.duq;
-                            this.forminj_tellevex.label10.Text = Resources.duw;
-                            this.forminj_tellevex.label20.Text = Resources.dqp;
-                            this.forminj_tellevex.label39.Text = Resources.dqv;
-                            this.forminj_tellevex.label22.Text = Resources.drb;
-                            this.forminj_tellevex.label18.Text = Resources.drh;
-                            this.forminj_tellevex.label27.Text = Resources.drn;
-                            this.forminj_tellevex.label21.Text = Resources.drt;
-                            this.forminj_tellevex.button_refresh.Text = Resources.drz;
-                            this.forminj_tellevex.button_customer.Text = Resources.dsf;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsl;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsx;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(365);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(346);
+                            forminj_tellevex.tabPage1.Text = Resources.dqd;
+                            forminj_tellevex.tabPage3.Text = Resources.dts;
+                            forminj_tellevex.tabPage4.Text = Resources.dty;
+                            forminj_tellevex.label3.Text = Resources.duk;
+                            forminj_tellevex.label8.Text = Resources.duq;
+                            forminj_tellevex.label10.Text = Resources.duw;
+                            forminj_tellevex.label20.Text = Resources.dqp;
+                            forminj_tellevex.label39.Text = Resources.dqv;
+                            forminj_tellevex.label22.Text = Resources.drb;
+                            forminj_tellevex.label18.Text = Resources.drh;
+                            forminj_tellevex.label27.Text = Resources.drn;
+                            forminj_tellevex.label21.Text = Resources.drt;
+                            forminj_tellevex.button_refresh.Text = Resources.drz;
+                            forminj_tellevex.button_customer.Text = Resources.dsf;
+                            forminj_tellevex.button_clear.Text = Resources.dsl;
+                            forminj_tellevex.label_cavo.Text = Resources.dsx;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(365);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(346);
                         }
-                        this.formtestdrv.tabPageContinuita.Text = Resources.dvi;
-                        this.formtestdrv.tabPageReports.Text = Resources.dwa;
-                        this.formtestdrv.label1.Text = Resources.dwg;
-                        this.formtestdrv.label5.Text = Resources.dwm;
-                        this.formtestdrv.button_customer.Text = Resources.dwy;
-                        this.formtestdrv.button_clear.Text = Resources.dxe;
+                        formtestdrv.tabPageContinuita.Text = Resources.dvi;
+                        formtestdrv.tabPageReports.Text = Resources.dwa;
+                        formtestdrv.label1.Text = Resources.dwg;
+                        formtestdrv.label5.Text = Resources.dwm;
+                        formtestdrv.button_customer.Text = Resources.dwy;
+                        formtestdrv.button_clear.Text = Resources.dxe;
                         // entries 308 and 300 are also read for formtestfree by the branch
                         // matching string-table entry 1801, so both languages show the same text
                         // there.
-                        this.formtestfree.label3.Text = EmbeddedStringTable.LookupString(308);
-                        this.formtestfree.labelPump.Text = EmbeddedStringTable.LookupString(300);
+                        formtestfree.label3.Text = EmbeddedStringTable.LookupString(308);
+                        formtestfree.labelPump.Text = EmbeddedStringTable.LookupString(300);
                         // within this method, only this branch writes the fc and formdatiazienda
                         // captions. after a switch to any other code, those captions keep whatever
                         // text they held before, which can be this branch's text. both fields must
                         // be non-null whenever this code is chosen, because they are written with
                         // no check at all.
-                        this.fc.labelDatiCliente.Text = EmbeddedStringTable.LookupString(298);
-                        this.fc.labelNome.Text = EmbeddedStringTable.LookupString(272);
-                        this.fc.labelIndirizzo.Text = EmbeddedStringTable.LookupString(271);
+                        fc.labelDatiCliente.Text = EmbeddedStringTable.LookupString(298);
+                        fc.labelNome.Text = EmbeddedStringTable.LookupString(272);
+                        fc.labelIndirizzo.Text = EmbeddedStringTable.LookupString(271);
                         this.formdatiazienda.labelname.Text = EmbeddedStringTable.LookupString(257);
                         this.formdatiazienda.labelindirizzo.Text = EmbeddedStringTable.LookupString(505);
                         this.formdatiazienda.labelcitta.Text = EmbeddedStringTable.LookupString(499);
@@ -1096,159 +1096,159 @@ namespace RENNOZA
                         this.VoceMenu3_7.Text = Resources.efd;
                         this.VoceMenu4_1.Text = Resources.egf;
                         this.VoceMenu4_2.Text = Resources.egm;
-                        this.formtestpompa.tabPageSelezionePompa.Text = Resources.dmh;
-                        this.formtestpompa.tabPageTest.Text = Resources.dod;
-                        this.formtestpompa.tabReports.Text = Resources.dom;
-                        this.formtestpompa.labeltipo.Text = Resources.dos;
-                        this.formtestpompa.labelrelease.Text = Resources.doy;
-                        this.formtestpompa.buttonSaveNotes.Text = Resources.dpk;
-                        this.formtestpompa.labelnominal.Text = Resources.dpq;
-                        this.formtestpompa.labelrange.Text = Resources.dpw;
-                        this.formtestpompa.button_refresh.Text = Resources.dmn;
-                        this.formtestpompa.button_customer.Text = Resources.dmt;
-                        this.formtestpompa.button_clear.Text = Resources.dmz;
-                        this.formtestpompa.button1.Text = Resources.dnf;
-                        if (!this.Injector200.IsDisposed)
+                        formtestpompa.tabPageSelezionePompa.Text = Resources.dmh;
+                        formtestpompa.tabPageTest.Text = Resources.dod;
+                        formtestpompa.tabReports.Text = Resources.dom;
+                        formtestpompa.labeltipo.Text = Resources.dos;
+                        formtestpompa.labelrelease.Text = Resources.doy;
+                        formtestpompa.buttonSaveNotes.Text = Resources.dpk;
+                        formtestpompa.labelnominal.Text = Resources.dpq;
+                        formtestpompa.labelrange.Text = Resources.dpw;
+                        formtestpompa.button_refresh.Text = Resources.dmn;
+                        formtestpompa.button_customer.Text = Resources.dmt;
+                        formtestpompa.button_clear.Text = Resources.dmz;
+                        formtestpompa.button1.Text = Resources.dnf;
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = Resources.dqc;
-                            this.Injector200.tabPage2.Text = Resources.dsq;
-                            this.Injector200.tabPage3.Text = Resources.dtr;
-                            this.Injector200.tabPage4.Text = Resources.dtx;
-                            this.Injector200.label3.Text = Resources.duj;
-                            this.Injector200.label8.Text = Resources.dup;
-                            this.Injector200.label10.Text = Resources.duv;
-                            this.Injector200.label20.Text = Resources.dqo;
-                            this.Injector200.label39.Text = Resources.dqu;
-                            this.Injector200.label22.Text = Resources.dra;
-                            this.Injector200.label18.Text = Resources.drg;
-                            this.Injector200.label27.Text = Resources.drm;
-                            this.Injector200.label21.Text = Resources.drs;
-                            this.Injector200.button_refresh.Text = Resources.dry;
-                            this.Injector200.button_customer.Text = Resources.dse;
-                            this.Injector200.button_clear.Text = Resources.dsk;
-                            this.Injector200.label_cavo.Text = Resources.dsw;
+                            Injector200.tabPage1.Text = Resources.dqc;
+                            Injector200.tabPage2.Text = Resources.dsq;
+                            Injector200.tabPage3.Text = Resources.dtr;
+                            Injector200.tabPage4.Text = Resources.dtx;
+                            Injector200.label3.Text = Resources.duj;
+                            Injector200.label8.Text = Resources.dup;
+                            Injector200.label10.Text = Resources.duv;
+                            Injector200.label20.Text = Resources.dqo;
+                            Injector200.label39.Text = Resources.dqu;
+                            Injector200.label22.Text = Resources.dra;
+                            Injector200.label18.Text = Resources.drg;
+                            Injector200.label27.Text = Resources.drm;
+                            Injector200.label21.Text = Resources.drs;
+                            Injector200.button_refresh.Text = Resources.dry;
+                            Injector200.button_customer.Text = Resources.dse;
+                            Injector200.button_clear.Text = Resources.dsk;
+                            Injector200.label_cavo.Text = Resources.dsw;
                             // entries 486 and 466 feed label6 and the "EL.POW." slot on all three
                             // injector forms in this branch.
-                            this.Injector200.label6.Text = EmbeddedStringTable.LookupString(486);
-                            this.Injector200.label9.Text = EmbeddedStringTable.LookupString(466);
+                            Injector200.label6.Text = EmbeddedStringTable.LookupString(486);
+                            Injector200.label9.Text = EmbeddedStringTable.LookupString(466);
                         }
-                        if (!this.Injector200.IsDisposed)
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = Resources.dqc;
-                            this.Injector200.tabPage2.Text = Resources.dsq;
-                            this.Injector200.tabPage3.Text = Resources.dtr;
-                            this.Injector200.tabPage4.Text = Resources.dtx;
-                            this.Injector200.label3.Text = Resources.duj;
-                            this.Injector200.label8.Text = Resources.dup;
-                            this.Injector200.label10.Text = Resources.duv;
-                            this.Injector200.label20.Text = Resources.dqo;
-                            this.Injector200.label39.Text = Resources.dqu;
-                            this.Injector200.label22.Text = Resources.dra;
-                            this.Injector200.label18.Text = Resources.drg;
-                            this.Injector200.label27.Text = Resources.drm;
-                            this.Injector200.label21.Text = Resources.drs;
-                            this.Injector200.button_refresh.Text = Resources.dry;
-                            this.Injector200.button_customer.Text = Resources.dse;
-                            this.Injector200.button_clear.Text = Resources.dsk;
-                            this.Injector200.label_cavo.Text = Resources.dsw;
-                            this.Injector200.label6.Text = EmbeddedStringTable.LookupString(486);
-                            this.Injector200.label9.Text = EmbeddedStringTable.LookupString(466);
+                            Injector200.tabPage1.Text = Resources.dqc;
+                            Injector200.tabPage2.Text = Resources.dsq;
+                            Injector200.tabPage3.Text = Resources.dtr;
+                            Injector200.tabPage4.Text = Resources.dtx;
+                            Injector200.label3.Text = Resources.duj;
+                            Injector200.label8.Text = Resources.dup;
+                            Injector200.label10.Text = Resources.duv;
+                            Injector200.label20.Text = Resources.dqo;
+                            Injector200.label39.Text = Resources.dqu;
+                            Injector200.label22.Text = Resources.dra;
+                            Injector200.label18.Text = Resources.drg;
+                            Injector200.label27.Text = Resources.drm;
+                            Injector200.label21.Text = Resources.drs;
+                            Injector200.button_refresh.Text = Resources.dry;
+                            Injector200.button_customer.Text = Resources.dse;
+                            Injector200.button_clear.Text = Resources.dsk;
+                            Injector200.label_cavo.Text = Resources.dsw;
+                            Injector200.label6.Text = EmbeddedStringTable.LookupString(486);
+                            Injector200.label9.Text = EmbeddedStringTable.LookupString(466);
                         }
-                        if (!this.Injector100.IsDisposed)
+                        if (!Injector100.IsDisposed)
                         {
-                            this.Injector100.tabPage1.Text = Resources.dqc;
-                            this.Injector100.tabPage2.Text = Resources.dsq;
-                            this.Injector100.tabPage3.Text = Resources.dtr;
-                            this.Injector100.tabPage4.Text = Resources.dtx;
-                            this.Injector100.label3.Text = Resources.duj;
-                            this.Injector100.label8.Text = Resources.dup;
-                            this.Injector100.label10.Text = Resources.duv;
-                            this.Injector100.label20.Text = Resources.dqo;
-                            this.Injector100.label39.Text = Resources.dqu;
-                            this.Injector100.label22.Text = Resources.dra;
-                            this.Injector100.label18.Text = Resources.drg;
-                            this.Injector100.label27.Text = Resources.drm;
-                            this.Injector100.label21.Text = Resources.drs;
-                            this.Injector100.button_refresh.Text = Resources.dry;
-                            this.Injector100.button_customer.Text = Resources.dse;
-                            this.Injector100.button_clear.Text = Resources.dsk;
-                            this.Injector100.label_cavo.Text = Resources.dsw;
-                            this.Injector100.label6.Text = EmbeddedStringTable.LookupString(486);
-                            this.Injector100.label12.Text = EmbeddedStringTable.LookupString(466);
+                            Injector100.tabPage1.Text = Resources.dqc;
+                            Injector100.tabPage2.Text = Resources.dsq;
+                            Injector100.tabPage3.Text = Resources.dtr;
+                            Injector100.tabPage4.Text = Resources.dtx;
+                            Injector100.label3.Text = Resources.duj;
+                            Injector100.label8.Text = Resources.dup;
+                            Injector100.label10.Text = Resources.duv;
+                            Injector100.label20.Text = Resources.dqo;
+                            Injector100.label39.Text = Resources.dqu;
+                            Injector100.label22.Text = Resources.dra;
+                            Injector100.label18.Text = Resources.drg;
+                            Injector100.label27.Text = Resources.drm;
+                            Injector100.label21.Text = Resources.drs;
+                            Injector100.button_refresh.Text = Resources.dry;
+                            Injector100.button_customer.Text = Resources.dse;
+                            Injector100.button_clear.Text = Resources.dsk;
+                            Injector100.label_cavo.Text = Resources.dsw;
+                            Injector100.label6.Text = EmbeddedStringTable.LookupString(486);
+                            Injector100.label12.Text = EmbeddedStringTable.LookupString(466);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqc;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dtr;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtx;
-                            this.forminj_tellevex.label3.Text = Resources.duj;
-                            this.forminj_tellevex.label8.Text = Resources.dup;
-                            this.forminj_tellevex.label10.Text = Resources.duv;
-                            this.forminj_tellevex.label20.Text = Resources.dqo;
-                            this.forminj_tellevex.label39.Text = Resources.dqu;
-                            this.forminj_tellevex.label22.Text = Resources.dra;
-                            this.forminj_tellevex.label18.Text = Resources.drg;
-                            this.forminj_tellevex.label27.Text = Resources.drm;
-                            this.forminj_tellevex.label21.Text = Resources.drs;
-                            this.forminj_tellevex.button_refresh.Text = Resources.dry;
-                            this.forminj_tellevex.button_customer.Text = Resources.dse;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsk;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsw;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(486);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(466);
+                            forminj_tellevex.tabPage1.Text = Resources.dqc;
+                            forminj_tellevex.tabPage3.Text = Resources.dtr;
+                            forminj_tellevex.tabPage4.Text = Resources.dtx;
+                            forminj_tellevex.label3.Text = Resources.duj;
+                            forminj_tellevex.label8.Text = Resources.dup;
+                            forminj_tellevex.label10.Text = Resources.duv;
+                            forminj_tellevex.label20.Text = Resources.dqo;
+                            forminj_tellevex.label39.Text = Resources.dqu;
+                            forminj_tellevex.label22.Text = Resources.dra;
+                            forminj_tellevex.label18.Text = Resources.drg;
+                            forminj_tellevex.label27.Text = Resources.drm;
+                            forminj_tellevex.label21.Text = Resources.drs;
+                            forminj_tellevex.button_refresh.Text = Resources.dry;
+                            forminj_tellevex.button_customer.Text = Resources.dse;
+                            forminj_tellevex.button_clear.Text = Resources.dsk;
+                            forminj_tellevex.label_cavo.Text = Resources.dsw;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(486);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(466);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqc;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dtr;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtx;
-                            this.forminj_tellevex.label3.Text = Resources.duj;
-                            this.forminj_tellevex.label8.Text = Resources.dup;
-                            this.forminj_tellevex.label10.Text = Resources.duv;
-                            this.forminj_tellevex.label20.Text = Resources.dqo;
-                            this.forminj_tellevex.label39.Text = Resources.dqu;
-                            this.forminj_tellevex.label22.Text = Resources.dra;
-                            this.forminj_tellevex.label18.Text = Resources.drg;
-                            this.forminj_tellevex.label27.Text = Resources.drm;
-                            this.forminj_tellevex.label21.Text = Resources.drs;
-                            this.forminj_tellevex.button_refresh.Text = Resources.dry;
-                            this.forminj_tellevex.button_customer.Text = Resources.dse;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsk;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsw;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(486);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(466);
+                            forminj_tellevex.tabPage1.Text = Resources.dqc;
+                            forminj_tellevex.tabPage3.Text = Resources.dtr;
+                            forminj_tellevex.tabPage4.Text = Resources.dtx;
+                            forminj_tellevex.label3.Text = Resources.duj;
+                            forminj_tellevex.label8.Text = Resources.dup;
+                            forminj_tellevex.label10.Text = Resources.duv;
+                            forminj_tellevex.label20.Text = Resources.dqo;
+                            forminj_tellevex.label39.Text = Resources.dqu;
+                            forminj_tellevex.label22.Text = Resources.dra;
+                            forminj_tellevex.label18.Text = Resources.drg;
+                            forminj_tellevex.label27.Text = Resources.drm;
+                            forminj_tellevex.label21.Text = Resources.drs;
+                            forminj_tellevex.button_refresh.Text = Resources.dry;
+                            forminj_tellevex.button_customer.Text = Resources.dse;
+                            forminj_tellevex.button_clear.Text = Resources.dsk;
+                            forminj_tellevex.label_cavo.Text = Resources.dsw;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(486);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(466);
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = Resources.dqc;
-                            this.forminj_tellevex.tabPage3.Text = Resources.dtr;
-                            this.forminj_tellevex.tabPage4.Text = Resources.dtx;
-                            this.forminj_tellevex.label3.Text = Resources.duj;
-                            this.forminj_tellevex.label8.Text = Resources.dup;
-                            this.forminj_tellevex.label10.Text = Resources.duv;
-                            this.forminj_tellevex.label20.Text = Resources.dqo;
-                            this.forminj_tellevex.label39.Text = Resources.dqu;
-                            this.forminj_tellevex.label22.Text = Resources.dra;
-                            this.forminj_tellevex.label18.Text = Resources.drg;
-                            this.forminj_tellevex.label27.Text = Resources.drm;
-                            this.forminj_tellevex.label21.Text = Resources.drs;
-                            this.forminj_tellevex.button_refresh.Text = Resources.dry;
-                            this.forminj_tellevex.button_customer.Text = Resources.dse;
-                            this.forminj_tellevex.button_clear.Text = Resources.dsk;
-                            this.forminj_tellevex.label_cavo.Text = Resources.dsw;
-                            this.forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(486);
-                            this.forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(466);
+                            forminj_tellevex.tabPage1.Text = Resources.dqc;
+                            forminj_tellevex.tabPage3.Text = Resources.dtr;
+                            forminj_tellevex.tabPage4.Text = Resources.dtx;
+                            forminj_tellevex.label3.Text = Resources.duj;
+                            forminj_tellevex.label8.Text = Resources.dup;
+                            forminj_tellevex.label10.Text = Resources.duv;
+                            forminj_tellevex.label20.Text = Resources.dqo;
+                            forminj_tellevex.label39.Text = Resources.dqu;
+                            forminj_tellevex.label22.Text = Resources.dra;
+                            forminj_tellevex.label18.Text = Resources.drg;
+                            forminj_tellevex.label27.Text = Resources.drm;
+                            forminj_tellevex.label21.Text = Resources.drs;
+                            forminj_tellevex.button_refresh.Text = Resources.dry;
+                            forminj_tellevex.button_customer.Text = Resources.dse;
+                            forminj_tellevex.button_clear.Text = Resources.dsk;
+                            forminj_tellevex.label_cavo.Text = Resources.dsw;
+                            forminj_tellevex.label6.Text = EmbeddedStringTable.LookupString(486);
+                            forminj_tellevex.label9.Text = EmbeddedStringTable.LookupString(466);
                         }
-                        this.formtestdrv.tabPageContinuita.Text = Resources.dvh;
-                        this.formtestdrv.tabPageReports.Text = Resources.dvz;
-                        this.formtestdrv.label1.Text = Resources.dwf;
-                        this.formtestdrv.label5.Text = Resources.dwl;
-                        this.formtestdrv.button_customer.Text = Resources.dwx;
-                        this.formtestdrv.button_clear.Text = Resources.dxd;
+                        formtestdrv.tabPageContinuita.Text = Resources.dvh;
+                        formtestdrv.tabPageReports.Text = Resources.dvz;
+                        formtestdrv.label1.Text = Resources.dwf;
+                        formtestdrv.label5.Text = Resources.dwl;
+                        formtestdrv.button_customer.Text = Resources.dwx;
+                        formtestdrv.button_clear.Text = Resources.dxd;
                         // these are the same two string-table entries the branch matching 1805
                         // uses for formtestfree.
-                        this.formtestfree.label3.Text = EmbeddedStringTable.LookupString(308);
-                        this.formtestfree.labelPump.Text = EmbeddedStringTable.LookupString(300);
+                        formtestfree.label3.Text = EmbeddedStringTable.LookupString(308);
+                        formtestfree.labelPump.Text = EmbeddedStringTable.LookupString(300);
                     }
                     else if (string.CompareOrdinal(codice, EmbeddedStringTable.LookupString(1797)) == 0)
                     {
@@ -1290,171 +1290,171 @@ namespace RENNOZA
                         this.VoceMenu3_7.Text = EmbeddedStringTable.LookupString(7235);
                         this.VoceMenu4_1.Text = EmbeddedStringTable.LookupString(7207);
                         this.VoceMenu4_2.Text = EmbeddedStringTable.LookupString(7184);
-                        this.formtestpompa.tabPageSelezionePompa.Text = EmbeddedStringTable.LookupString(7171);
-                        this.formtestpompa.tabPageTest.Text = EmbeddedStringTable.LookupString(7403);
-                        this.formtestpompa.tabReports.Text = EmbeddedStringTable.LookupString(7390);
-                        this.formtestpompa.labeltipo.Text = EmbeddedStringTable.LookupString(7379);
-                        this.formtestpompa.labelrelease.Text = EmbeddedStringTable.LookupString(7359);
-                        this.formtestpompa.buttonSaveNotes.Text = EmbeddedStringTable.LookupString(7332);
-                        this.formtestpompa.labelnominal.Text = EmbeddedStringTable.LookupString(7548);
-                        this.formtestpompa.labelrange.Text = EmbeddedStringTable.LookupString(7503);
+                        formtestpompa.tabPageSelezionePompa.Text = EmbeddedStringTable.LookupString(7171);
+                        formtestpompa.tabPageTest.Text = EmbeddedStringTable.LookupString(7403);
+                        formtestpompa.tabReports.Text = EmbeddedStringTable.LookupString(7390);
+                        formtestpompa.labeltipo.Text = EmbeddedStringTable.LookupString(7379);
+                        formtestpompa.labelrelease.Text = EmbeddedStringTable.LookupString(7359);
+                        formtestpompa.buttonSaveNotes.Text = EmbeddedStringTable.LookupString(7332);
+                        formtestpompa.labelnominal.Text = EmbeddedStringTable.LookupString(7548);
+                        formtestpompa.labelrange.Text = EmbeddedStringTable.LookupString(7503);
                         // entries 7480, 7465 and 7454 also supply the refresh, customer and clear
                         // buttons on the injector forms. 7465 and 7454 also go to the formtestdrv
                         // buttons. one change to an entry reaches all of them.
-                        this.formtestpompa.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
-                        this.formtestpompa.button_customer.Text = EmbeddedStringTable.LookupString(7465);
-                        this.formtestpompa.button_clear.Text = EmbeddedStringTable.LookupString(7454);
-                        this.formtestpompa.button1.Text = EmbeddedStringTable.LookupString(7439);
-                        if (!this.Injector200.IsDisposed)
+                        formtestpompa.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
+                        formtestpompa.button_customer.Text = EmbeddedStringTable.LookupString(7465);
+                        formtestpompa.button_clear.Text = EmbeddedStringTable.LookupString(7454);
+                        formtestpompa.button1.Text = EmbeddedStringTable.LookupString(7439);
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
-                            this.Injector200.tabPage2.Text = EmbeddedStringTable.LookupString(7663);
-                            this.Injector200.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
+                            Injector200.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
+                            Injector200.tabPage2.Text = EmbeddedStringTable.LookupString(7663);
+                            Injector200.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
                             // tabPage4 reads entry 7390, the same entry as
                             // formtestpompa.tabReports, so both show identical text.
-                            this.Injector200.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
-                            this.Injector200.label3.Text = EmbeddedStringTable.LookupString(7602);
-                            this.Injector200.label8.Text = EmbeddedStringTable.LookupString(7564);
-                            this.Injector200.label10.Text = EmbeddedStringTable.LookupString(7558);
-                            this.Injector200.label20.Text = EmbeddedStringTable.LookupString(7791);
-                            this.Injector200.label39.Text = EmbeddedStringTable.LookupString(7771);
-                            this.Injector200.label22.Text = EmbeddedStringTable.LookupString(7749);
+                            Injector200.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
+                            Injector200.label3.Text = EmbeddedStringTable.LookupString(7602);
+                            Injector200.label8.Text = EmbeddedStringTable.LookupString(7564);
+                            Injector200.label10.Text = EmbeddedStringTable.LookupString(7558);
+                            Injector200.label20.Text = EmbeddedStringTable.LookupString(7791);
+                            Injector200.label39.Text = EmbeddedStringTable.LookupString(7771);
+                            Injector200.label22.Text = EmbeddedStringTable.LookupString(7749);
                             // label18 and label21 both read entry 7709 in this branch, so they
                             // always show the same caption.
-                            this.Injector200.label18.Text = EmbeddedStringTable.LookupString(7709);
-                            this.Injector200.label27.Text = EmbeddedStringTable.LookupString(7694);
-                            this.Injector200.label21.Text = EmbeddedStringTable.LookupString(7709);
-                            this.Injector200.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
-                            this.Injector200.button_customer.Text = EmbeddedStringTable.LookupString(7465);
-                            this.Injector200.button_clear.Text = EmbeddedStringTable.LookupString(7454);
-                            this.Injector200.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
+                            Injector200.label18.Text = EmbeddedStringTable.LookupString(7709);
+                            Injector200.label27.Text = EmbeddedStringTable.LookupString(7694);
+                            Injector200.label21.Text = EmbeddedStringTable.LookupString(7709);
+                            Injector200.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
+                            Injector200.button_customer.Text = EmbeddedStringTable.LookupString(7465);
+                            Injector200.button_clear.Text = EmbeddedStringTable.LookupString(7454);
+                            Injector200.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
                             // the literals "AIR" and "EL.POW." here match those in the "F" branch
                             // and the branch matching 1793.
-                            this.Injector200.label6.Text = "AIR";
-                            this.Injector200.label9.Text = "EL.POW.";
+                            Injector200.label6.Text = "AIR";
+                            Injector200.label9.Text = "EL.POW.";
                         }
-                        if (!this.Injector200.IsDisposed)
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
-                            this.Injector200.tabPage2.Text = EmbeddedStringTable.LookupString(7663);
-                            this.Injector200.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
-                            this.Injector200.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
-                            this.Injector200.label3.Text = EmbeddedStringTable.LookupString(7602);
-                            this.Injector200.label8.Text = EmbeddedStringTable.LookupString(7564);
-                            this.Injector200.label10.Text = EmbeddedStringTable.LookupString(7558);
-                            this.Injector200.label20.Text = EmbeddedStringTable.LookupString(7791);
-                            this.Injector200.label39.Text = EmbeddedStringTable.LookupString(7771);
-                            this.Injector200.label22.Text = EmbeddedStringTable.LookupString(7749);
-                            this.Injector200.label18.Text = EmbeddedStringTable.LookupString(7709);
-                            this.Injector200.label27.Text = EmbeddedStringTable.LookupString(7694);
-                            this.Injector200.label21.Text = EmbeddedStringTable.LookupString(7709);
-                            this.Injector200.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
-                            this.Injector200.button_customer.Text = EmbeddedStringTable.LookupString(7465);
-                            this.Injector200.button_clear.Text = EmbeddedStringTable.LookupString(7454);
-                            this.Injector200.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
-                            this.Injector200.label6.Text = "AIR";
-                            this.Injector200.label9.Text = "EL.POW.";
+                            Injector200.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
+                            Injector200.tabPage2.Text = EmbeddedStringTable.LookupString(7663);
+                            Injector200.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
+                            Injector200.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
+                            Injector200.label3.Text = EmbeddedStringTable.LookupString(7602);
+                            Injector200.label8.Text = EmbeddedStringTable.LookupString(7564);
+                            Injector200.label10.Text = EmbeddedStringTable.LookupString(7558);
+                            Injector200.label20.Text = EmbeddedStringTable.LookupString(7791);
+                            Injector200.label39.Text = EmbeddedStringTable.LookupString(7771);
+                            Injector200.label22.Text = EmbeddedStringTable.LookupString(7749);
+                            Injector200.label18.Text = EmbeddedStringTable.LookupString(7709);
+                            Injector200.label27.Text = EmbeddedStringTable.LookupString(7694);
+                            Injector200.label21.Text = EmbeddedStringTable.LookupString(7709);
+                            Injector200.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
+                            Injector200.button_customer.Text = EmbeddedStringTable.LookupString(7465);
+                            Injector200.button_clear.Text = EmbeddedStringTable.LookupString(7454);
+                            Injector200.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
+                            Injector200.label6.Text = "AIR";
+                            Injector200.label9.Text = "EL.POW.";
                         }
-                        if (!this.Injector100.IsDisposed)
+                        if (!Injector100.IsDisposed)
                         {
-                            this.Injector100.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
-                            this.Injector100.tabPage2.Text = EmbeddedStringTable.LookupString(7663);
-                            this.Injector100.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
-                            this.Injector100.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
-                            this.Injector100.label3.Text = EmbeddedStringTable.LookupString(7602);
-                            this.Injector100.label8.Text = EmbeddedStringTable.LookupString(7564);
-                            this.Injector100.label10.Text = EmbeddedStringTable.LookupString(7558);
+                            Injector100.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
+                            Injector100.tabPage2.Text = EmbeddedStringTable.LookupString(7663);
+                            Injector100.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
+                            Injector100.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
+                            Injector100.label3.Text = EmbeddedStringTable.LookupString(7602);
+                            Injector100.label8.Text = EmbeddedStringTable.LookupString(7564);
+                            Injector100.label10.Text = EmbeddedStringTable.LookupString(7558);
                             // on Injector100, label20 reads entry 7672, the same entry as its
                             // tabPage1. Injector200 reads 7791 for label20.
-                            this.Injector100.label20.Text = EmbeddedStringTable.LookupString(7672);
-                            this.Injector100.label39.Text = EmbeddedStringTable.LookupString(7771);
-                            this.Injector100.label22.Text = EmbeddedStringTable.LookupString(7749);
-                            this.Injector100.label18.Text = EmbeddedStringTable.LookupString(7709);
-                            this.Injector100.label27.Text = EmbeddedStringTable.LookupString(7694);
-                            this.Injector100.label21.Text = EmbeddedStringTable.LookupString(7709);
-                            this.Injector100.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
-                            this.Injector100.button_customer.Text = EmbeddedStringTable.LookupString(7465);
-                            this.Injector100.button_clear.Text = EmbeddedStringTable.LookupString(7454);
-                            this.Injector100.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
-                            this.Injector100.label6.Text = "AIR";
-                            this.Injector100.label12.Text = "EL.POW.";
+                            Injector100.label20.Text = EmbeddedStringTable.LookupString(7672);
+                            Injector100.label39.Text = EmbeddedStringTable.LookupString(7771);
+                            Injector100.label22.Text = EmbeddedStringTable.LookupString(7749);
+                            Injector100.label18.Text = EmbeddedStringTable.LookupString(7709);
+                            Injector100.label27.Text = EmbeddedStringTable.LookupString(7694);
+                            Injector100.label21.Text = EmbeddedStringTable.LookupString(7709);
+                            Injector100.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
+                            Injector100.button_customer.Text = EmbeddedStringTable.LookupString(7465);
+                            Injector100.button_clear.Text = EmbeddedStringTable.LookupString(7454);
+                            Injector100.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
+                            Injector100.label6.Text = "AIR";
+                            Injector100.label12.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
-                            this.forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
-                            this.forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
-                            this.forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(7602);
-                            this.forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(7564);
-                            this.forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(7558);
+                            forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
+                            forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
+                            forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
+                            forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(7602);
+                            forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(7564);
+                            forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(7558);
                             // on forminj_tellevex, label20 also reads entry 7672, the tabPage1
                             // entry, as on Injector100.
-                            this.forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(7672);
-                            this.forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(7771);
-                            this.forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(7749);
-                            this.forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(7709);
-                            this.forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(7694);
-                            this.forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(7709);
-                            this.forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
-                            this.forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(7465);
-                            this.forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(7454);
-                            this.forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
-                            this.forminj_tellevex.label6.Text = "AIR";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(7672);
+                            forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(7771);
+                            forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(7749);
+                            forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(7709);
+                            forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(7694);
+                            forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(7709);
+                            forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
+                            forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(7465);
+                            forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(7454);
+                            forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
+                            forminj_tellevex.label6.Text = "AIR";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
-                            this.forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
-                            this.forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
-                            this.forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(7602);
-                            this.forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(7564);
-                            this.forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(7558);
-                            this.forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(7672);
-                            this.forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(7771);
-                            this.forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(7749);
-                            this.forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(7709);
-                            this.forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(7694);
-                            this.forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(7709);
-                            this.forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
-                            this.forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(7465);
-                            this.forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(7454);
-                            this.forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
-                            this.forminj_tellevex.label6.Text = "AIR";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
+                            forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
+                            forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
+                            forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(7602);
+                            forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(7564);
+                            forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(7558);
+                            forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(7672);
+                            forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(7771);
+                            forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(7749);
+                            forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(7709);
+                            forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(7694);
+                            forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(7709);
+                            forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
+                            forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(7465);
+                            forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(7454);
+                            forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
+                            forminj_tellevex.label6.Text = "AIR";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
-                            this.forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
-                            this.forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
-                            this.forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(7602);
-                            this.forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(7564);
-                            this.forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(7558);
-                            this.forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(7672);
-                            this.forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(7771);
-                            this.forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(7749);
-                            this.forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(7709);
-                            this.forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(7694);
-                            this.forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(7709);
-                            this.forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
-                            this.forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(7465);
-                            this.forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(7454);
-                            this.forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
-                            this.forminj_tellevex.label6.Text = "AIR";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(7672);
+                            forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(7624);
+                            forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(7390);
+                            forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(7602);
+                            forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(7564);
+                            forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(7558);
+                            forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(7672);
+                            forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(7771);
+                            forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(7749);
+                            forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(7709);
+                            forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(7694);
+                            forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(7709);
+                            forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(7480);
+                            forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(7465);
+                            forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(7454);
+                            forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(7910);
+                            forminj_tellevex.label6.Text = "AIR";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        this.formtestdrv.tabPageContinuita.Text = EmbeddedStringTable.LookupString(7899);
-                        this.formtestdrv.tabPageReports.Text = EmbeddedStringTable.LookupString(7852);
-                        this.formtestdrv.label1.Text = EmbeddedStringTable.LookupString(7841);
-                        this.formtestdrv.label5.Text = EmbeddedStringTable.LookupString(7830);
+                        formtestdrv.tabPageContinuita.Text = EmbeddedStringTable.LookupString(7899);
+                        formtestdrv.tabPageReports.Text = EmbeddedStringTable.LookupString(7852);
+                        formtestdrv.label1.Text = EmbeddedStringTable.LookupString(7841);
+                        formtestdrv.label5.Text = EmbeddedStringTable.LookupString(7830);
                         // these two buttons share entries 7465 and 7454 with the pump form and the
                         // injector forms.
-                        this.formtestdrv.button_customer.Text = EmbeddedStringTable.LookupString(7465);
-                        this.formtestdrv.button_clear.Text = EmbeddedStringTable.LookupString(7454);
+                        formtestdrv.button_customer.Text = EmbeddedStringTable.LookupString(7465);
+                        formtestdrv.button_clear.Text = EmbeddedStringTable.LookupString(7454);
                         // formtestfree uses entries 7809 and 8058, which this branch alone reads.
-                        this.formtestfree.label3.Text = EmbeddedStringTable.LookupString(7809);
-                        this.formtestfree.labelPump.Text = EmbeddedStringTable.LookupString(8058);
+                        formtestfree.label3.Text = EmbeddedStringTable.LookupString(7809);
+                        formtestfree.labelPump.Text = EmbeddedStringTable.LookupString(8058);
                     }
                     else if (string.CompareOrdinal(codice, EmbeddedStringTable.LookupString(1793)) == 0)
                     {
@@ -1498,168 +1498,168 @@ namespace RENNOZA
                         this.VoceMenu3_7.Text = EmbeddedStringTable.LookupString(6237);
                         this.VoceMenu4_1.Text = EmbeddedStringTable.LookupString(6215);
                         this.VoceMenu4_2.Text = EmbeddedStringTable.LookupString(8162);
-                        this.formtestpompa.tabPageSelezionePompa.Text = EmbeddedStringTable.LookupString(6204);
-                        this.formtestpompa.tabPageTest.Text = EmbeddedStringTable.LookupString(6182);
-                        this.formtestpompa.tabReports.Text = EmbeddedStringTable.LookupString(6174);
-                        this.formtestpompa.labeltipo.Text = EmbeddedStringTable.LookupString(6158);
-                        this.formtestpompa.labelrelease.Text = EmbeddedStringTable.LookupString(6399);
-                        this.formtestpompa.buttonSaveNotes.Text = EmbeddedStringTable.LookupString(6372);
-                        this.formtestpompa.labelnominal.Text = EmbeddedStringTable.LookupString(6359);
-                        this.formtestpompa.labelrange.Text = EmbeddedStringTable.LookupString(6330);
+                        formtestpompa.tabPageSelezionePompa.Text = EmbeddedStringTable.LookupString(6204);
+                        formtestpompa.tabPageTest.Text = EmbeddedStringTable.LookupString(6182);
+                        formtestpompa.tabReports.Text = EmbeddedStringTable.LookupString(6174);
+                        formtestpompa.labeltipo.Text = EmbeddedStringTable.LookupString(6158);
+                        formtestpompa.labelrelease.Text = EmbeddedStringTable.LookupString(6399);
+                        formtestpompa.buttonSaveNotes.Text = EmbeddedStringTable.LookupString(6372);
+                        formtestpompa.labelnominal.Text = EmbeddedStringTable.LookupString(6359);
+                        formtestpompa.labelrange.Text = EmbeddedStringTable.LookupString(6330);
                         // entries 6309, 6302 and 6295 are shared by the refresh, customer and
                         // clear buttons on the pump form and the injector forms. 6302 and 6295 are
                         // also used for the formtestdrv buttons.
-                        this.formtestpompa.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
-                        this.formtestpompa.button_customer.Text = EmbeddedStringTable.LookupString(6302);
-                        this.formtestpompa.button_clear.Text = EmbeddedStringTable.LookupString(6295);
-                        this.formtestpompa.button1.Text = EmbeddedStringTable.LookupString(6287);
-                        if (!this.Injector200.IsDisposed)
+                        formtestpompa.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
+                        formtestpompa.button_customer.Text = EmbeddedStringTable.LookupString(6302);
+                        formtestpompa.button_clear.Text = EmbeddedStringTable.LookupString(6295);
+                        formtestpompa.button1.Text = EmbeddedStringTable.LookupString(6287);
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
-                            this.Injector200.tabPage2.Text = EmbeddedStringTable.LookupString(6525);
-                            this.Injector200.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
+                            Injector200.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
+                            Injector200.tabPage2.Text = EmbeddedStringTable.LookupString(6525);
+                            Injector200.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
                             // tabPage4 reads entry 6174, the same entry as
                             // formtestpompa.tabReports.
-                            this.Injector200.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
-                            this.Injector200.label3.Text = EmbeddedStringTable.LookupString(6499);
-                            this.Injector200.label8.Text = EmbeddedStringTable.LookupString(6478);
-                            this.Injector200.label10.Text = EmbeddedStringTable.LookupString(6464);
-                            this.Injector200.label20.Text = EmbeddedStringTable.LookupString(6449);
-                            this.Injector200.label39.Text = EmbeddedStringTable.LookupString(6436);
-                            this.Injector200.label22.Text = EmbeddedStringTable.LookupString(6429);
+                            Injector200.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
+                            Injector200.label3.Text = EmbeddedStringTable.LookupString(6499);
+                            Injector200.label8.Text = EmbeddedStringTable.LookupString(6478);
+                            Injector200.label10.Text = EmbeddedStringTable.LookupString(6464);
+                            Injector200.label20.Text = EmbeddedStringTable.LookupString(6449);
+                            Injector200.label39.Text = EmbeddedStringTable.LookupString(6436);
+                            Injector200.label22.Text = EmbeddedStringTable.LookupString(6429);
                             // label18 and label21 both read entry 6415 in this branch, so they
                             // show the same caption.
-                            this.Injector200.label18.Text = EmbeddedStringTable.LookupString(6415);
-                            this.Injector200.label27.Text = EmbeddedStringTable.LookupString(6649);
-                            this.Injector200.label21.Text = EmbeddedStringTable.LookupString(6415);
-                            this.Injector200.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
-                            this.Injector200.button_customer.Text = EmbeddedStringTable.LookupString(6302);
-                            this.Injector200.button_clear.Text = EmbeddedStringTable.LookupString(6295);
-                            this.Injector200.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
+                            Injector200.label18.Text = EmbeddedStringTable.LookupString(6415);
+                            Injector200.label27.Text = EmbeddedStringTable.LookupString(6649);
+                            Injector200.label21.Text = EmbeddedStringTable.LookupString(6415);
+                            Injector200.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
+                            Injector200.button_customer.Text = EmbeddedStringTable.LookupString(6302);
+                            Injector200.button_clear.Text = EmbeddedStringTable.LookupString(6295);
+                            Injector200.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
                             // the injector literals "AIR" and "EL.POW." here are the same as in
                             // the "F" and 1797 branches.
-                            this.Injector200.label6.Text = "AIR";
-                            this.Injector200.label9.Text = "EL.POW.";
+                            Injector200.label6.Text = "AIR";
+                            Injector200.label9.Text = "EL.POW.";
                         }
-                        if (!this.Injector200.IsDisposed)
+                        if (!Injector200.IsDisposed)
                         {
-                            this.Injector200.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
-                            this.Injector200.tabPage2.Text = EmbeddedStringTable.LookupString(6525);
-                            this.Injector200.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
-                            this.Injector200.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
-                            this.Injector200.label3.Text = EmbeddedStringTable.LookupString(6499);
-                            this.Injector200.label8.Text = EmbeddedStringTable.LookupString(6478);
-                            this.Injector200.label10.Text = EmbeddedStringTable.LookupString(6464);
-                            this.Injector200.label20.Text = EmbeddedStringTable.LookupString(6449);
-                            this.Injector200.label39.Text = EmbeddedStringTable.LookupString(6436);
-                            this.Injector200.label22.Text = EmbeddedStringTable.LookupString(6429);
-                            this.Injector200.label18.Text = EmbeddedStringTable.LookupString(6415);
-                            this.Injector200.label27.Text = EmbeddedStringTable.LookupString(6649);
-                            this.Injector200.label21.Text = EmbeddedStringTable.LookupString(6415);
-                            this.Injector200.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
-                            this.Injector200.button_customer.Text = EmbeddedStringTable.LookupString(6302);
-                            this.Injector200.button_clear.Text = EmbeddedStringTable.LookupString(6295);
-                            this.Injector200.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
-                            this.Injector200.label6.Text = "AIR";
-                            this.Injector200.label9.Text = "EL.POW.";
+                            Injector200.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
+                            Injector200.tabPage2.Text = EmbeddedStringTable.LookupString(6525);
+                            Injector200.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
+                            Injector200.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
+                            Injector200.label3.Text = EmbeddedStringTable.LookupString(6499);
+                            Injector200.label8.Text = EmbeddedStringTable.LookupString(6478);
+                            Injector200.label10.Text = EmbeddedStringTable.LookupString(6464);
+                            Injector200.label20.Text = EmbeddedStringTable.LookupString(6449);
+                            Injector200.label39.Text = EmbeddedStringTable.LookupString(6436);
+                            Injector200.label22.Text = EmbeddedStringTable.LookupString(6429);
+                            Injector200.label18.Text = EmbeddedStringTable.LookupString(6415);
+                            Injector200.label27.Text = EmbeddedStringTable.LookupString(6649);
+                            Injector200.label21.Text = EmbeddedStringTable.LookupString(6415);
+                            Injector200.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
+                            Injector200.button_customer.Text = EmbeddedStringTable.LookupString(6302);
+                            Injector200.button_clear.Text = EmbeddedStringTable.LookupString(6295);
+                            Injector200.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
+                            Injector200.label6.Text = "AIR";
+                            Injector200.label9.Text = "EL.POW.";
                         }
-                        if (!this.Injector100.IsDisposed)
+                        if (!Injector100.IsDisposed)
                         {
-                            this.Injector100.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
-                            this.Injector100.tabPage2.Text = EmbeddedStringTable.LookupString(6525);
-                            this.Injector100.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
-                            this.Injector100.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
-                            this.Injector100.label3.Text = EmbeddedStringTable.LookupString(6499);
-                            this.Injector100.label8.Text = EmbeddedStringTable.LookupString(6478);
-                            this.Injector100.label10.Text = EmbeddedStringTable.LookupString(6464);
-                            this.Injector100.label20.Text = EmbeddedStringTable.LookupString(6449);
-                            this.Injector100.label39.Text = EmbeddedStringTable.LookupString(6436);
-                            this.Injector100.label22.Text = EmbeddedStringTable.LookupString(6429);
-                            this.Injector100.label18.Text = EmbeddedStringTable.LookupString(6415);
-                            this.Injector100.label27.Text = EmbeddedStringTable.LookupString(6649);
-                            this.Injector100.label21.Text = EmbeddedStringTable.LookupString(6415);
-                            this.Injector100.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
-                            this.Injector100.button_customer.Text = EmbeddedStringTable.LookupString(6302);
-                            this.Injector100.button_clear.Text = EmbeddedStringTable.LookupString(6295);
-                            this.Injector100.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
-                            this.Injector100.label6.Text = "AIR";
-                            this.Injector100.label12.Text = "EL.POW.";
+                            Injector100.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
+                            Injector100.tabPage2.Text = EmbeddedStringTable.LookupString(6525);
+                            Injector100.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
+                            Injector100.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
+                            Injector100.label3.Text = EmbeddedStringTable.LookupString(6499);
+                            Injector100.label8.Text = EmbeddedStringTable.LookupString(6478);
+                            Injector100.label10.Text = EmbeddedStringTable.LookupString(6464);
+                            Injector100.label20.Text = EmbeddedStringTable.LookupString(6449);
+                            Injector100.label39.Text = EmbeddedStringTable.LookupString(6436);
+                            Injector100.label22.Text = EmbeddedStringTable.LookupString(6429);
+                            Injector100.label18.Text = EmbeddedStringTable.LookupString(6415);
+                            Injector100.label27.Text = EmbeddedStringTable.LookupString(6649);
+                            Injector100.label21.Text = EmbeddedStringTable.LookupString(6415);
+                            Injector100.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
+                            Injector100.button_customer.Text = EmbeddedStringTable.LookupString(6302);
+                            Injector100.button_clear.Text = EmbeddedStringTable.LookupString(6295);
+                            Injector100.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
+                            Injector100.label6.Text = "AIR";
+                            Injector100.label12.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
-                            this.forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
-                            this.forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
-                            this.forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(6499);
-                            this.forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(6478);
-                            this.forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(6464);
-                            this.forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(6449);
-                            this.forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(6436);
-                            this.forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(6429);
-                            this.forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(6415);
-                            this.forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(6649);
-                            this.forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(6415);
-                            this.forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
-                            this.forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(6302);
-                            this.forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(6295);
-                            this.forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
-                            this.forminj_tellevex.label6.Text = "AIR";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
+                            forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
+                            forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
+                            forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(6499);
+                            forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(6478);
+                            forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(6464);
+                            forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(6449);
+                            forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(6436);
+                            forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(6429);
+                            forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(6415);
+                            forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(6649);
+                            forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(6415);
+                            forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
+                            forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(6302);
+                            forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(6295);
+                            forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
+                            forminj_tellevex.label6.Text = "AIR";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
-                            this.forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
-                            this.forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
-                            this.forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(6499);
-                            this.forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(6478);
-                            this.forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(6464);
-                            this.forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(6449);
-                            this.forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(6436);
-                            this.forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(6429);
-                            this.forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(6415);
-                            this.forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(6649);
-                            this.forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(6415);
-                            this.forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
-                            this.forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(6302);
-                            this.forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(6295);
-                            this.forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
-                            this.forminj_tellevex.label6.Text = "AIR";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
+                            forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
+                            forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
+                            forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(6499);
+                            forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(6478);
+                            forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(6464);
+                            forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(6449);
+                            forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(6436);
+                            forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(6429);
+                            forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(6415);
+                            forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(6649);
+                            forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(6415);
+                            forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
+                            forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(6302);
+                            forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(6295);
+                            forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
+                            forminj_tellevex.label6.Text = "AIR";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        if (!this.forminj_tellevex.IsDisposed)
+                        if (!forminj_tellevex.IsDisposed)
                         {
-                            this.forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
-                            this.forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
-                            this.forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
-                            this.forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(6499);
-                            this.forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(6478);
-                            this.forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(6464);
-                            this.forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(6449);
-                            this.forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(6436);
-                            this.forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(6429);
-                            this.forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(6415);
-                            this.forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(6649);
-                            this.forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(6415);
-                            this.forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
-                            this.forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(6302);
-                            this.forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(6295);
-                            this.forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
-                            this.forminj_tellevex.label6.Text = "AIR";
-                            this.forminj_tellevex.label9.Text = "EL.POW.";
+                            forminj_tellevex.tabPage1.Text = EmbeddedStringTable.LookupString(6276);
+                            forminj_tellevex.tabPage3.Text = EmbeddedStringTable.LookupString(6514);
+                            forminj_tellevex.tabPage4.Text = EmbeddedStringTable.LookupString(6174);
+                            forminj_tellevex.label3.Text = EmbeddedStringTable.LookupString(6499);
+                            forminj_tellevex.label8.Text = EmbeddedStringTable.LookupString(6478);
+                            forminj_tellevex.label10.Text = EmbeddedStringTable.LookupString(6464);
+                            forminj_tellevex.label20.Text = EmbeddedStringTable.LookupString(6449);
+                            forminj_tellevex.label39.Text = EmbeddedStringTable.LookupString(6436);
+                            forminj_tellevex.label22.Text = EmbeddedStringTable.LookupString(6429);
+                            forminj_tellevex.label18.Text = EmbeddedStringTable.LookupString(6415);
+                            forminj_tellevex.label27.Text = EmbeddedStringTable.LookupString(6649);
+                            forminj_tellevex.label21.Text = EmbeddedStringTable.LookupString(6415);
+                            forminj_tellevex.button_refresh.Text = EmbeddedStringTable.LookupString(6309);
+                            forminj_tellevex.button_customer.Text = EmbeddedStringTable.LookupString(6302);
+                            forminj_tellevex.button_clear.Text = EmbeddedStringTable.LookupString(6295);
+                            forminj_tellevex.label_cavo.Text = EmbeddedStringTable.LookupString(6628);
+                            forminj_tellevex.label6.Text = "AIR";
+                            forminj_tellevex.label9.Text = "EL.POW.";
                         }
-                        this.formtestdrv.tabPageContinuita.Text = EmbeddedStringTable.LookupString(6627);
-                        this.formtestdrv.tabPageReports.Text = EmbeddedStringTable.LookupString(6604);
-                        this.formtestdrv.label1.Text = EmbeddedStringTable.LookupString(6588);
-                        this.formtestdrv.label5.Text = EmbeddedStringTable.LookupString(6581);
+                        formtestdrv.tabPageContinuita.Text = EmbeddedStringTable.LookupString(6627);
+                        formtestdrv.tabPageReports.Text = EmbeddedStringTable.LookupString(6604);
+                        formtestdrv.label1.Text = EmbeddedStringTable.LookupString(6588);
+                        formtestdrv.label5.Text = EmbeddedStringTable.LookupString(6581);
                         // the customer and clear buttons reuse the pump-form entries 6302 and
                         // 6295.
-                        this.formtestdrv.button_customer.Text = EmbeddedStringTable.LookupString(6302);
-                        this.formtestdrv.button_clear.Text = EmbeddedStringTable.LookupString(6295);
+                        formtestdrv.button_customer.Text = EmbeddedStringTable.LookupString(6302);
+                        formtestdrv.button_clear.Text = EmbeddedStringTable.LookupString(6295);
                         // this pair repeats the "F" branch's literals, and "SERIE/TYPE" also
                         // appears in the "I" branch.
-                        this.formtestfree.label3.Text = "SERIE/TYPE";
-                        this.formtestfree.labelPump.Text = "TYPE";
+                        formtestfree.label3.Text = "SERIE/TYPE";
+                        formtestfree.labelPump.Text = "TYPE";
                     }
                 }
             }

@@ -15,6 +15,12 @@ namespace RENNOZA
 {
     public partial class Form1 : Form
     {
+        // Language message number n; empty when the language texts hold none under that number.
+        public static string loadlangmsg(int n)
+        {
+            return strManager.GetString(n.ToString()) ?? "";
+        }
+
         /// <summary>
         /// Loads every language-dependent text from prodotti.mdb into fields, child forms and
         /// frasedadire. The tables are read in a fixed order over one open connection, and

@@ -6,52 +6,6 @@ namespace RENNOZA
 {
     public partial class Form1
     {
-        #region Property Declaration
-
-        public static bool ANSWER_CONNESSO;
-        public static bool QRCODER_CONNESSO;
-        public static string INFOVACUUM;
-        public static bool aggiorna_pompa_selezionata;
-        public static TorteviaCoder Conn_C3I;
-        public static bool CODER_LICENZA_ERRATA;
-        public static bool visualizza_tempo_risposta;
-        public static bool SENSORE_TEMPO_RISPOSTA_INSTALLATO;
-        public static float TEMPERATURA_RICIRCOLO;
-        public static bool INVERTER_KEB;
-        public static bool aggiorna_verso_pompa;
-        public static bool RAIL_SENSOR;
-
-        public static int VELOCITA;
-        public static double PRESSIONEDAOTTENERE;
-        public static string MACHINE;
-        public static string POMPASELEZIONATAMARCA;
-        public static string POMPASELEZIONATAMODELLO;
-        public static bool SIMULATORE;
-        public static bool TESTINCORSO;
-        public static bool TESTINCORSO_POMPA;
-        public static bool TESTINCORSO_INIETTORE;
-        public static int INIETTORE_DATESTARE;
-        public static float SIMULATOR_INJ;
-        public static float SIMULATOR_PUMP;
-
-
-        public static InjectorTestForm2 Injector200;
-        public static InjectorTestForm Injector100;
-
-        public static forminj_tellevex forminj_tellevex;
-
-        public static Common common;
-
-        public static DATIPOMPA datipompa;
-        public static DATIINIETTORE[] datiiniettore = new DATIINIETTORE[1];
-        public static STORAGE storagedata;
-
-        public static REGISTRO DRV_OUT1;
-        public static REGISTRO DRV_OUT2;
-
-        #endregion
-
-
         private void REFRESHDATA()
         {
             int zona;

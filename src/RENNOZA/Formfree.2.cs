@@ -124,8 +124,8 @@ namespace RENNOZA
 					this.ESEGUITESTINIETTORE = true;
 					Form1.TESTINCORSO_POMPA = false;
 					Form1.TESTINCORSO_INIETTORE = true;
-					// Each injector test starts with a fresh array of 10 flux values.
-					Form1.storagedata.fluxinj = new double[10];
+					// Each injector test starts from a zero flux value.
+					Form1.storagedata.fluxinj = 0;
 					this.datitest.test_grafico2 = "file:///" + Application.StartupPath + "\\Report_grafico_INIETT.htm";
 					Form1.TimeCounters.free_iniettori += 1;
 					Form1.TimeCounters.numero_tests += 1;

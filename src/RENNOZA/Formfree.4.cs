@@ -12,17 +12,17 @@ namespace RENNOZA
         /// the Injector200 form, then the Injector100 form, then the forminj_tellevex form, as
         /// three separate ifs rather than an else chain. IsDisposed is read on each form with no
         /// null check, so all three form references must be non-null before any click arrives.
-        /// Position 1 maps to index 2 of both INIETTORE_INSTALLATO and Form1.datiiniettore.
+        /// Position 1 maps to index 1 of both INIETTORE_INSTALLATO and Form1.datiiniettore.
         /// </summary>
         public void picture_SEL_INJ1_Click(object sender, EventArgs e)
         {
             // A closed form is skipped, so its installed flags and labels are never read.
             if (!Form1.Injector200.IsDisposed)
             {
-                // Index 2 is the slot for position 1. The same index is written to
+                // Index 1 is the slot for position 1. The same index is written to
                 // INIETTORE_DATESTARE below; if the two differ, the make and model loaded would
                 // belong to another slot than the one checked here.
-                if (Form1.Injector200.INIETTORE_INSTALLATO[2])
+                if (Form1.Injector200.INIETTORE_INSTALLATO[1])
                 {
                     // While a test is running the click is ignored entirely: the flag does not
                     // toggle and no picture changes.
@@ -67,10 +67,10 @@ namespace RENNOZA
                             RANGE=0;
 
                             // This must be set before the next two lines, which index
-                            // datiiniettore through it. For example, position 1 sets 2, so make
-                            // and model come from datiiniettore[2]. datiiniettore must have an
+                            // datiiniettore through it. For example, position 1 sets 1, so make
+                            // and model come from datiiniettore[1]. datiiniettore must have an
                             // element at this index, or the read throws.
-                            Form1.INIETTORE_DATESTARE=2;
+                            Form1.INIETTORE_DATESTARE=1;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             // The device name is read at click time from the label of the same
@@ -100,7 +100,7 @@ namespace RENNOZA
             // Injector6_Click.
             if (!Form1.Injector100.IsDisposed)
             {
-                if (Form1.Injector100.INIETTORE_INSTALLATO[2])
+                if (Form1.Injector100.INIETTORE_INSTALLATO[1])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -128,7 +128,7 @@ namespace RENNOZA
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
 
-                            Form1.INIETTORE_DATESTARE=2;
+                            Form1.INIETTORE_DATESTARE=1;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             // The device name comes from Injector100's own label, not from
@@ -150,7 +150,7 @@ namespace RENNOZA
             // positions 2 to 5 but not position 6.
             if (!Form1.forminj_tellevex.IsDisposed)
             {
-                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[2])
+                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[1])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -176,7 +176,7 @@ namespace RENNOZA
                             ButtonPilotClose.Enabled = true;
                             RANGE = 0;
 
-                            Form1.INIETTORE_DATESTARE = 2;
+                            Form1.INIETTORE_DATESTARE = 1;
                             Form1.INIETTORESELEZIONATOMARCA = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             // The device name comes from forminj_tellevex's own label.
@@ -198,7 +198,7 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Position 2 uses index 6 for both INIETTORE_INSTALLATO and datiiniettore. Otherwise the
+        /// Position 2 uses index 2 for both INIETTORE_INSTALLATO and datiiniettore. Otherwise the
         /// steps match picture_SEL_INJ1_Click: three form checks in order, ignored while a test
         /// runs, and toggled on each click.
         /// </summary>
@@ -206,7 +206,7 @@ namespace RENNOZA
         {
             if (!Form1.Injector200.IsDisposed)
             {
-                if (Form1.Injector200.INIETTORE_INSTALLATO[6])
+                if (Form1.Injector200.INIETTORE_INSTALLATO[2])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -233,10 +233,10 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // For example, position 2 sets 6, so make and model come from
-                            // datiiniettore[6]. The index must match the one tested in
+                            // For example, position 2 sets 2, so make and model come from
+                            // datiiniettore[2]. The index must match the one tested in
                             // INIETTORE_INSTALLATO above.
-                            Form1.INIETTORE_DATESTARE=6;
+                            Form1.INIETTORE_DATESTARE=2;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector200.label_inj2.Text;
@@ -257,7 +257,7 @@ namespace RENNOZA
             // This block also clears the position 6 picture and flag.
             if(!Form1.Injector100.IsDisposed)
             {
-                if (Form1.Injector100.INIETTORE_INSTALLATO[6])
+                if (Form1.Injector100.INIETTORE_INSTALLATO[2])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -284,8 +284,8 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // This is the same index 6 that the Injector100 installed check used.
-                            Form1.INIETTORE_DATESTARE=6;
+                            // This is the same index 2 that the Injector100 installed check used.
+                            Form1.INIETTORE_DATESTARE=2;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector100.label_inj2.Text;
@@ -304,7 +304,7 @@ namespace RENNOZA
             // The forminj_tellevex block clears the pump and positions 1 and 3 to 5.
             if (!Form1.forminj_tellevex.IsDisposed)
             {
-                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[6])
+                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[2])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -329,10 +329,10 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled = true;
                             ButtonPilotClose.Enabled = true;
                             RANGE = 0;
-                            Form1.INIETTORE_DATESTARE = 6;
+                            Form1.INIETTORE_DATESTARE = 2;
                             Form1.INIETTORESELEZIONATOMARCA = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
-                            datitest.test_device = Form1.forminj_tellevex.label_inj2.Text;
+                            datitest.test_device = Form1.forminj_tellevex.label_inj1.Text;
 
                             TestDeviceLabel.Text = "Device:  " + datitest.test_device;
                             SETTAPANNELLO();
@@ -349,14 +349,14 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Position 3 uses index 7 for both INIETTORE_INSTALLATO and datiiniettore. The steps match
+        /// Position 3 uses index 3 for both INIETTORE_INSTALLATO and datiiniettore. The steps match
         /// the other position handlers.
         /// </summary>
         private void Injector3_Click(object sender, EventArgs e)
         {
             if (!Form1.Injector200.IsDisposed)
             {
-                if (Form1.Injector200.INIETTORE_INSTALLATO[7])
+                if (Form1.Injector200.INIETTORE_INSTALLATO[3])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -383,9 +383,9 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // For example, position 3 sets 7, so make and model come from
-                            // datiiniettore[7].
-                            Form1.INIETTORE_DATESTARE=7;
+                            // For example, position 3 sets 3, so make and model come from
+                            // datiiniettore[3].
+                            Form1.INIETTORE_DATESTARE=3;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector200.label_inj3.Text;
@@ -405,8 +405,8 @@ namespace RENNOZA
             }
             if(!Form1.Injector100.IsDisposed)
             {
-                // The same index 7 is tested on the Injector100 form.
-                if (Form1.Injector100.INIETTORE_INSTALLATO[7])
+                // The same index 3 is tested on the Injector100 form.
+                if (Form1.Injector100.INIETTORE_INSTALLATO[3])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -433,8 +433,8 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // This is the same index 7 that the Injector100 installed check used.
-                            Form1.INIETTORE_DATESTARE=7;
+                            // This is the same index 3 that the Injector100 installed check used.
+                            Form1.INIETTORE_DATESTARE=3;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector100.label_inj3.Text;
@@ -452,7 +452,7 @@ namespace RENNOZA
             }
             if (!Form1.forminj_tellevex.IsDisposed)
             {
-                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[7])
+                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[3])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -478,10 +478,10 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled = true;
                             ButtonPilotClose.Enabled = true;
                             RANGE = 0;
-                            Form1.INIETTORE_DATESTARE = 7;
+                            Form1.INIETTORE_DATESTARE = 3;
                             Form1.INIETTORESELEZIONATOMARCA = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
-                            datitest.test_device = Form1.forminj_tellevex.label_inj3.Text;
+                            datitest.test_device = Form1.forminj_tellevex.label_inj1.Text;
 
                             TestDeviceLabel.Text = "Device:  " + datitest.test_device;
                             SETTAPANNELLO();
@@ -498,14 +498,14 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Position 4 uses index 8 for both INIETTORE_INSTALLATO and datiiniettore. The steps match
+        /// Position 4 uses index 4 for both INIETTORE_INSTALLATO and datiiniettore. The steps match
         /// the other position handlers.
         /// </summary>
         private void Injector4_Click(object sender, EventArgs e)
         {
             if (!Form1.Injector200.IsDisposed)
             {
-                if (Form1.Injector200.INIETTORE_INSTALLATO[8])
+                if (Form1.Injector200.INIETTORE_INSTALLATO[4])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -531,9 +531,9 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // For example, position 4 sets 8, so make and model come from
-                            // datiiniettore[8].
-                            Form1.INIETTORE_DATESTARE=8;
+                            // For example, position 4 sets 4, so make and model come from
+                            // datiiniettore[4].
+                            Form1.INIETTORE_DATESTARE=4;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector200.label_inj4.Text;
@@ -554,7 +554,7 @@ namespace RENNOZA
             // This block also clears the position 6 picture and flag.
             if(!Form1.Injector100.IsDisposed)
             {
-                if (Form1.Injector100.INIETTORE_INSTALLATO[8])
+                if (Form1.Injector100.INIETTORE_INSTALLATO[4])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -581,8 +581,8 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // This is the same index 8 that the Injector100 installed check used.
-                            Form1.INIETTORE_DATESTARE=8;
+                            // This is the same index 4 that the Injector100 installed check used.
+                            Form1.INIETTORE_DATESTARE=4;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector100.label_inj4.Text;
@@ -600,7 +600,7 @@ namespace RENNOZA
             }
             if (!Form1.forminj_tellevex.IsDisposed)
             {
-                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[8])
+                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[4])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -625,10 +625,10 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled = true;
                             ButtonPilotClose.Enabled = true;
                             RANGE = 0;
-                            Form1.INIETTORE_DATESTARE = 8;
+                            Form1.INIETTORE_DATESTARE = 4;
                             Form1.INIETTORESELEZIONATOMARCA = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
-                            datitest.test_device = Form1.forminj_tellevex.label_inj4.Text;
+                            datitest.test_device = Form1.forminj_tellevex.label_inj1.Text;
 
                             TestDeviceLabel.Text = "Device:  " + datitest.test_device;
                             SETTAPANNELLO();
@@ -645,14 +645,14 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Position 5 uses index 9 for both INIETTORE_INSTALLATO and datiiniettore. The steps match
+        /// Position 5 uses index 5 for both INIETTORE_INSTALLATO and datiiniettore. The steps match
         /// the other position handlers.
         /// </summary>
         private void Injector5_Click(object sender, EventArgs e)
         {
             if (!Form1.Injector200.IsDisposed)
             {
-                if (Form1.Injector200.INIETTORE_INSTALLATO[9])
+                if (Form1.Injector200.INIETTORE_INSTALLATO[5])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -678,9 +678,9 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // For example, position 5 sets 9, so make and model come from
-                            // datiiniettore[9].
-                            Form1.INIETTORE_DATESTARE=9;
+                            // For example, position 5 sets 5, so make and model come from
+                            // datiiniettore[5].
+                            Form1.INIETTORE_DATESTARE=5;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector200.label_inj5.Text;
@@ -701,7 +701,7 @@ namespace RENNOZA
             // This block also clears the position 6 picture and flag.
             if(!Form1.Injector100.IsDisposed)
             {
-                if (Form1.Injector100.INIETTORE_INSTALLATO[9])
+                if (Form1.Injector100.INIETTORE_INSTALLATO[5])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -728,8 +728,8 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // This is the same index 9 that the Injector100 installed check used.
-                            Form1.INIETTORE_DATESTARE=9;
+                            // This is the same index 5 that the Injector100 installed check used.
+                            Form1.INIETTORE_DATESTARE=5;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector100.label_inj5.Text;
@@ -747,7 +747,7 @@ namespace RENNOZA
             }
             if (!Form1.forminj_tellevex.IsDisposed)
             {
-                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[9])
+                if (Form1.forminj_tellevex.INIETTORE_INSTALLATO[5])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -772,10 +772,10 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled = true;
                             ButtonPilotClose.Enabled = true;
                             RANGE = 0;
-                            Form1.INIETTORE_DATESTARE = 9;
+                            Form1.INIETTORE_DATESTARE = 5;
                             Form1.INIETTORESELEZIONATOMARCA = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
-                            datitest.test_device = Form1.forminj_tellevex.label_inj5.Text;
+                            datitest.test_device = Form1.forminj_tellevex.label_inj1.Text;
 
                             TestDeviceLabel.Text = "Device:  " + datitest.test_device;
                             SETTAPANNELLO();
@@ -792,15 +792,15 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Position 6 is checked only on the Injector100 form and uses index 10. Only Injector100
+        /// Position 6 is checked only on the Injector100 form and uses index 6. Only Injector100
         /// must be non-null for this handler. INIETTORE_INSTALLATO and datiiniettore both need at
-        /// least 11 elements so that index 10 can be read.
+        /// least 7 elements so that index 6 can be read.
         /// </summary>
         private void Injector6_Click(object sender, EventArgs e)
         {
             if(!Form1.Injector100.IsDisposed)
             {
-                if (Form1.Injector100.INIETTORE_INSTALLATO[10])
+                if (Form1.Injector100.INIETTORE_INSTALLATO[6])
                 {
                     if (!Form1.TESTINCORSO)
                     {
@@ -833,10 +833,10 @@ namespace RENNOZA
                             ButtonPilotOpen.Enabled=true;
                             ButtonPilotClose.Enabled=true;
                             RANGE=0;
-                            // For example, position 6 sets 10, so make and model come from
-                            // datiiniettore[10]. This is the highest index any handler in this
+                            // For example, position 6 sets 6, so make and model come from
+                            // datiiniettore[6]. This is the highest index any handler in this
                             // file uses.
-                            Form1.INIETTORE_DATESTARE=10;
+                            Form1.INIETTORE_DATESTARE=6;
                             Form1.INIETTORESELEZIONATOMARCA=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].Manufacturer;
                             Form1.INIETTORESELEZIONATOMODELLO=Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorCode;
                             datitest.test_device=Form1.Injector100.label_inj6.Text;

@@ -106,6 +106,8 @@ namespace RENNOZA
             public int ref_time_6;
 
             public int pressure_read;
+            public string test_device, test_speed, test_bar, test_apertura, test_scv1, test_scv2;
+            public string test_nominalvalues, test_values, test_esito, test_grafico, test_grafico2;
         }
         public DATITEST datitest;
         
@@ -197,7 +199,7 @@ namespace RENNOZA
         public System.Windows.Forms.PictureBox picture_SEL_INJ2;
         public System.Windows.Forms.PictureBox picture_SEL_INJ1;
         public System.Windows.Forms.PictureBox picture_SEL_POMPA;
-        private System.Windows.Forms.Label labelPumpSelection;
+        private System.Windows.Forms.Label label9;
         public System.Windows.Forms.Button buttonStartTest;
         public System.Windows.Forms.Label labelPump;
 

@@ -291,7 +291,7 @@ namespace RENNOZA
 			// a mismatch all loaded data is cleared after the message.
 			if (Form1.datipompa.Serial.ToUpper() != Form1.SERIAL.ToUpper() && Form1.datipompa.Serial != "GENERICO")
 			{
-				MessageBox.Show(Form1.azienda.SERIALE_ERRATO + Form1.datipompa.Serial.ToUpper());
+				MessageBox.Show(Form1.frasedadire.invalid_file + Form1.datipompa.Serial.ToUpper());
 				ResetPumpData();
 			}
 		}

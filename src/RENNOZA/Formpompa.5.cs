@@ -238,11 +238,11 @@ namespace RENNOZA
 							chart1.ChartAreas[2-2].AxisY.Maximum= (double)(Form1.storagedata.fluxpompa * 10);
 						}
 						chart1.ChartAreas[2-2].AxisY.StripLines.Add(new StripLine());
-						chart1.ChartAreas["FLUSSO"].AxisY.StripLines[2-2].IntervalOffset = Form1.test_regulator[SUBTEST].MinFlow;
+						chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].IntervalOffset = Form1.test_regulator[SUBTEST].MinFlow;
 						if (Form1.datipompa.estensione == "SX")
 						{
-							chart1.ChartAreas["SERIE1"].AxisY.StripLines[2-2].IntervalOffset= 0;
-							chart1.ChartAreas["SERIE1"].AxisY.StripLines[2-2].StripWidth= Form1.test_regulator[SUBTEST].MaxFlow;
+							chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].IntervalOffset= 0;
+							chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].StripWidth= Form1.test_regulator[SUBTEST].MaxFlow;
 						}
 						else
 						{
@@ -251,16 +251,16 @@ namespace RENNOZA
 							// MaxFlow.
 							if (Form1.test_regulator[SUBTEST].MinFlow > 1) 
 							{
-								chart1.ChartAreas["SERIE1"].AxisY.StripLines[2-2].IntervalOffset= Form1.test_regulator[SUBTEST].MinFlow;
-								chart1.ChartAreas["SERIE1"].AxisY.StripLines[2-2].StripWidth= Form1.test_regulator[SUBTEST].MaxFlow - Form1.test_regulator[SUBTEST].MinFlow;
+								chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].IntervalOffset= Form1.test_regulator[SUBTEST].MinFlow;
+								chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].StripWidth= Form1.test_regulator[SUBTEST].MaxFlow - Form1.test_regulator[SUBTEST].MinFlow;
 							}
 							else
 							{
-								chart1.ChartAreas["SERIE1"].AxisY.StripLines[2-2].IntervalOffset= 0;
-								chart1.ChartAreas["SERIE1"].AxisY.StripLines[2-2].StripWidth= Form1.test_regulator[SUBTEST].MaxFlow;
+								chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].IntervalOffset= 0;
+								chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].StripWidth= Form1.test_regulator[SUBTEST].MaxFlow;
 							}
 						}
-						chart1.ChartAreas["FLUSSO"].AxisY.StripLines[2-2].BackColor= Color.LightGreen;
+						chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].BackColor= Color.LightGreen;
 						Form1.VISUALIZZAGRAFICO_POMPA= true;
 						chart1.Visible = true;
 						FASE_TEST += 1;
@@ -537,9 +537,9 @@ namespace RENNOZA
 							chart1.ChartAreas[2-2].AxisY.Maximum=(double)(Form1.storagedata.fluxpompa * 10);
 						}
 						chart1.ChartAreas[2-2].AxisY.StripLines.Add(new StripLine());
-						chart1.ChartAreas["SYSTEM"].AxisY.StripLines[2-2].IntervalOffset = Form1.test_densoext[SUBTEST].MinFlow;
-						chart1.ChartAreas["SYSTEM"].AxisY.StripLines[2-2].StripWidth = 9.9;
-						chart1.ChartAreas["SYSTEM"].AxisY.StripLines[2-2].BackColor= Color.LightGreen;
+						chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].IntervalOffset = Form1.test_densoext[SUBTEST].MinFlow;
+						chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].StripWidth = 9.9;
+						chart1.ChartAreas["cartainteressata"].AxisY.StripLines[2-2].BackColor= Color.LightGreen;
 						Form1.VISUALIZZAGRAFICO_POMPA= true;
 						chart1.Visible = true;
 						FASE_TEST += 1;

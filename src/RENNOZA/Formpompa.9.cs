@@ -6,8 +6,6 @@ using System.IO.Ports;
 using Dundas.Gauges.WinControl;
 using Dundas.Charting.WinControl;
 using CryptoLib;
-using MonitoraggioComunicazioneMicrochip;
-using MonitoraggioRelease;
 
 
 namespace RENNOZA

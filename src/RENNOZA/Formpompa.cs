@@ -98,55 +98,8 @@ namespace RENNOZA
         public int CURRENTSTEP_REGULATOR = 0;
         public int CURRENTSTEP_DENSO = 0;
         //MAPPATURA RISULTATI TEST FASE 0
-        public struct DATITEST
-        {
-            public string tipopompa ;
-            public string descpompa ;
-            public string codiceclean1 ;
-            public string descclean1 ;
-            public string codiceclean2 ;
-            public string descclean2 ;
-            public string codiceclean3 ;
-            public string descclean3 ;
-            public string codiceclean4 ;
-            public string descclean4 ;
-            public string codicelub1 ;
-            public string desclub1 ;
-            public string codicelub2 ;
-            public string desclub2 ;
-            public string codicelub3 ;
-            public string desclub3 ;
-            public string codicelub4 ;
-            public string desclub4 ;
-            public string data ;
-            public string operatore ;
-            public string ldos_num1 ;
-            public string ldos_cont1 ;
-            public string ldos_num2 ;
-            public string ldos_cont2 ;
-            public string ldos_num3 ;
-            public string ldos_cont3 ;
-            public string ldos_num4 ;
-            public string ldos_cont4 ;
-            public string lubrif;
-            public string codicefiltro;
-            public string descfiltro;
-            public string nomeprogramma;
-            public string streamDATIOVERVIEW;
-        }
         public DATITEST datitest = new DATITEST();
         //MAPPATURA RISULTATI TEST FASE 2 - REPORT STAMPA PDF
-		public struct risultati_test
-		{
-			/// <summary>Nome del test da visualizzare nel report</summary>
-			public string nome;
-			/// <summary>Risultato nominale da visualizzare nel report</summary>
-			public string nominale;
-			/// <summary>Valore misurato da visualizzare nel report</summary>
-            public string valore;
-            /// <summary>Esito del test da visualizzare nel report</summary>
-			public string esito;
-		};
         /// <summary>
         /// This has 69 slots, but setta_parametri reads only the first 25.
         /// </summary>

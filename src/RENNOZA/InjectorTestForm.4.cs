@@ -43,7 +43,7 @@ namespace RENNOZA
                     {
                         if (CODIFICA_INJ[OLD_INIETTORE_DA_TESTARE] == true)
                         {
-                            TaldavoLib.dsAutoVeicolo.IniettoreRow iniettore = Form1.datiiniettore[OLD_INIETTORE_DA_TESTARE];
+                            Form1.DATIINIETTORE iniettore = Form1.datiiniettore[OLD_INIETTORE_DA_TESTARE];
                             switch (iniettore.Manufacturer.ToUpper())
                             {
                                 // DENSO: richiedo solo l'ACK o NACK del cambio velocizzando il passaggio a quello successivo
@@ -427,7 +427,7 @@ namespace RENNOZA
             Form1.TESTINCORSO_INIETTORE = false;
             Form1.QUANTOMANCA = 0;
             Form1.VISUALIZZAGRAFICO = false;
-            Form1.PRESSIONEDAOTTENERE = TaldavoLib.common.NIENTE_POMPE; // 2
+            Form1.PRESSIONEDAOTTENERE = 0f;
             Form1.VELOCITA = 0;
             this.dialogbox = false;
             Form1.fm.panel1.Parent = Form1.fm;             //analogdigitalpanelettronica
@@ -465,7 +465,7 @@ namespace RENNOZA
             Form1.DRV_OUT2.bit2 = false;
             Form1.DRV_OUT2.bit3 = false;
             Form1.DRV_OUT2.bit6 = false;
-            Form1.PRESSIONEDAOTTENERE = TaldavoLib.common.NIENTE_POMPE;
+            Form1.PRESSIONEDAOTTENERE = 0f;
             // Both inverter types clear bit 4. The KEB inverter also uses DRV_OUT1 bit 6 for the
             // other pump direction, so that bit is cleared too.
             if (Form1.INVERTER_KEB == false)
@@ -587,12 +587,12 @@ namespace RENNOZA
 
             // Aggiornamento del parametro di FLOWDIVISOR da un valore di Default (pari a -1) ad un valore impostato dal DB (gestione GETTEST)
             if (Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor == -1)
-                Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor = (short)TaldavoLib.COSTANTI.FlowDivisor;
+                Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor = (short)0x2710;
             Form1.TEST_FLOWDIVISOR = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor;
 
             // Aggiornamento del parametro INJECTIONRATE
             if (Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate == 0)
-                Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate = (Int16)TaldavoLib.common.FrequencyInjectionRate;
+                Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate = (Int16)0x78;
             Form1.INJECTIONRATE_ATTUALE = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate;
 
             Form1.VELOCITA = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].MotorSpeed;

@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Media;
-using Controlli;
-using RENNOZA.Arduino;
-using Decoder;
 
 
 namespace RENNOZA

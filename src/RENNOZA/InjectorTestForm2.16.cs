@@ -143,7 +143,7 @@ namespace RENNOZA
 
 			 				}
 		   				}
-                    	else if (Form1.datiiniettore[iniettore].CodeType == CodingManager.CODETYPE_BendixDCP3)
+                    	else if (Form1.datiiniettore[iniettore].CodeType == "C3I")
                     	{
 							// The message does not end the check: the length tests below still run
 							// and can set the result to true.
@@ -287,11 +287,11 @@ namespace RENNOZA
                 // enter the subtraction below.
                 try
                 {
-                curr_val_ixdalin_VL = codice_ixdalin.GetData("FLZW1");
-                curr_val_ixdalin_LL = codice_ixdalin.GetData("FL_LL");
-                curr_val_ixdalin_EM = codice_ixdalin.GetData("FL_EM");
-                curr_val_ixdalin_VE = codice_ixdalin.GetData("FL_VE");
-                curr_val_ixdalin_VE2 = codice_ixdalin.GetData("VE2_OFF");
+                curr_val_ixdalin_VL = codice_ixdalin.GetData("VL");
+                curr_val_ixdalin_LL = codice_ixdalin.GetData("LL");
+                curr_val_ixdalin_EM = codice_ixdalin.GetData("EM");
+                curr_val_ixdalin_VE = codice_ixdalin.GetData("VE");
+                curr_val_ixdalin_VE2 = codice_ixdalin.GetData("VE2");
                 }
                 catch{}
                 ixdalin_VL = (curr_val_ixdalin_VL-ixdalin_VL)/skala;
@@ -312,8 +312,8 @@ namespace RENNOZA
                 // after it.
                 try
                 {
-                    if(codice_ixdalin.GetMinValue("FLZW1") <= (int)ixdalin_VL && codice_ixdalin.GetMaxValue("FLZW1") >= (int)ixdalin_VL)
-                        codice_ixdalin.SetData("FLZW1", (int)ixdalin_VL);
+                    if(codice_ixdalin.GetMinValue("VL") <= (int)ixdalin_VL && codice_ixdalin.GetMaxValue("VL") >= (int)ixdalin_VL)
+                        codice_ixdalin.SetData("VL", (int)ixdalin_VL);
                     else
                     {
 
@@ -322,29 +322,29 @@ namespace RENNOZA
                         CODING_IMPOSSIBLE[iniettore] = true;
                         NEW_IMA[iniettore] = "INVALID CODE";
                     }
-                    if(codice_ixdalin.GetMinValue("FL_EM") <= (int)ixdalin_EM &&  codice_ixdalin.GetMaxValue("FL_EM") >= (int)ixdalin_EM)
-                        codice_ixdalin.SetData("FL_EM", (int)ixdalin_EM);
+                    if(codice_ixdalin.GetMinValue("EM") <= (int)ixdalin_EM &&  codice_ixdalin.GetMaxValue("EM") >= (int)ixdalin_EM)
+                        codice_ixdalin.SetData("EM", (int)ixdalin_EM);
                     else 
                     {
                         CODING_IMPOSSIBLE[iniettore] = true;
                         NEW_IMA[iniettore] = "INVALID CODE";
                     }
-                    if(codice_ixdalin.GetMinValue("FL_LL") <= (int)ixdalin_LL &&  codice_ixdalin.GetMaxValue("FL_LL") >= (int)ixdalin_LL)
-                        codice_ixdalin.SetData("FL_LL", (int)ixdalin_LL);
+                    if(codice_ixdalin.GetMinValue("LL") <= (int)ixdalin_LL &&  codice_ixdalin.GetMaxValue("LL") >= (int)ixdalin_LL)
+                        codice_ixdalin.SetData("LL", (int)ixdalin_LL);
                     else 
                     {
                         CODING_IMPOSSIBLE[iniettore] = true;
                         NEW_IMA[iniettore] = "INVALID CODE";
                     }
-                    if(codice_ixdalin.GetMinValue("FL_VE") <= (int)ixdalin_VE && codice_ixdalin.GetMaxValue("FL_VE") >= (int)ixdalin_VE)
-                        codice_ixdalin.SetData("FL_VE", (int)ixdalin_VE);
+                    if(codice_ixdalin.GetMinValue("VE") <= (int)ixdalin_VE && codice_ixdalin.GetMaxValue("VE") >= (int)ixdalin_VE)
+                        codice_ixdalin.SetData("VE", (int)ixdalin_VE);
                     else 
                     {
                         CODING_IMPOSSIBLE[iniettore] = true;
                         NEW_IMA[iniettore] = "INVALID CODE";
                     }
-                    if(codice_ixdalin.GetMinValue("VE2_OFF") <= (int)ixdalin_VE2 && codice_ixdalin.GetMaxValue("VE2_OFF") >= (int)ixdalin_VE2)
-                        codice_ixdalin.SetData("VE2_OFF", (int)ixdalin_VE2);
+                    if(codice_ixdalin.GetMinValue("VE2") <= (int)ixdalin_VE2 && codice_ixdalin.GetMaxValue("VE2") >= (int)ixdalin_VE2)
+                        codice_ixdalin.SetData("VE2", (int)ixdalin_VE2);
                     else 
                     {
                         CODING_IMPOSSIBLE[iniettore] = true;
@@ -476,7 +476,7 @@ namespace RENNOZA
 				}
 				// Example: a time of 100 with a limit of 200 gives 54*100/200 = 27.
 				// Convert.ToInt16 throws when the result is outside the Int16 range.
-				Form1.common.TEMPO_RISPOSTA_PERCENTUALE[iniettore] = Convert.ToInt16(0x36*temporisposta/C2I.TempRispInjLimit);
+				Form1.common.TEMPO_RISPOSTA_PERCENTUALE[iniettore] = Convert.ToInt16(0x36*temporisposta/NumericConstants.GetFloat(20));
  				// The label and bar follow INIETTORE_DA_TESTARE, but the value above was stored
  				// under iniettore. They show this call's result only when the two numbers match.
  				int quale_iniettore = INIETTORE_DA_TESTARE;
@@ -537,76 +537,76 @@ namespace RENNOZA
 						// values from an earlier code are not reused.
 						if(textBox1.Text.Length < 18)
 						{
-							Form1.delphicoding.datic2i[iniettore].AC		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].AC		= float.NaN;
 							Form1.delphicoding.datic2i[iniettore].M			= Form1.datiiniettore[iniettore].CheckSum_M;
-							Form1.delphicoding.datic2i[iniettore].OFF1		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF2		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF3		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF4		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF5		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF6		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF7		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF8		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF1		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF2		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF3		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF4		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF5		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF6		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF7		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF8		= float.NaN;
 						}
 						break;
 					case 2 :
 						if(textBox2.Text.Length < 18)
 						{
-							Form1.delphicoding.datic2i[iniettore].AC		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].AC		= float.NaN;
 							Form1.delphicoding.datic2i[iniettore].M			= Form1.datiiniettore[iniettore].CheckSum_M;
-							Form1.delphicoding.datic2i[iniettore].OFF1		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF2		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF3		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF4		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF5		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF6		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF7		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF8		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF1		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF2		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF3		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF4		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF5		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF6		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF7		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF8		= float.NaN;
 						}
 						break;
 					case 3 :
 						if(textBox3.Text.Length < 18)
 						{
-							Form1.delphicoding.datic2i[iniettore].AC		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].AC		= float.NaN;
 							Form1.delphicoding.datic2i[iniettore].M			= Form1.datiiniettore[iniettore].CheckSum_M;
-							Form1.delphicoding.datic2i[iniettore].OFF1		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF2		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF3		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF4		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF5		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF6		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF7		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF8		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF1		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF2		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF3		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF4		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF5		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF6		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF7		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF8		= float.NaN;
 						}
 						break;
 					case 4 :
 						if(textBox4.Text.Length < 18)
 						{
-							Form1.delphicoding.datic2i[iniettore].AC		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].AC		= float.NaN;
 							Form1.delphicoding.datic2i[iniettore].M			= Form1.datiiniettore[iniettore].CheckSum_M;
-							Form1.delphicoding.datic2i[iniettore].OFF1		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF2		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF3		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF4		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF5		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF6		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF7		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF8		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF1		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF2		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF3		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF4		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF5		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF6		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF7		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF8		= float.NaN;
 						}
 						break;
 					case 5 :
 						if(textBox5.Text.Length < 18)
 						{
-							Form1.delphicoding.datic2i[iniettore].AC		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].AC		= float.NaN;
 							Form1.delphicoding.datic2i[iniettore].M			= Form1.datiiniettore[iniettore].CheckSum_M;
-							Form1.delphicoding.datic2i[iniettore].OFF1		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF2		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF3		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF4		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF5		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF6		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF7		= Double.NaN;
-							Form1.delphicoding.datic2i[iniettore].OFF8		= Double.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF1		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF2		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF3		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF4		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF5		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF6		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF7		= float.NaN;
+							Form1.delphicoding.datic2i[iniettore].OFF8		= float.NaN;
 						}
 						break;
 				}

@@ -570,13 +570,13 @@ namespace RENNOZA
 
             chart1.Series["QLT"].ChartType = "Line";
 
-            // The strip is added through index 0 and configured through "main", so the first chart
-            // area has to be the one named main.
+            // The strip is added through index 0 and configured through "Default", so the first chart
+            // area has to be the one named Default.
             chart1.ChartAreas[0].AxisY.StripLines.Add(new Dundas.Charting.WinControl.StripLine());
             // The band covers nominal ± range. Nominal 40 with range 2 shades 38 to 42.
-            chart1.ChartAreas["main"].AxisY.StripLines[0].IntervalOffset = Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].NominalFlow - range;
-            chart1.ChartAreas["main"].AxisY.StripLines[0].StripWidth = range * 2;
-            chart1.ChartAreas["main"].AxisY.StripLines[0].BackColor = System.Drawing.Color.LightGreen;
+            chart1.ChartAreas["Default"].AxisY.StripLines[0].IntervalOffset = Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].NominalFlow - range;
+            chart1.ChartAreas["Default"].AxisY.StripLines[0].StripWidth = range * 2;
+            chart1.ChartAreas["Default"].AxisY.StripLines[0].BackColor = System.Drawing.Color.LightGreen;
 
             Form1.VISUALIZZAGRAFICO = true;
 

@@ -147,6 +147,11 @@ namespace RENNOZA
         }
     }
 
+    public enum RegulatorType { PI, PID }
+    public enum OutputType { Incremental }
+    // Number of past deviations kept for the derivative; FD is the default of 3
+    public enum PreviousStepsNumber : byte { Two = 2, FD = 3 }
+
     public class PID
     {
         // Ссылка на инициализаторы регулятора

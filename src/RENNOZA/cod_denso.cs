@@ -1,4 +1,6 @@
 using System;
+using ConstantResolver = NumericConstants;
+using StringDecoder = EmbeddedStringTable;
 
 namespace RENNOZA
 {

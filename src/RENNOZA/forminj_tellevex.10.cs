@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using ConstantResolver = NumericConstants;
+using StringDecoder = EmbeddedStringTable;
 
 namespace RENNOZA
 {

@@ -71,7 +71,7 @@ namespace RENNOZA
 					}
 					if (Form1.MACHINE.ToUpper() == "IWM-TEST") {
 						this.chart1.Visible = false;
-						string v = Form1.ML_785 + Form1.VELOCITA.ToString() + " rpm \r\n";
+						string v = Form1.loadlangmsg(785) + Form1.VELOCITA.ToString() + " rpm \r\n";
 						Form1.fm.SetMeggage(v);
 						Form1.fm.panel1.Parent = this.panel1;
 						Form1.fm.panel1.Location = new System.Drawing.Point(531, 44);
@@ -97,7 +97,7 @@ namespace RENNOZA
 						Form1.PRESSIONEDAOTTENERE = Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].SettedPressure;
 						this.chart1.Visible = false;
 						
-						string m = Form1.ML_785 + Form1.VELOCITA.ToString() + " rpm\r\n" + Form1.ML_848 + Form1.PRESSIONEDAOTTENERE.ToString("###.0") + " bar\r\n" + Form1.ML_173;
+						string m = Form1.loadlangmsg(785) + Form1.VELOCITA.ToString() + " rpm\r\n" + Form1.loadlangmsg(848) + Form1.PRESSIONEDAOTTENERE.ToString("###.0") + " bar\r\n" + Form1.loadlangmsg(173);
 						Form1.fm.SetMeggage(m);
 						Form1.fm.panel1.Parent = this.panel1;
 						Form1.fm.panel1.Location = new System.Drawing.Point(531, 44);
@@ -158,9 +158,9 @@ namespace RENNOZA
 							// wait, the test is marked, stopped and reported, and the method
 							// returns without moving on.
 							if (Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE - 50 || Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE + 50) {
-								this.stato_test[INDICE_TEST] = Form1.ML_917;
+								this.stato_test[INDICE_TEST] = Form1.loadlangmsg(917);
 								this.DISATTIVAZIONE_TEST();
-								MessageBox.Show(Form1.ML_900);
+								MessageBox.Show(Form1.loadlangmsg(900));
 								return;
 							} else {
 								this.StatusLabel.Visible = false;
@@ -175,10 +175,10 @@ namespace RENNOZA
 					// PCINFO1.bit0 stays true for the whole injection phase and is cleared only
 					// when the test ends.
 					Form1.PCINFO1.bit0 = true;
-					if (Form1.datiiniettore[INIETTORE_DA_TESTARE].InjectorType == Form1.ML_1098) {
+					if (Form1.datiiniettore[INIETTORE_DA_TESTARE].InjectorType == Form1.loadlangmsg(1098)) {
 						//Iniettore NEW:Tutti IP type (100,200) di CRI including Ixdalin 0445116
 						Form1.ASKINJ[6] = 100;
-						if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer == Form1.ML_1089) {
+						if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer == Form1.loadlangmsg(1089)) {
 							Form1.ASKINJ[7] = 2;
 						} else {
 							Form1.ASKINJ[7] = 0;
@@ -240,7 +240,7 @@ namespace RENNOZA
 					// The test ends when fewer than 2 counts are left. Setting FASE_TEST back to 1
 					// makes the next call start the next test from the beginning.
 					if (Form1.QUANTOMANCA < 2) {
-						this.stato_test[INDICE_TEST] = Form1.ML_851;
+						this.stato_test[INDICE_TEST] = Form1.loadlangmsg(851);
 						this.ResultList.Items[INDICE_TEST].BackColor = Color.LightSkyBlue;
 						this.StatusLabel.Visible = false;
 						FASE_TEST = 1;
@@ -276,7 +276,7 @@ namespace RENNOZA
 					this.sogliamax = Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].NominalFlow + range;
 					//valori nominali
 					this.label_nominal.Text = Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].NominalFlow.ToString("0.0#") + " mg";
-					this.label_range.Text = Form1.ML_1413 + range.ToString("0.0#") + " mg";
+					this.label_range.Text = Form1.loadlangmsg(1413) + range.ToString("0.0#") + " mg";
 					this.label_nominal_coding.Text = "";
 					this.label_range_coding.Text = "";
 					
@@ -295,7 +295,7 @@ namespace RENNOZA
 					if (Form1.MACHINE.ToUpper() == "IWM-TEST") {
 						VELOCITA1000RPM = true;
 						this.chart1.Visible = false;
-						string v = Form1.ML_785 + Form1.VELOCITA.ToString() + " rpm \r\n";
+						string v = Form1.loadlangmsg(785) + Form1.VELOCITA.ToString() + " rpm \r\n";
 						Form1.fm.SetMeggage(v);
 						Form1.fm.panel1.Parent = this.panel1;
 						Form1.fm.panel1.Location = new System.Drawing.Point(531, 44);
@@ -320,7 +320,7 @@ namespace RENNOZA
 						VELOCITA1000RPM = true;
 						this.chart1.Visible = false;
 						
-						string valoris = Form1.ML_785 + Form1.VELOCITA.ToString() + " rpm\r\n" + Form1.ML_848 + Form1.PRESSIONEDAOTTENERE.ToString("###.0") + " bar\r\n" + Form1.ML_728;
+						string valoris = Form1.loadlangmsg(785) + Form1.VELOCITA.ToString() + " rpm\r\n" + Form1.loadlangmsg(848) + Form1.PRESSIONEDAOTTENERE.ToString("###.0") + " bar\r\n" + Form1.loadlangmsg(728);
 						Form1.fm.SetMeggage(valoris);
 						Form1.fm.panel1.Parent = this.panel1;
 						Form1.fm.panel1.Location = new System.Drawing.Point(531, 44);
@@ -347,10 +347,10 @@ namespace RENNOZA
 						// from the test's AdjustingTime instead of a fixed 42.
 						if (Form1.QUANTOMANCA < progressBar1.Maximum - Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].AdjustingTime) {
 							if (Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE - 50 || Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE + 50) {
-								this.stato_test[INDICE_TEST] = Form1.ML_977;
+								this.stato_test[INDICE_TEST] = Form1.loadlangmsg(977);
 								this.StatusLabel.Visible = false;
 								this.DISATTIVAZIONE_TEST();
-								MessageBox.Show(Form1.ML_960);
+								MessageBox.Show(Form1.loadlangmsg(960));
 								return;
 							} else {
 								this.StatusLabel.Visible = false;
@@ -362,10 +362,10 @@ namespace RENNOZA
 					break;
 				case 3:
 					Form1.PCINFO1.bit0 = true;
-					if (Form1.datiiniettore[INIETTORE_DA_TESTARE].InjectorType == Form1.ML_1119) {
+					if (Form1.datiiniettore[INIETTORE_DA_TESTARE].InjectorType == Form1.loadlangmsg(1119)) {
 						//Iniettore NEW:Tutti IP series (100,200) di CRI including Ixdalin 0445116
 						Form1.ASKINJ[6] = 100;
-						if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer == Form1.ML_1110) {
+						if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer == Form1.loadlangmsg(1110)) {
 							Form1.ASKINJ[7] = 2;
 						} else {
 							Form1.ASKINJ[7] = 0;
@@ -423,7 +423,7 @@ namespace RENNOZA
 						Form1.PCINFO1.bit0 = false;
 						this.StatusLabel.Visible = false;
 						
-						this.stato_test[INDICE_TEST] = Form1.ML_1104;
+						this.stato_test[INDICE_TEST] = Form1.loadlangmsg(1104);
 						this.ResultList.Items[INDICE_TEST].BackColor = Color.LightSkyBlue;
 						RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] = Form1.storagedata.fluxinj;
 						this.ResultList.Items[INDICE_TEST].SubItems[6].Text = Form1.storagedata.fluxinj.ToString("0.0#");
@@ -431,20 +431,20 @@ namespace RENNOZA
 						// The report row index is raised before writing, so each backflow result
 						// goes into a new row after the last one written.
 						Form1.riga_report[INIETTORE_DA_TESTARE] += 1;
-						Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].nometest = Form1.ML_297;
+						Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].nometest = Form1.loadlangmsg(297);
 						Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].valori_nominali = sogliamin.ToString("0.0#") + " mg - " + sogliamax.ToString("0.0#") + " mg";
 						Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].valori_test = RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].ToString("0.0#") + " mg";
 						
 						// Both limits are inclusive, so a result equal to sogliamin or sogliamax
 						// passes.
 						if (RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] >= sogliamin && RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] <= sogliamax) {
-							this.ResultList.Items[INDICE_TEST].SubItems[7].Text = Form1.ML_837;
-							Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].esito = Form1.ML_836;
+							this.ResultList.Items[INDICE_TEST].SubItems[7].Text = Form1.loadlangmsg(837);
+							Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].esito = Form1.loadlangmsg(836);
 						} else {
-							this.ResultList.Items[INDICE_TEST].SubItems[7].Text = Form1.ML_859;
-							Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].esito = Form1.ML_853;
+							this.ResultList.Items[INDICE_TEST].SubItems[7].Text = Form1.loadlangmsg(859);
+							Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].esito = Form1.loadlangmsg(853);
 							// attenzione percentuale calcolata rispetto al valore di default
-							if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer.ToUpper() == Form1.ML_1260.ToUpper()) {
+							if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer.ToUpper() == Form1.loadlangmsg(1260).ToUpper()) {
 								if (CODIFICA_INJ[INIETTORE_DA_TESTARE]) {
 									CODING_IMPOSSIBLE[INIETTORE_DA_TESTARE] = true;
 								}

@@ -36,10 +36,10 @@ namespace RENNOZA
 					break;
 				case 3:
 					Form1.PCINFO1.bit0=true;
-					if (Form1.datiiniettore[Form1.DATO5].InjectorType == "C2I")
+					if (Form1.datiiniettore[INIETTORE_DA_TESTARE].InjectorType == "C2I")
 					{
 						Form1.ASKINJ[2] = (byte)19;
-						if (Form1.datiiniettore[Form1.DATO5].Manufacturer=="IXDALIN")
+						if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer=="IXDALIN")
 						{
 							Form1.ASKINJ[3] = (byte)4;
 						}
@@ -51,28 +51,28 @@ namespace RENNOZA
                         Form1.ASKINJ[4] = (byte)1;
 						// The byte cast holds the value only while HighVoltage*6 is at most 255,
 						// so HighVoltage can be at most 42.
-						Form1.ASKINJ[5] = (byte)(Form1.datiiniettore[Form1.DATO5].HighVoltage *6);
+						Form1.ASKINJ[5] = (byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage *6);
 						// High and low byte of InjectionRate*HighVoltage. For example, a product
 						// of 1000 gives 3 and 232 (3*256+232).
-						Form1.ASKINJ[6] = (byte)(Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].InjectionRate * Form1.HighVoltage / 256);
-						Form1.ASKINJ[7] = (byte)((Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].InjectionRate * Form1.HighVoltage) % 256);
+						Form1.ASKINJ[6] = (byte)(Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage / 256);
+						Form1.ASKINJ[7] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage) % 256);
 						// Time in BASETEMPI units, split into a quotient and remainder of 25. For
 						// example, 130 units gives 5 and 5 (5*25+5).
-						Form1.ASKINJ[8] = (byte)(Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI /25);
-						Form1.ASKINJ[9] = (byte)(Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI %25);
+						Form1.ASKINJ[8] = (byte)(Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI /25);
+						Form1.ASKINJ[9] = (byte)(Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI %25);
 						// Hold time includes CORREZIONE_ATTUALE, so each pass sends the correction
 						// currently being tried.
-						Form1.ASKINJ[10] = (byte)((Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].HoldTime + this.CORREZIONE_ATTUALE) / Form1.BASETEMPI / 25);
-						Form1.ASKINJ[11] = (byte)((Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].HoldTime + this.CORREZIONE_ATTUALE) / Form1.BASETEMPI % 25);
+						Form1.ASKINJ[10] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime + this.CORREZIONE_ATTUALE) / Form1.BASETEMPI / 25);
+						Form1.ASKINJ[11] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime + this.CORREZIONE_ATTUALE) / Form1.BASETEMPI % 25);
 						
-						if (this.MOSTRA_TEMPO_DI_APERTURA[Form1.DATO5] == true)
+						if (this.MOSTRA_TEMPO_DI_APERTURA[INIETTORE_DA_TESTARE] == true)
 						{
-                            Form1.common.CORREGGI_CICLIMACCHINA(Form1.DATO5,this.TEST_DA_ESEGUIRE);
+                            Form1.common.CORREGGI_CICLIMACCHINA(INIETTORE_DA_TESTARE,this.TEST_DA_ESEGUIRE);
 						}
-						Form1.ASKINJ[12] = (byte)(Form1.datiiniettore[Form1.DATO5].SlopeUp / 25);
-						Form1.ASKINJ[13] = (byte)(Form1.datiiniettore[Form1.DATO5].SlopeDown / 25);
-						Form1.ASKINJ[14] = (byte)(Form1.datiiniettore[Form1.DATO5].InRushLevel);
-						Form1.ASKINJ[15] = (byte)(Form1.datiiniettore[Form1.DATO5].HoldLevel);
+						Form1.ASKINJ[12] = (byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].SlopeUp / 25);
+						Form1.ASKINJ[13] = (byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].SlopeDown / 25);
+						Form1.ASKINJ[14] = (byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].InRushLevel);
+						Form1.ASKINJ[15] = (byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].HoldLevel);
 						
 						
 					}
@@ -81,22 +81,22 @@ namespace RENNOZA
 						Form1.ASKINJ[2] = (byte)13;
 						Form1.ASKINJ[3] = (byte)2;
                         Form1.ASKINJ[4] = (byte)1;
-						Form1.ASKINJ[5] = (byte)(Form1.datiiniettore[Form1.DATO5].HighVoltage *6);
-						Form1.ASKINJ[6] = (byte)(Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].InjectionRate * Form1.HighVoltage / 256);
-						Form1.ASKINJ[7] = (byte)((Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].InjectionRate * Form1.HighVoltage) % 256);
-						Form1.ASKINJ[8] = (byte)((Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].HoldTime + this.CORREZIONE_ATTUALE) / Form1.BASETEMPI / 25);
-						Form1.ASKINJ[9] = (byte)((Form1.datitest[Form1.DATO5, this.TEST_DA_ESEGUIRE].HoldTime + this.CORREZIONE_ATTUALE) / Form1.BASETEMPI % 25);
+						Form1.ASKINJ[5] = (byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage *6);
+						Form1.ASKINJ[6] = (byte)(Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage / 256);
+						Form1.ASKINJ[7] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage) % 256);
+						Form1.ASKINJ[8] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime + this.CORREZIONE_ATTUALE) / Form1.BASETEMPI / 25);
+						Form1.ASKINJ[9] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime + this.CORREZIONE_ATTUALE) / Form1.BASETEMPI % 25);
 						
 						
-						if (this.MOSTRA_TEMPO_DI_APERTURA[Form1.DATO5] == true)
+						if (this.MOSTRA_TEMPO_DI_APERTURA[INIETTORE_DA_TESTARE] == true)
 						{
 							// Needs bytes 8 and 9 already filled, since it works on them by
 							// reference. Bytes 10 and 11 are written after it.
-							ValuePairAdjuster.SplitPair(ref Form1.ASKINJ[8], ref Form1.ASKINJ[9]);
+							PairCodec.SplitPair(ref Form1.ASKINJ[8], ref Form1.ASKINJ[9]);
 						}
 						// Stays within 0..25 only while OnTime/BASETEMPI is between 0 and 25.
-						Form1.ASKINJ[10] = (byte)(25 - Form1.datiiniettore[Form1.DATO5].OnTime / Form1.BASETEMPI);
-						Form1.ASKINJ[11] = (byte)(10 - Form1.datiiniettore[Form1.DATO5].OffTime / 25);
+						Form1.ASKINJ[10] = (byte)(25 - Form1.datiiniettore[INIETTORE_DA_TESTARE].OnTime / Form1.BASETEMPI);
+						Form1.ASKINJ[11] = (byte)(10 - Form1.datiiniettore[INIETTORE_DA_TESTARE].OffTime / 25);
 					}
 					
 					
@@ -194,11 +194,11 @@ namespace RENNOZA
 		
 		void ShowNewCode(string a, int e)
 		{
-            // NEW_CODICE is stored only for injector DATO5, but the labels show the code for any
+            // NEW_CODICE is stored only for injector INIETTORE_DA_TESTARE, but the labels show the code for any
             // injector.
-            if (e == Form1.DATO5)
+            if (e == INIETTORE_DA_TESTARE)
 			{
-                Form1.NEW_CODICE[Form1.DATO5] = a.ToUpper();
+                Form1.NEW_CODICE[INIETTORE_DA_TESTARE] = a.ToUpper();
 			}
 			this.label_newcode.Text = a.ToUpper();
 			this.label_c1.Text = a.ToUpper();
@@ -323,12 +323,12 @@ namespace RENNOZA
 			this.codice_ixdalin = IxdalinCoding.IxdalinCoding.CreateInstance(Form1.datiiniettore[a].CodeType, Form1.datiiniettore[a].K_Coefficient);
 			
 			string jj = "";
-            // Only injector DATO5 reads the code label and loads the entered code. For any other
+            // Only injector INIETTORE_DA_TESTARE reads the code label and loads the entered code. For any other
             // injector jj stays empty, so neither scaling below applies.
-            if (a == Form1.DATO5)
+            if (a == INIETTORE_DA_TESTARE)
 			{   
-				this.OLD_IMA[Form1.DATO5] = this.textBox1.Text;
-				IxdalinCoding.EnteredCodeInfo gggg = this.codice_ixdalin.SetCode(this.OLD_IMA[Form1.DATO5]);
+				this.OLD_IMA[INIETTORE_DA_TESTARE] = this.textBox1.Text;
+				IxdalinCoding.EnteredCodeInfo gggg = this.codice_ixdalin.SetCode(this.OLD_IMA[INIETTORE_DA_TESTARE]);
 				jj = this.CodeLabel.Text;
 			}
 			float kf = 100f;
@@ -573,20 +573,20 @@ namespace RENNOZA
 			// Scales to 128 per 100 and rounds to nearest. For example, e = 10 gives 12.8, which
 			// becomes 13.
 			Form1.common.TEMPO_RISPOSTA_PERCENTUALE[a] = System.Convert.ToInt16(128 * e / 100f);
-			if (Form1.common.TEMPO_RISPOSTA_PERCENTUALE[Form1.DATO5] > 0)
+			if (Form1.common.TEMPO_RISPOSTA_PERCENTUALE[INIETTORE_DA_TESTARE] > 0)
 			{
-				this.label_p1.Text = "P=+" + Form1.common.TEMPO_RISPOSTA_PERCENTUALE[Form1.DATO5];
+				this.label_p1.Text = "P=+" + Form1.common.TEMPO_RISPOSTA_PERCENTUALE[INIETTORE_DA_TESTARE];
 			}
-			else if (Form1.common.TEMPO_RISPOSTA_PERCENTUALE[Form1.DATO5] < 0)
+			else if (Form1.common.TEMPO_RISPOSTA_PERCENTUALE[INIETTORE_DA_TESTARE] < 0)
 			{
-				this.label_p1.Text = "P=" + System.Math.Abs(Form1.common.TEMPO_RISPOSTA_PERCENTUALE[Form1.DATO5]);
+				this.label_p1.Text = "P=" + System.Math.Abs(Form1.common.TEMPO_RISPOSTA_PERCENTUALE[INIETTORE_DA_TESTARE]);
 			}
 			else
 			{
 				this.label_p1.Text = "P= 0";
 			}
 			// TrackBar.Value throws if the value lies outside the bar's Minimum..Maximum.
-			this.PressureTrackBar.Value = Form1.common.TEMPO_RISPOSTA_PERCENTUALE[Form1.DATO5];
+			this.PressureTrackBar.Value = Form1.common.TEMPO_RISPOSTA_PERCENTUALE[INIETTORE_DA_TESTARE];
 			
 			// With fewer than 18 characters entered, AC and all offsets default to 100 and M comes
 			// from the injector's checksum.

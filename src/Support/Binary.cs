@@ -4,7 +4,7 @@ namespace Support
 {
     public class Binary
     {
-        public enum DataFormat : byte { SIGNED = 0, UNSIGNED = 1 }
+        public enum DataFormat : byte { SIGNED = 0, UNSIGNED = 1, Integer = 0, Enumeration = 1, Decimal = 0, Hex = 1 }
         int bits;
         int x;
         Binary.DataFormat format;

@@ -1,0 +1,4 @@
+sealed class CachedInvoker
+{
+    internal bool eii;
+}

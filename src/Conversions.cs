@@ -1,0 +1,12 @@
+static class Conversions
+{
+    public enum InjectorType { GAS1, GAS2 }
+
+    public enum PumpEquipment { CENTRIFUGAL, MULTISTAGE, PDISPLACEMENT, GENERICSYNCRO, OTHERMULTIPLIER }
+
+    public enum PressureControl { NO, YES }
+
+    public enum PumpDirection { CLOCKWISE }
+
+    public enum RegulatorType { Rack1, STD }
+}

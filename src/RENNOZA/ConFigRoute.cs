@@ -1,0 +1,7 @@
+namespace RENNOZA
+{
+    public static class ConFigRoute
+    {
+        public static string pathBackup;
+    }
+}
