@@ -172,5 +172,21 @@ namespace Dundas.Charting.WinControl
         public Color[] PaletteCustomColors { get; set; }
         public ChartValueTypes XValueType { get; set; }
         public ChartValueTypes YValueType { get; set; }
+        public DataPointCollection Points { get; } = new DataPointCollection();
+    }
+
+    public class DataPoint
+    {
+        public double XValue { get; set; }
+        public double[] YValues { get; set; }
+    }
+
+    public class DataPointCollection : Collection<DataPoint>
+    {
+        public int AddXY(double xValue, double yValue)
+        {
+            Add(new DataPoint { XValue = xValue, YValues = new[] { yValue } });
+            return Count - 1;
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using pecUtilities;
 using Dundas.Gauges;
 using Dundas.Charting;
 

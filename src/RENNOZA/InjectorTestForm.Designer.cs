@@ -415,7 +415,7 @@ namespace RENNOZA
             this.BrandCombo.Name = "BrandCombo";
             this.BrandCombo.Size = new System.Drawing.Size(300, 24);
             this.BrandCombo.TabIndex = 0;
-            this.BrandCombo.SelectedIndexChanged += new System.EventHandler(this.RefreshFileList);
+            this.BrandCombo.SelectedIndexChanged += new System.EventHandler(this.LoadInjectorFiles);
             // 
             // searchTextBox
             // 
@@ -462,7 +462,7 @@ namespace RENNOZA
             this.logoPicture1.Size = new System.Drawing.Size(60, 40);
             this.logoPicture1.TabIndex = 5;
             this.logoPicture1.TabStop = false;
-            this.logoPicture1.Click += new System.EventHandler(this.LoadInjectorFiles);
+            this.logoPicture1.Click += new System.EventHandler(this.RefreshFileList);
             // 
             // stepButton1
             // 
@@ -480,7 +480,6 @@ namespace RENNOZA
             this.label_inj1.Name = "label_inj1";
             this.label_inj1.Size = new System.Drawing.Size(330, 24);
             this.label_inj1.TabIndex = 7;
-            this.label_inj1.Text = ".....";
             // 
             // textBox1
             // 
@@ -496,7 +495,6 @@ namespace RENNOZA
             this.OldCodeLabel1.Name = "OldCodeLabel1";
             this.OldCodeLabel1.Size = new System.Drawing.Size(120, 24);
             this.OldCodeLabel1.TabIndex = 9;
-            this.OldCodeLabel1.Text = ".....";
             // 
             // sideButton1
             // 
@@ -534,7 +532,6 @@ namespace RENNOZA
             this.label_inj2.Name = "label_inj2";
             this.label_inj2.Size = new System.Drawing.Size(330, 24);
             this.label_inj2.TabIndex = 13;
-            this.label_inj2.Text = ".....";
             // 
             // textBox2
             // 
@@ -550,7 +547,6 @@ namespace RENNOZA
             this.OldCodeLabel2.Name = "OldCodeLabel2";
             this.OldCodeLabel2.Size = new System.Drawing.Size(120, 24);
             this.OldCodeLabel2.TabIndex = 15;
-            this.OldCodeLabel2.Text = ".....";
             // 
             // sideButton2
             // 
@@ -588,7 +584,6 @@ namespace RENNOZA
             this.label_inj3.Name = "label_inj3";
             this.label_inj3.Size = new System.Drawing.Size(330, 24);
             this.label_inj3.TabIndex = 19;
-            this.label_inj3.Text = ".....";
             // 
             // textBox3
             // 
@@ -604,7 +599,6 @@ namespace RENNOZA
             this.OldCodeLabel3.Name = "OldCodeLabel3";
             this.OldCodeLabel3.Size = new System.Drawing.Size(120, 24);
             this.OldCodeLabel3.TabIndex = 21;
-            this.OldCodeLabel3.Text = ".....";
             // 
             // sideButton3
             // 
@@ -642,7 +636,6 @@ namespace RENNOZA
             this.label_inj4.Name = "label_inj4";
             this.label_inj4.Size = new System.Drawing.Size(330, 24);
             this.label_inj4.TabIndex = 25;
-            this.label_inj4.Text = ".....";
             // 
             // textBox4
             // 
@@ -658,7 +651,6 @@ namespace RENNOZA
             this.OldCodeLabel4.Name = "OldCodeLabel4";
             this.OldCodeLabel4.Size = new System.Drawing.Size(120, 24);
             this.OldCodeLabel4.TabIndex = 27;
-            this.OldCodeLabel4.Text = ".....";
             // 
             // sideButton4
             // 
@@ -696,7 +688,6 @@ namespace RENNOZA
             this.label_inj5.Name = "label_inj5";
             this.label_inj5.Size = new System.Drawing.Size(330, 24);
             this.label_inj5.TabIndex = 31;
-            this.label_inj5.Text = ".....";
             // 
             // textBox5
             // 
@@ -712,7 +703,6 @@ namespace RENNOZA
             this.OldCodeLabel5.Name = "OldCodeLabel5";
             this.OldCodeLabel5.Size = new System.Drawing.Size(120, 24);
             this.OldCodeLabel5.TabIndex = 33;
-            this.OldCodeLabel5.Text = ".....";
             // 
             // sideButton5
             // 
@@ -750,7 +740,6 @@ namespace RENNOZA
             this.label_inj6.Name = "label_inj6";
             this.label_inj6.Size = new System.Drawing.Size(330, 24);
             this.label_inj6.TabIndex = 37;
-            this.label_inj6.Text = ".....";
             // 
             // textBox6
             // 
@@ -766,7 +755,6 @@ namespace RENNOZA
             this.label_tipo6.Name = "label_tipo6";
             this.label_tipo6.Size = new System.Drawing.Size(120, 24);
             this.label_tipo6.TabIndex = 39;
-            this.label_tipo6.Text = ".....";
             // 
             // button_s6
             // 
@@ -828,7 +816,6 @@ namespace RENNOZA
             this.injectorTypeLabel.Name = "injectorTypeLabel";
             this.injectorTypeLabel.Size = new System.Drawing.Size(190, 20);
             this.injectorTypeLabel.TabIndex = 46;
-            this.injectorTypeLabel.Text = ".....";
             // 
             // label8
             // 
@@ -844,7 +831,6 @@ namespace RENNOZA
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(190, 20);
             this.label4.TabIndex = 48;
-            this.label4.Text = ".....";
             // 
             // label10
             // 
@@ -860,7 +846,6 @@ namespace RENNOZA
             this.footerLabel2.Name = "footerLabel2";
             this.footerLabel2.Size = new System.Drawing.Size(190, 20);
             this.footerLabel2.TabIndex = 50;
-            this.footerLabel2.Text = ".....";
             // 
             // label_cavo
             // 
@@ -868,7 +853,6 @@ namespace RENNOZA
             this.label_cavo.Name = "label_cavo";
             this.label_cavo.Size = new System.Drawing.Size(240, 20);
             this.label_cavo.TabIndex = 51;
-            this.label_cavo.Text = "-";
             // 
             // label_write
             // 
@@ -884,7 +868,6 @@ namespace RENNOZA
             this.ResultLabel1.Name = "ResultLabel1";
             this.ResultLabel1.Size = new System.Drawing.Size(155, 40);
             this.ResultLabel1.TabIndex = 0;
-            this.ResultLabel1.Text = "...";
             // 
             // button_codifica1
             // 
@@ -933,7 +916,6 @@ namespace RENNOZA
             this.ResultLabel2.Name = "ResultLabel2";
             this.ResultLabel2.Size = new System.Drawing.Size(155, 40);
             this.ResultLabel2.TabIndex = 5;
-            this.ResultLabel2.Text = "...";
             // 
             // button_codifica2
             // 
@@ -982,7 +964,6 @@ namespace RENNOZA
             this.ResultLabel3.Name = "ResultLabel3";
             this.ResultLabel3.Size = new System.Drawing.Size(155, 40);
             this.ResultLabel3.TabIndex = 10;
-            this.ResultLabel3.Text = "...";
             // 
             // button_codifica3
             // 
@@ -1031,7 +1012,6 @@ namespace RENNOZA
             this.ResultLabel4.Name = "ResultLabel4";
             this.ResultLabel4.Size = new System.Drawing.Size(155, 40);
             this.ResultLabel4.TabIndex = 15;
-            this.ResultLabel4.Text = "...";
             // 
             // button_codifica4
             // 
@@ -1080,7 +1060,6 @@ namespace RENNOZA
             this.SummaryLabel5.Name = "SummaryLabel5";
             this.SummaryLabel5.Size = new System.Drawing.Size(155, 40);
             this.SummaryLabel5.TabIndex = 20;
-            this.SummaryLabel5.Text = "...";
             // 
             // button_codifica5
             // 
@@ -1129,7 +1108,6 @@ namespace RENNOZA
             this.SummaryLabel6.Name = "SummaryLabel6";
             this.SummaryLabel6.Size = new System.Drawing.Size(155, 40);
             this.SummaryLabel6.TabIndex = 25;
-            this.SummaryLabel6.Text = "...";
             // 
             // button_codifica6
             // 
@@ -1224,7 +1202,6 @@ namespace RENNOZA
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Size = new System.Drawing.Size(480, 30);
             this.statusLabel.TabIndex = 5;
-            this.statusLabel.Text = ".....";
             this.statusLabel.Visible = false;
             // 
             // label_step
@@ -1233,7 +1210,6 @@ namespace RENNOZA
             this.label_step.Name = "label_step";
             this.label_step.Size = new System.Drawing.Size(235, 25);
             this.label_step.TabIndex = 6;
-            this.label_step.Text = "........";
             // 
             // label_tempoapertura
             // 
@@ -1241,7 +1217,6 @@ namespace RENNOZA
             this.label_tempoapertura.Name = "label_tempoapertura";
             this.label_tempoapertura.Size = new System.Drawing.Size(235, 25);
             this.label_tempoapertura.TabIndex = 7;
-            this.label_tempoapertura.Text = "--";
             // 
             // codingStatusLabel
             // 
@@ -1249,7 +1224,6 @@ namespace RENNOZA
             this.codingStatusLabel.Name = "codingStatusLabel";
             this.codingStatusLabel.Size = new System.Drawing.Size(480, 25);
             this.codingStatusLabel.TabIndex = 8;
-            this.codingStatusLabel.Text = ".....";
             // 
             // label20
             // 
@@ -1265,7 +1239,6 @@ namespace RENNOZA
             this.label_oldcode.Name = "label_oldcode";
             this.label_oldcode.Size = new System.Drawing.Size(130, 22);
             this.label_oldcode.TabIndex = 10;
-            this.label_oldcode.Text = ".....";
             // 
             // label39
             // 
@@ -1281,7 +1254,6 @@ namespace RENNOZA
             this.label_newcode.Name = "label_newcode";
             this.label_newcode.Size = new System.Drawing.Size(130, 22);
             this.label_newcode.TabIndex = 12;
-            this.label_newcode.Text = ".....";
             // 
             // label22
             // 
@@ -1297,7 +1269,6 @@ namespace RENNOZA
             this.label_nominal.Name = "label_nominal";
             this.label_nominal.Size = new System.Drawing.Size(130, 22);
             this.label_nominal.TabIndex = 14;
-            this.label_nominal.Text = ".....";
             // 
             // label18
             // 
@@ -1313,7 +1284,6 @@ namespace RENNOZA
             this.label_range.Name = "label_range";
             this.label_range.Size = new System.Drawing.Size(130, 22);
             this.label_range.TabIndex = 16;
-            this.label_range.Text = ".....";
             // 
             // label27
             // 
@@ -1329,7 +1299,6 @@ namespace RENNOZA
             this.label_nominal_coding.Name = "label_nominal_coding";
             this.label_nominal_coding.Size = new System.Drawing.Size(130, 22);
             this.label_nominal_coding.TabIndex = 18;
-            this.label_nominal_coding.Text = ".....";
             // 
             // label21
             // 
@@ -1345,7 +1314,6 @@ namespace RENNOZA
             this.label_range_coding.Name = "label_range_coding";
             this.label_range_coding.Size = new System.Drawing.Size(130, 22);
             this.label_range_coding.TabIndex = 20;
-            this.label_range_coding.Text = ".....";
             // 
             // label6
             // 
@@ -1359,9 +1327,9 @@ namespace RENNOZA
             // 
             this.label12.Location = new System.Drawing.Point(220, 5);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(80, 20);
+            this.label12.Size = new System.Drawing.Size(540, 20);
             this.label12.TabIndex = 1;
-            this.label12.Text = "%";
+            this.label12.Text = "CODICE IN USCITA";
             // 
             // label_c1
             // 
@@ -1369,7 +1337,6 @@ namespace RENNOZA
             this.label_c1.Name = "label_c1";
             this.label_c1.Size = new System.Drawing.Size(200, 30);
             this.label_c1.TabIndex = 2;
-            this.label_c1.Text = ".....";
             // 
             // label_p1
             // 
@@ -1377,12 +1344,12 @@ namespace RENNOZA
             this.label_p1.Name = "label_p1";
             this.label_p1.Size = new System.Drawing.Size(80, 30);
             this.label_p1.TabIndex = 3;
-            this.label_p1.Text = ".....";
             // 
             // Injector1Bar
             // 
             this.Injector1Bar.Location = new System.Drawing.Point(310, 30);
             this.Injector1Bar.Maximum = 333;
+            this.Injector1Bar.Minimum = -333;
             this.Injector1Bar.Name = "Injector1Bar";
             this.Injector1Bar.Size = new System.Drawing.Size(450, 45);
             this.Injector1Bar.TabIndex = 4;
@@ -1424,7 +1391,6 @@ namespace RENNOZA
             this.label_c2.Name = "label_c2";
             this.label_c2.Size = new System.Drawing.Size(200, 30);
             this.label_c2.TabIndex = 8;
-            this.label_c2.Text = ".....";
             // 
             // label_p2
             // 
@@ -1432,12 +1398,12 @@ namespace RENNOZA
             this.label_p2.Name = "label_p2";
             this.label_p2.Size = new System.Drawing.Size(80, 30);
             this.label_p2.TabIndex = 9;
-            this.label_p2.Text = ".....";
             // 
             // Injector2Bar
             // 
             this.Injector2Bar.Location = new System.Drawing.Point(310, 120);
             this.Injector2Bar.Maximum = 333;
+            this.Injector2Bar.Minimum = -333;
             this.Injector2Bar.Name = "Injector2Bar";
             this.Injector2Bar.Size = new System.Drawing.Size(450, 45);
             this.Injector2Bar.TabIndex = 10;
@@ -1479,7 +1445,6 @@ namespace RENNOZA
             this.label_c3.Name = "label_c3";
             this.label_c3.Size = new System.Drawing.Size(200, 30);
             this.label_c3.TabIndex = 14;
-            this.label_c3.Text = ".....";
             // 
             // label_p3
             // 
@@ -1487,12 +1452,12 @@ namespace RENNOZA
             this.label_p3.Name = "label_p3";
             this.label_p3.Size = new System.Drawing.Size(80, 30);
             this.label_p3.TabIndex = 15;
-            this.label_p3.Text = ".....";
             // 
             // Injector3Bar
             // 
             this.Injector3Bar.Location = new System.Drawing.Point(310, 210);
             this.Injector3Bar.Maximum = 333;
+            this.Injector3Bar.Minimum = -333;
             this.Injector3Bar.Name = "Injector3Bar";
             this.Injector3Bar.Size = new System.Drawing.Size(450, 45);
             this.Injector3Bar.TabIndex = 16;
@@ -1534,7 +1499,6 @@ namespace RENNOZA
             this.label_c4.Name = "label_c4";
             this.label_c4.Size = new System.Drawing.Size(200, 30);
             this.label_c4.TabIndex = 20;
-            this.label_c4.Text = ".....";
             // 
             // label_p4
             // 
@@ -1542,12 +1506,12 @@ namespace RENNOZA
             this.label_p4.Name = "label_p4";
             this.label_p4.Size = new System.Drawing.Size(80, 30);
             this.label_p4.TabIndex = 21;
-            this.label_p4.Text = ".....";
             // 
             // Injector4Bar
             // 
             this.Injector4Bar.Location = new System.Drawing.Point(310, 300);
             this.Injector4Bar.Maximum = 333;
+            this.Injector4Bar.Minimum = -333;
             this.Injector4Bar.Name = "Injector4Bar";
             this.Injector4Bar.Size = new System.Drawing.Size(450, 45);
             this.Injector4Bar.TabIndex = 22;
@@ -1589,7 +1553,6 @@ namespace RENNOZA
             this.label_c5.Name = "label_c5";
             this.label_c5.Size = new System.Drawing.Size(200, 30);
             this.label_c5.TabIndex = 26;
-            this.label_c5.Text = ".....";
             // 
             // label_p5
             // 
@@ -1597,12 +1560,12 @@ namespace RENNOZA
             this.label_p5.Name = "label_p5";
             this.label_p5.Size = new System.Drawing.Size(80, 30);
             this.label_p5.TabIndex = 27;
-            this.label_p5.Text = ".....";
             // 
             // Injector5Bar
             // 
             this.Injector5Bar.Location = new System.Drawing.Point(310, 390);
             this.Injector5Bar.Maximum = 333;
+            this.Injector5Bar.Minimum = -333;
             this.Injector5Bar.Name = "Injector5Bar";
             this.Injector5Bar.Size = new System.Drawing.Size(450, 45);
             this.Injector5Bar.TabIndex = 28;
@@ -1644,7 +1607,6 @@ namespace RENNOZA
             this.label_c6.Name = "label_c6";
             this.label_c6.Size = new System.Drawing.Size(200, 30);
             this.label_c6.TabIndex = 32;
-            this.label_c6.Text = ".....";
             // 
             // label_p6
             // 
@@ -1652,12 +1614,12 @@ namespace RENNOZA
             this.label_p6.Name = "label_p6";
             this.label_p6.Size = new System.Drawing.Size(80, 30);
             this.label_p6.TabIndex = 33;
-            this.label_p6.Text = ".....";
             // 
             // Injector6Bar
             // 
             this.Injector6Bar.Location = new System.Drawing.Point(310, 480);
             this.Injector6Bar.Maximum = 333;
+            this.Injector6Bar.Minimum = -333;
             this.Injector6Bar.Name = "Injector6Bar";
             this.Injector6Bar.Size = new System.Drawing.Size(450, 45);
             this.Injector6Bar.TabIndex = 34;

@@ -6,6 +6,10 @@ namespace RENNOZA
 {
 	public partial class forminj_tellevex : Form
 	{
+		/// <summary>
+		/// The low speed test: the phases of TEST_PREINJECTION for the first coding test (CORREZIONE_TEST1,
+		/// IMA_DELTA1), as in the twin windows, with the deviation also passed to the Ixdalin fields by ApplyNominalFlow.
+		/// </summary>
 		public void TEST_LOWSPEED()
 		{
 			switch (FASE_TEST)
