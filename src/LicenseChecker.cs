@@ -244,6 +244,7 @@ class LicenseChecker
         }
         else
         {
+            LicenseChecker.MachineId = GetMachineId();
             MessageBox.Show("Enter License"+ GetMachineId(), "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             results = -1;
         }

@@ -166,6 +166,38 @@ namespace RENNOZA
             }
         }
 
+        private void serialCOM2_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        {
+            // A reply can come in pieces: bytes go into RXBYTES from bytesRX on, and processa
+            // runs on the window's thread once bytesattesi of them are in.
+            try
+            {
+                if (bytesRX == 0) rispostaCOM2 = "";
+                byte[] bufferRX = new byte[serialCOM2.BytesToRead];
+                serialCOM2.Read(bufferRX, 0, bufferRX.Length);
+                for (int i = 0; i < bufferRX.Length && bytesRX < bytesattesi; i++)
+                {
+                    rispostaCOM2 = String.Concat(rispostaCOM2,
+                    Convert.ToString(bufferRX[i], NumericConstants.GetInt(18)), EmbeddedStringTable.LookupString(4955));
+                    RXBYTES[bytesRX] = bufferRX[i];
+                    bytesRX++;
+                }
+            }
+            catch (Exception)
+            {
+                ERRORECOM = true;
+            }
+
+            if (bytesRX >= bytesattesi || ERRORECOM)
+            {
+                serial_delegate mydeleg = new serial_delegate(processa);
+                if (this.IsHandleCreated) this.Invoke(mydeleg);
+                serialCOM2.RtsEnable = false;
+                countRTSTRUE = 0;
+                ricevuto = true;
+            }
+        }
+
         private void trova_IP()
         {
             if (INTERNET)
@@ -406,6 +438,7 @@ namespace RENNOZA
                     vialibera_coder = true;
                 }
             }
+            COMUNICA();
             labelbasetempi.Text = bw_index;
 
             labelpidout.Text = ASKDRV[NumericConstants.GetInt(5)].ToString();

@@ -106,7 +106,7 @@ namespace RENNOZA
 								{
 									if (!RICHIEDIDATIDRV)
 									{
-										bytesattesi = NumericConstants.GetInt(15);
+										bytesattesi = NumericConstants.GetInt(13);
 									}
 									else
 									{
@@ -413,13 +413,14 @@ namespace RENNOZA
 								string text = MACHINE.ToUpper();
 								if (text == EmbeddedStringTable.LookupString(4540) || text == EmbeddedStringTable.LookupString(4526) || text == EmbeddedStringTable.LookupString(4493) || text == EmbeddedStringTable.LookupString(4484) || text == EmbeddedStringTable.LookupString(4732) || text == EmbeddedStringTable.LookupString(4509) || text == EmbeddedStringTable.LookupString(4500))
 								{
-									bytesattesi = NumericConstants.GetInt(14);
+									bytesattesi = NumericConstants.GetInt(12);
 								}
 								else
 								{
-									bytesattesi = NumericConstants.GetInt(12);
+									bytesattesi = NumericConstants.GetInt(0);
 								}
 								RXBYTES = new byte[bytesattesi];
+								RXBYTES_DRV = RXBYTES;
 								bytesRX = NumericConstants.GetInt(1);
 								comandoinviato = NumericConstants.GetInt(1);
 								Thread.Sleep(NumericConstants.GetInt(23));

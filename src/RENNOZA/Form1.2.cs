@@ -437,7 +437,7 @@ namespace RENNOZA
         #region variabili LICENZA
 
         public static string tipolicenza;
-        public static string LICENZA_MAC;
+        public static string LICENZA_MAC = "";
         public static string LICENZA_CODICE_BANCO;
         public static string LICENZA_TIPOSOFTWARE;
         public static int VERSIONE_LICENZA;

@@ -42,6 +42,22 @@ namespace RENNOZA
             this.formmanutenzione = new Formmanutenzione();
             this.formlog = new FormLogCom();
             this.formnuovapassword = new FormNuovaPassword();
+            RENNOZA.Form1.common = new Common();
+            RENNOZA.Form1.delphicoding = new cod_delphi();
+            RENNOZA.Form1.densocoding = new cod_denso();
+            RENNOZA.Form1.formlimit = new FormLimitInj();
+            RENNOZA.Form1.formlicense = new FormLicense();
+            RENNOZA.Form1.formct = new FormCT();
+            RENNOZA.Form1.formsimulazione = new FormSimulazione();
+            RENNOZA.Form1.fc = new FormCliente();
+            RENNOZA.Form1.fm = new Form_movie_speed();
+            RENNOZA.Form1.fip = new FormFotoInstallazionePompa();
+            RENNOZA.Form1.formtestpompa = new Formpompa();
+            RENNOZA.Form1.formtestdrv = new Formdrv();
+            RENNOZA.Form1.formtestfree = new Formfree();
+            RENNOZA.Form1.Injector100 = new InjectorTestForm();
+            RENNOZA.Form1.Injector200 = new InjectorTestForm2();
+            RENNOZA.Form1.forminj_tellevex = new forminj_tellevex();
             this.rdspressure = new double[3];
             // The splash starts first so it is visible during the slow checks below, including
             // network calls that can wait on timeouts.
@@ -95,6 +111,7 @@ namespace RENNOZA
                 RENNOZA.Form1.Realdatetime = System.DateTime.Now;
             }
             this.Closing += new System.ComponentModel.CancelEventHandler(this.ESCI);
+            this.Shown += new System.EventHandler(this.Form1_Shown);
             System.Globalization.CultureInfo installedUICulture = System.Globalization.CultureInfo.InstalledUICulture;
             // Cloning gives a writable copy, so forcing the separator below leaves the culture
             // object itself untouched.
@@ -105,6 +122,7 @@ namespace RENNOZA
             RENNOZA.Form1.NumberFormat.NumberDecimalSeparator = ".";
             this.KeyPreview = true;
             this.InitializeComponent();
+            RENNOZA.Form1.Conn_C3I = new TorteviaCoder(this.serialPort_coder);
             this.leggePID();
             try
             {
@@ -136,6 +154,7 @@ namespace RENNOZA
             RENNOZA.Form1.ERRORE_DATA_SISTEMA = false;
             RENNOZA.Form1.LICENZA_NON_TROVATA = false;
             int num = licenseChecker.GetRemainingDays();
+            RENNOZA.Form1.MAC_COMPUTER = new System.String[] { LicenseChecker.MachineId };
             // GetRemainingDays returning -1 means no licence was found. Any other value goes on to
             // the activation check.
             bool flag10 = num != -1;
@@ -654,6 +673,19 @@ namespace RENNOZA
             RENNOZA.Form1.backgroundWorker_splash.RunWorkerAsync();
         }
         
+        private void Form1_Shown(System.Object sender, System.EventArgs e)
+        {
+            // The splash runs its own message loop on the worker thread, so it is closed there
+            // once the main window is up.
+            foreach (FormSplahScreen splash in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<FormSplahScreen>(System.Windows.Forms.Application.OpenForms)))
+            {
+                if (splash.FormCreated())
+                {
+                    splash.Invoke(new System.Windows.Forms.MethodInvoker(splash.Close));
+                }
+            }
+        }
+
         private void worker_DoWork_splash(System.Object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // Application.Run gives the splash its own message loop on the worker thread. It keeps

@@ -72,6 +72,18 @@ namespace RENNOZA
                         DENSOEXT = Convert.ToBoolean(lettura[1]);
                         break;
 
+                    case "SIMULATORE":
+                        SIMULATORE = Convert.ToBoolean(lettura[1]);
+                        break;
+
+                    case "PORTACOM1":
+                        PORTACOM1 = lettura[1].ToUpper();
+                        break;
+
+                    case "PORTACOM2":
+                        PORTACOM2 = lettura[1].ToUpper();
+                        break;
+
                     case "KF_POMPA":
                         // bisogna ovviare al problema della virgola separatore
                         lettura[1] = lettura[1].Replace(",", separatore + "");
@@ -213,6 +225,21 @@ namespace RENNOZA
                 }
             }
             sr.Close();
+
+            // The bench boards: PORTACOM1 for injector/relay/driver, PORTACOM2 for Denso. A port
+            // that is missing stays closed, and CONTROLLA_COMUNICAZIONI reports its boards off.
+            try
+            {
+                serialCOM2.PortName = PORTACOM1;
+                serialCOM2.Open();
+            }
+            catch (Exception) { }
+            try
+            {
+                serialCOM3.PortName = PORTACOM2;
+                serialCOM3.Open();
+            }
+            catch (Exception) { }
         }
 
 
@@ -312,7 +339,7 @@ namespace RENNOZA
                 // below.
                 PID_P = 450;
                 PID_I = 110;
-                PID_D = -60;
+                PID_D = 60;
                 PID_T = 20;
                 PID_SLOPEDOWN = 0.7;
                 PID_SLOPEUP = 0.7;
@@ -325,7 +352,7 @@ namespace RENNOZA
             {
                 PID_P = 450;
                 PID_I = 110;
-                PID_D = -60;
+                PID_D = 60;
                 PID_T = 20;
                 PID_SLOPEDOWN = 0.7;
                 PID_SLOPEUP = 0.7;

@@ -879,6 +879,10 @@ namespace RENNOZA
             this.panelmain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelmain.Name = "panelmain";
             // 
+            // serialCOM2
+            // 
+            this.serialCOM2.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialCOM2_DataReceived);
+            // 
             // serialCOM3
             // 
             this.serialCOM3.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialCOM3_DataReceived);

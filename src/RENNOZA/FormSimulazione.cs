@@ -38,6 +38,15 @@ namespace RENNOZA
 
         public System.Windows.Forms.Label label_pump;
 
+        private System.Windows.Forms.Label label_aumenta_pompa;
+        private System.Windows.Forms.Label label_piu_pompa;
+        private System.Windows.Forms.Label label_meno_pompa;
+        private System.Windows.Forms.Label label_diminuisci_pompa;
+        private System.Windows.Forms.Label label_aumenta_inj;
+        private System.Windows.Forms.Label label_piu_inj;
+        private System.Windows.Forms.Label label_meno_inj;
+        private System.Windows.Forms.Label label_diminuisci_inj;
+
         public FormSimulazione()
         {
             InitializeComponent();
@@ -227,6 +236,14 @@ namespace RENNOZA
             this.button1 = new System.Windows.Forms.Button();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.label_pump = new System.Windows.Forms.Label();
+            this.label_aumenta_pompa = new System.Windows.Forms.Label();
+            this.label_piu_pompa = new System.Windows.Forms.Label();
+            this.label_meno_pompa = new System.Windows.Forms.Label();
+            this.label_diminuisci_pompa = new System.Windows.Forms.Label();
+            this.label_aumenta_inj = new System.Windows.Forms.Label();
+            this.label_piu_inj = new System.Windows.Forms.Label();
+            this.label_meno_inj = new System.Windows.Forms.Label();
+            this.label_diminuisci_inj = new System.Windows.Forms.Label();
             base.SuspendLayout();
             this.label1.AutoSize = NumericConstants.GetInt(2) != 0;
             this.label1.Font = new System.Drawing.Font(EmbeddedStringTable.LookupString(63340), NumericConstants.GetFloat(51), (System.Drawing.FontStyle)NumericConstants.GetInt(1), (System.Drawing.GraphicsUnit)NumericConstants.GetInt(7), (byte)NumericConstants.GetInt(1));
@@ -280,6 +297,46 @@ namespace RENNOZA
             this.label_pump.TabIndex = NumericConstants.GetInt(9);
             this.label_pump.Text = EmbeddedStringTable.LookupString(63456);
             this.label_pump.TextAlign = (System.Drawing.ContentAlignment)NumericConstants.GetInt(3);
+            this.label_aumenta_pompa.ForeColor = System.Drawing.Color.White;
+            this.label_aumenta_pompa.Location = new System.Drawing.Point(4, 57);
+            this.label_aumenta_pompa.Size = new System.Drawing.Size(32, 30);
+            this.label_aumenta_pompa.Text = ">>";
+            this.label_aumenta_pompa.Click += new System.EventHandler(this.label_aumenta_pompa_Click);
+            this.label_piu_pompa.ForeColor = System.Drawing.Color.White;
+            this.label_piu_pompa.Location = new System.Drawing.Point(4, 92);
+            this.label_piu_pompa.Size = new System.Drawing.Size(32, 30);
+            this.label_piu_pompa.Text = "+";
+            this.label_piu_pompa.Click += new System.EventHandler(this.label_piu_pompa_Click);
+            this.label_meno_pompa.ForeColor = System.Drawing.Color.White;
+            this.label_meno_pompa.Location = new System.Drawing.Point(4, 127);
+            this.label_meno_pompa.Size = new System.Drawing.Size(32, 30);
+            this.label_meno_pompa.Text = "-";
+            this.label_meno_pompa.Click += new System.EventHandler(this.label_meno_pompa_Click);
+            this.label_diminuisci_pompa.ForeColor = System.Drawing.Color.White;
+            this.label_diminuisci_pompa.Location = new System.Drawing.Point(4, 162);
+            this.label_diminuisci_pompa.Size = new System.Drawing.Size(32, 30);
+            this.label_diminuisci_pompa.Text = "<<";
+            this.label_diminuisci_pompa.Click += new System.EventHandler(this.label_diminuisci_pompa_Click);
+            this.label_aumenta_inj.ForeColor = System.Drawing.Color.White;
+            this.label_aumenta_inj.Location = new System.Drawing.Point(522, 57);
+            this.label_aumenta_inj.Size = new System.Drawing.Size(32, 30);
+            this.label_aumenta_inj.Text = ">>";
+            this.label_aumenta_inj.Click += new System.EventHandler(this.label_aumenta_inj_Click);
+            this.label_piu_inj.ForeColor = System.Drawing.Color.White;
+            this.label_piu_inj.Location = new System.Drawing.Point(522, 92);
+            this.label_piu_inj.Size = new System.Drawing.Size(32, 30);
+            this.label_piu_inj.Text = "+";
+            this.label_piu_inj.Click += new System.EventHandler(this.label_piu_inj_Click);
+            this.label_meno_inj.ForeColor = System.Drawing.Color.White;
+            this.label_meno_inj.Location = new System.Drawing.Point(522, 127);
+            this.label_meno_inj.Size = new System.Drawing.Size(32, 30);
+            this.label_meno_inj.Text = "-";
+            this.label_meno_inj.Click += new System.EventHandler(this.label_meno_inj_Click);
+            this.label_diminuisci_inj.ForeColor = System.Drawing.Color.White;
+            this.label_diminuisci_inj.Location = new System.Drawing.Point(522, 162);
+            this.label_diminuisci_inj.Size = new System.Drawing.Size(32, 30);
+            this.label_diminuisci_inj.Text = "<<";
+            this.label_diminuisci_inj.Click += new System.EventHandler(this.label_diminuisci_inj_Click);
             base.AutoScaleDimensions = new System.Drawing.SizeF(NumericConstants.GetFloat(46), NumericConstants.GetFloat(54));
             base.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)NumericConstants.GetInt(2);
             this.BackColor = System.Drawing.Color.Black;
@@ -291,6 +348,14 @@ namespace RENNOZA
             base.Controls.Add(this.label2);
             base.Controls.Add(this.label_inj);
             base.Controls.Add(this.label1);
+            base.Controls.Add(this.label_aumenta_pompa);
+            base.Controls.Add(this.label_piu_pompa);
+            base.Controls.Add(this.label_meno_pompa);
+            base.Controls.Add(this.label_diminuisci_pompa);
+            base.Controls.Add(this.label_aumenta_inj);
+            base.Controls.Add(this.label_piu_inj);
+            base.Controls.Add(this.label_meno_inj);
+            base.Controls.Add(this.label_diminuisci_inj);
             base.MaximizeBox = NumericConstants.GetInt(1) != 0;
             base.MinimizeBox = NumericConstants.GetInt(1) != 0;
             base.Name = EmbeddedStringTable.LookupString(63458);
