@@ -435,7 +435,7 @@ namespace RENNOZA
                 }
                 else
                 {
-                    chiudipannelli("panelmodbusnuovo");
+                    chiudipannelli("f2");
                     label_msgflash1.Text = "";
                     // Setting Parent moves the panel, not a copy, out of formtestpompa and into
                     // panelmain. This is how the panel is shown inside the main window.
@@ -479,7 +479,7 @@ namespace RENNOZA
 
             if (statusF3 == true)
             {
-                chiudipannelli("panelmodbusinj");
+                chiudipannelli("f3");
                 label_msgflash1.Text = "";
                 // Each injector form is checked for IsDisposed before its panel is touched. A form
                 // that has been closed is skipped, and the others are still shown.
@@ -548,7 +548,7 @@ namespace RENNOZA
             statusF4 = !statusF4;
             if (statusF4 == true)
             {
-                chiudipannelli("panelmodbusdrv");
+                chiudipannelli("f4");
                 label_msgflash1.Text = "";
                 formtestdrv.paneltestdrv.Parent = this.panelmain;
                 formtestdrv.paneltestdrv.BringToFront();
@@ -574,7 +574,7 @@ namespace RENNOZA
             statusF5 = !statusF5;
             if (statusF5 == true)
             {
-                chiudipannelli("panelmodbusfree");
+                chiudipannelli("f5");
                 label_msgflash1.Text = "";
                 formtestfree.paneltestfree.Parent = this.panelmain;
                 formtestfree.paneltestfree.BringToFront();
@@ -597,7 +597,7 @@ namespace RENNOZA
             statusF6 = !statusF6;
             if (statusF6 == true)
             {
-                chiudipannelli("panelmodbusdiagnostica");
+                chiudipannelli("f6");
                 label_msgflash1.Text = "";
                 formdiagnostica.paneldiagnostica.Parent = this.panelmain;
                 formdiagnostica.paneldiagnostica.BringToFront();

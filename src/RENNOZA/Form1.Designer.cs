@@ -683,6 +683,7 @@ namespace RENNOZA
             this.progressBar_coder.Location = new System.Drawing.Point(5, 470);
             this.progressBar_coder.Name = "progressBar_coder";
             this.progressBar_coder.Size = new System.Drawing.Size(290, 20);
+            this.progressBar_coder.Maximum = 1600;
             this.progressBar_coder.Visible = false;
             // 
             // textBox_simportata

@@ -415,7 +415,7 @@ namespace RENNOZA
             this.BrandCombo.Name = "BrandCombo";
             this.BrandCombo.Size = new System.Drawing.Size(300, 24);
             this.BrandCombo.TabIndex = 0;
-            this.BrandCombo.SelectedIndexChanged += new System.EventHandler(this.LoadInjectorFiles);
+            this.BrandCombo.SelectionChangeCommitted += new System.EventHandler(this.LoadInjectorFiles);
             // 
             // searchTextBox
             // 

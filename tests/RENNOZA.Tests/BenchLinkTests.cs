@@ -1,6 +1,4 @@
 using System;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using RENNOZA;
 using Xunit;
@@ -10,48 +8,13 @@ using Xunit;
 // the base constructors and InitializeComponent run, and the statics the start sets are set here.
 public class BenchLinkTests
 {
-    static Form1 banco;
-
-    static object Call(string name, params object[] args)
-    {
-        return typeof(Form1).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Banco(), args);
-    }
-
-    // A window built behind its constructor: the base constructors and InitializeComponent run.
-    static T Dietro<T>() where T : Form
-    {
-        T finestra = (T)FormatterServices.GetUninitializedObject(typeof(T));
-        typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(finestra, null);
-        typeof(T).GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(finestra, null);
-        return finestra;
-    }
-
-    static Form1 Banco()
-    {
-        if (banco != null) return banco;
-        banco = Dietro<Form1>();
-        // What the constructor creates before the licence check; the windows are built behind their
-        // constructors too, which list folders under StartupPath (the test host's folder here).
-        banco.formdiagnostica = new Formdiagnostica();
-        banco.formlog = new FormLogCom();
-        Form1.Conn_C3I = new TorteviaCoder((System.IO.Ports.SerialPort)typeof(Form1).GetField("serialPort_coder", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(banco));
-        Form1.My_PID = new PID(RegulatorType.PID, OutputType.Incremental, PreviousStepsNumber.Two);
-        Form1.My_PID.Parameters.Set(1, 1, 1, 1, 1, 1);
-        Form1.My_PID.Actuator.Set(0.0, 100.0);
-        Form1.My_PID.SetPoint.SetRange(0.0, 100.0);
-        if (Form1.formtestpompa == null) Form1.formtestpompa = Dietro<Formpompa>();
-        if (Form1.formtestdrv == null) Form1.formtestdrv = Dietro<Formdrv>();
-        if (Form1.formtestfree == null) Form1.formtestfree = Dietro<Formfree>();
-        if (Form1.Injector100 == null) Form1.Injector100 = Dietro<InjectorTestForm>();
-        if (Form1.Injector200 == null) Form1.Injector200 = Dietro<InjectorTestForm2>();
-        if (Form1.forminj_tellevex == null) Form1.forminj_tellevex = Dietro<forminj_tellevex>();
-        return banco;
-    }
+    static object Call(string name, params object[] args) => Banco.Call(name, args);
 
     // The calibration the start would have read (newtaratura.dll), set again for every test.
     public BenchLinkTests()
     {
-        Banco();
+        Banco.Finestra();
+        Form1.BLOCCA_COMUNICAZIONI = false;
         Form1.MACHINE = "MORELLO";
         Form1.bw_index = "";
         Form1.SIMULATORE = false;

@@ -1,0 +1,62 @@
+using System;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using RENNOZA;
+using Xunit;
+
+// Form1's statics are shared by every window, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The main window built behind its constructor, which stops at the licence check: the base
+// constructors and InitializeComponent run, and the windows are put where the start puts them.
+static class Banco
+{
+    static Form1 banco;
+
+    public static object Call(string name, params object[] args)
+    {
+        return typeof(Form1).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Finestra(), args);
+    }
+
+    public static T Campo<T>(string name)
+    {
+        return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Finestra());
+    }
+
+    // A window built behind its constructor: the base constructors and InitializeComponent run.
+    public static T Dietro<T>() where T : Form
+    {
+        T finestra = (T)FormatterServices.GetUninitializedObject(typeof(T));
+        typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(finestra, null);
+        typeof(T).GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(finestra, null);
+        return finestra;
+    }
+
+    public static Form1 Finestra()
+    {
+        if (banco != null) return banco;
+        banco = Dietro<Form1>();
+        // What the constructor creates; the windows that list folders under StartupPath (the test
+        // host's folder here) are built behind their constructors too.
+        banco.reportpompa = new ReportPompa();
+        banco.formpassword = new Formpassword();
+        banco.formdatiazienda = new Formdatiazienda();
+        banco.formconfig = new Formconfig();
+        banco.formdiagnostica = new Formdiagnostica();
+        banco.formmanutenzione = new Formmanutenzione();
+        banco.formlog = new FormLogCom();
+        Form1.Conn_C3I = new TorteviaCoder(Campo<System.IO.Ports.SerialPort>("serialPort_coder"));
+        Form1.My_PID = new PID(RegulatorType.PID, OutputType.Incremental, PreviousStepsNumber.Two);
+        Form1.My_PID.Parameters.Set(1, 1, 1, 1, 1, 1);
+        Form1.My_PID.Actuator.Set(0.0, 100.0);
+        Form1.My_PID.SetPoint.SetRange(0.0, 100.0);
+        Form1.formtestpompa = Dietro<Formpompa>();
+        Form1.formtestdrv = Dietro<Formdrv>();
+        Form1.formtestfree = Dietro<Formfree>();
+        Form1.Injector100 = Dietro<InjectorTestForm>();
+        Form1.Injector200 = Dietro<InjectorTestForm2>();
+        Form1.forminj_tellevex = Dietro<forminj_tellevex>();
+        return banco;
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using RENNOZA;
+using Xunit;
+
+// The start behind the licence check: with no license.txt the check refuses, and the main window
+// stops the bench (VERIFICA_LICENZA); its F-keys still bring the test windows into its main panel.
+public class StartTests
+{
+    [Fact]
+    public void WithoutLicenceTheBenchIsStopped()
+    {
+        LicenseChecker checker = new LicenseChecker();
+        Assert.Null(checker.LoadLicense());
+        LicenseChecker.MachineId = checker.GetMachineId();
+        Form1.LICENZA_NON_TROVATA = true;
+        Form1.LINGUA = "E";
+        Form1.MACHINE = "MORELLO";
+        try
+        {
+            Banco.Call("VERIFICA_LICENZA");
+
+            Assert.False(Banco.Campo<Timer>("timer1").Enabled);
+            Assert.False(Banco.Campo<Timer>("timer1sec").Enabled);
+            for (int f = 1; f <= 7; f++)
+                Assert.False(Banco.Campo<Control>("buttonF" + f).Enabled);
+            Assert.EndsWith(LicenseChecker.MachineId, Banco.Campo<Label>("label_msgflash1").Text);
+            Assert.True(Form1.BLOCCA_COMUNICAZIONI);
+        }
+        finally
+        {
+            Form1.LICENZA_NON_TROVATA = false;
+            Form1.BLOCCA_COMUNICAZIONI = false;
+        }
+    }
+
+    [Fact]
+    public void FKeysBringTheirWindowsIntoTheMainPanel()
+    {
+        Form1.MACHINE = "MORELLO";
+        Panel panelmain = Banco.Campo<Panel>("panelmain");
+
+        Banco.Call("buttonF2_Click", null, EventArgs.Empty);
+        Assert.Same(panelmain, Form1.formtestpompa.paneltestpompa.Parent);
+
+        Banco.Call("buttonF3_Click", null, EventArgs.Empty);
+        Assert.Same(panelmain, Form1.Injector200.panel1.Parent);
+
+        // Each key hands the other panels back, so F2 after F3 shows the pump panel again.
+        Banco.Call("buttonF2_Click", null, EventArgs.Empty);
+        Assert.Same(panelmain, Form1.formtestpompa.paneltestpompa.Parent);
+        Assert.Same(Form1.Injector200, Form1.Injector200.panel1.Parent);
+    }
+}
