@@ -394,9 +394,11 @@ namespace RENNOZA
             }
 
             REFRESHDATA();
-            // Charts are redrawn only while a test is running.
+            // Charts are redrawn, and the test's countdown drops by one each tick (accelera_timer
+            // shortens the tick in simulator mode), only while a test is running.
             if (TESTINCORSO)
             {
+                QUANTOMANCA--;
                 AGGIORNA_GRAFICI();
             }
         }

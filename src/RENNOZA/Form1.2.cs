@@ -595,12 +595,12 @@ namespace RENNOZA
         #endregion
         #region struttura dati testata pompa
 
-       public static TEST_AIRCLEANING[] test_aircleaning;
-       public static TEST_LOWSPEED[] test_lowspeed;
-       public static TEST_PRESSURELOST[] test_pressurelost;
-       public static TEST_EFFICIENCY[] test_efficiency;
-       public static TEST_REGULATOR[] test_regulator;
-       public static TEST_DENSOEXT[] test_densoext;
+       public static TEST_AIRCLEANING[] test_aircleaning = new TEST_AIRCLEANING[11];
+       public static TEST_LOWSPEED[] test_lowspeed = new TEST_LOWSPEED[11];
+       public static TEST_PRESSURELOST[] test_pressurelost = new TEST_PRESSURELOST[11];
+       public static TEST_EFFICIENCY[] test_efficiency = new TEST_EFFICIENCY[11];
+       public static TEST_REGULATOR[] test_regulator = new TEST_REGULATOR[11];
+       public static TEST_DENSOEXT[] test_densoext = new TEST_DENSOEXT[11];
        public static CalibrationCoefficients[] c2i_inj;
 
         #region routine per calibratura automatica pompa + valori di letture

@@ -64,23 +64,23 @@ namespace RENNOZA
 					}
 					dialogbox= false;
                     Form1.fm.responso = false;
-					if (Form1.MACHINE.Substring(0,8).ToUpper() != "MULTITEST") 
+					if (Form1.MACHINE.Substring(0,4).ToUpper() != "MULTITEST") 
 					{
 						Form1.PCINFO2.bit0 = true; 
 						Form1.PRESSIONEDAOTTENERE = Form1.test_regulator[SUBTEST].SettedPressure;
 						switch (Form1.datipompa.PumpEquipment)
 						{
 							case "I-EDU":
-								// Index 1 takes the first regulator current; index 2 is only
+								// Index 5 takes the first regulator current; index 6 is only
 								// written for II-EDCFA, which has a second regulator.
-								Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
+								Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
 								break;
 							case "I-EDC":
-								Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
+								Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
 								break;
 							case "II-EDCFA":
-								Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
-								Form1.ASKDRV[110-108] = ScaleToByte(Form1.test_regulator[SUBTEST].II_RegulatorCurrent);
+								Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
+								Form1.ASKDRV[110-104] = ScaleToByte(Form1.test_regulator[SUBTEST].II_RegulatorCurrent);
 								break;
 						}
 						Form1.My_PID.Start();
@@ -126,7 +126,7 @@ namespace RENNOZA
 							Form1.DRV_OUT2.bit4 = true;
 						}
 					}	
-					if (Form1.MACHINE.Substring(0,8).ToUpper() == "MULTITEST") 
+					if (Form1.MACHINE.Substring(0,4).ToUpper() == "MULTITEST") 
 					{
 						string s = "Set regimen RPM = " + Form1.VELOCITA + " ..." +  " Wait please";
 						Form1.fm.SetMeggage(s);
@@ -160,14 +160,14 @@ namespace RENNOZA
 							switch (Form1.datipompa.PumpEquipment)
 							{
 								case "I-EDU":
-									Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
+									Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
 									break;
 								case "I-EDC":
-									Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
+									Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
 									break;
 								case "II-EDCFA":
-									Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
-									Form1.ASKDRV[110-108] = ScaleToByte(Form1.test_regulator[SUBTEST].II_RegulatorCurrent);
+									Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_regulator[SUBTEST].I_RegulatorCurrent);
+									Form1.ASKDRV[110-104] = ScaleToByte(Form1.test_regulator[SUBTEST].II_RegulatorCurrent);
 									break;
 							}
 							Form1.My_PID.Start();
@@ -282,12 +282,12 @@ namespace RENNOZA
 					{
 						if (RISULTATOTEST <= Form1.test_regulator[SUBTEST].MaxFlow)
 						{
-							ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-59].Text=" OK   ";
+							ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-63].Text=" OK   ";
 							datireport[TESTPOMPA_DAESEGUIRE].esito= " OK   ";
 						}
 						else
 						{
-							ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-59].Text=" FAIL   ";
+							ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-63].Text=" FAIL   ";
 							datireport[TESTPOMPA_DAESEGUIRE].esito= " FAIL   ";
 						}
 					}
@@ -300,36 +300,36 @@ namespace RENNOZA
 							case "RANGE":
 								if ((RISULTATOTEST >= Form1.test_regulator[SUBTEST].MinFlow) && (RISULTATOTEST <= Form1.test_regulator[SUBTEST].MaxFlow))
 								{
-									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-59].Text=" OK   ";
+									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-63].Text=" OK   ";
 									datireport[TESTPOMPA_DAESEGUIRE].esito= " OK   ";
 								}
 								else
 								{
-									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-59].Text=" FAIL   ";
+									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-63].Text=" FAIL   ";
 									datireport[TESTPOMPA_DAESEGUIRE].esito= " FAIL   ";
 								}
 								break;
 							case "MIN</=":
 								if (RISULTATOTEST >= Form1.test_regulator[SUBTEST].MinFlow) 
 								{
-									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-59].Text=" OK   ";
+									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-63].Text=" OK   ";
 									datireport[TESTPOMPA_DAESEGUIRE].esito= " OK   ";
 								}
 								else
 								{
-									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-59].Text=" FAIL   ";
+									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-63].Text=" FAIL   ";
 									datireport[TESTPOMPA_DAESEGUIRE].esito= " FAIL   ";
 								}
 								break;
 							case "MAX</=":
 								if (RISULTATOTEST <= Form1.test_regulator[SUBTEST].MaxFlow)
 								{
-									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-59].Text=" OK   ";
+									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-63].Text=" OK   ";
 									datireport[TESTPOMPA_DAESEGUIRE].esito= " OK   ";
 								}
 								else
 								{
-									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-59].Text=" FAIL   ";
+									ResultsList.Items[TESTPOMPA_DAESEGUIRE].SubItems[65-63].Text=" FAIL   ";
 									datireport[TESTPOMPA_DAESEGUIRE].esito= " FAIL   ";
 								}
 								break;
@@ -382,7 +382,7 @@ namespace RENNOZA
 					{
 						progressBar1.Maximum = 51-51;
 					}
-					if (Form1.MACHINE.Substring(0,8).ToUpper() != "TESTNEW1")
+					if (Form1.MACHINE.Substring(0,4).ToUpper() != "TESTNEW1")
 					{
 						Form1.My_PID.Start();
 					}
@@ -420,14 +420,14 @@ namespace RENNOZA
 					switch (Form1.datipompa.PumpEquipment)
 					{
 						case "I-DENSO":
-							Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_densoext[SUBTEST].I_RegulatorCurrent);
+							Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_densoext[SUBTEST].I_RegulatorCurrent);
 							break;
 						case "I-DENSOEMBO":
-							Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_densoext[SUBTEST].I_RegulatorCurrent);
+							Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_densoext[SUBTEST].I_RegulatorCurrent);
 							break;
 						case "I-GMPON6":
-							Form1.ASKDRV[109-108] = ScaleToByte(Form1.test_densoext[SUBTEST].I_RegulatorCurrent);
-							Form1.ASKDRV[110-108] = ScaleToByte(Form1.test_densoext[SUBTEST].II_RegulatorCurrent);
+							Form1.ASKDRV[109-104] = ScaleToByte(Form1.test_densoext[SUBTEST].I_RegulatorCurrent);
+							Form1.ASKDRV[110-104] = ScaleToByte(Form1.test_densoext[SUBTEST].II_RegulatorCurrent);
 							break;
 					}
 					FASE_TEST += 1;
@@ -455,7 +455,7 @@ namespace RENNOZA
 							Form1.DRV_OUT2.bit4 = true;
 						}
 					}	
-					if ((Form1.MACHINE.Substring(0,8)).ToUpper() == "TESTNEW1") 
+					if ((Form1.MACHINE.Substring(0,4)).ToUpper() == "TESTNEW1") 
 					{
 						string message = "Set regimen RPM = " + Form1.VELOCITA + " ..." +  " Wait please";
 						Form1.fm.SetMeggage(message);
@@ -562,12 +562,12 @@ namespace RENNOZA
 					if ((RISULTATOTEST < e) || (RISULTATOTEST > s))
 					{
 						errore_efficiency= true;
-						denseListView.Items[TESTPOMPA_DAESEGUIRE].SubItems[64-58].Text=" FAIL   ";
+						denseListView.Items[TESTPOMPA_DAESEGUIRE].SubItems[64-62].Text=" FAIL   ";
 						datireport[TESTPOMPA_DAESEGUIRE].esito= " FAIL   ";
 					}
 					else
 					{
-						denseListView.Items[TESTPOMPA_DAESEGUIRE].SubItems[64-58].Text=" OK   ";
+						denseListView.Items[TESTPOMPA_DAESEGUIRE].SubItems[64-62].Text=" OK   ";
 						datireport[TESTPOMPA_DAESEGUIRE].esito= " OK   ";
 					}
 					denseListView.Items[TESTPOMPA_DAESEGUIRE].BackColor= Color.Gainsboro;

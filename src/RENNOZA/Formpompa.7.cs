@@ -141,13 +141,13 @@ namespace RENNOZA
                     for (jj = 0; jj < ResultsList.Items.Count; jj = jj + 1)
                     {
                         ResultsList.Items[jj].SubItems[1].Text = EmbeddedStringTable.LookupString(21466);
-                        ResultsList.Items[jj].SubItems[3].Text = EmbeddedStringTable.LookupString(21466);
+                        ResultsList.Items[jj].SubItems[2].Text = EmbeddedStringTable.LookupString(21466);
                     }
 
                     for (jj = 0; jj < denseListView.Items.Count; jj = jj + 1)
                     {
                         denseListView.Items[jj].SubItems[1].Text = EmbeddedStringTable.LookupString(21466);
-                        denseListView.Items[jj].SubItems[3].Text = EmbeddedStringTable.LookupString(21466);
+                        denseListView.Items[jj].SubItems[2].Text = EmbeddedStringTable.LookupString(21466);
                     }
 
                     stato_test = new string[ResultsList.Items.Count];
@@ -177,7 +177,7 @@ namespace RENNOZA
                     for (jj = 0; jj < denseListView.Items.Count; jj = jj + 1)
                     {
                         denseListView.Items[jj].SubItems[1].Text = EmbeddedStringTable.LookupString(21466);
-                        denseListView.Items[jj].SubItems[3].Text = EmbeddedStringTable.LookupString(21466);
+                        denseListView.Items[jj].SubItems[2].Text = EmbeddedStringTable.LookupString(21466);
                     }
 
                     stato_test = new string[denseListView.Items.Count];
@@ -334,6 +334,7 @@ namespace RENNOZA
         {
 
             reportViewer1.LocalReport.EnableExternalImages = true;
+            bindingSourceTests.DataSource = reportpompa;
             setta_parametri();
             this.reportViewer1.RefreshReport();
             this.reportViewer1.Refresh();
