@@ -446,9 +446,7 @@ namespace RENNOZA
             sw.WriteLine("KF_POMPA = " + KF_POMPA);
             sw.WriteLine("KF_UTILIZZATO = " + KF_UTILIZZATO);
             sw.WriteLine("ST_UTILIZZATO = " + ST_UTILIZZATO);
-            // Always writes the text FALSE, not the value of SENSORE_INSTALLATO; on the next read
-            // SENSORE_INSTALLATO becomes "FALSE".
-            sw.WriteLine("SENSORE_INSTALLATO = " + "FALSE");
+            sw.WriteLine("SENSORE_INSTALLATO = " + SENSORE_INSTALLATO);
             sw.WriteLine("ZRDS = " + ZRDS);
             sw.WriteLine("KRDS = " + KRDS);
             sw.WriteLine("ZTEMP = " + ZTEMP);
@@ -465,7 +463,8 @@ namespace RENNOZA
             else
                 sw.WriteLine("INVERT_MINOIL = FALSE");
 
-            if (INVERTER_KEB == true)
+            // legge_new_taratura reads TRUE as INVERTER_KEB false.
+            if (INVERTER_KEB == false)
                 sw.WriteLine("INVERTER_KEB = TRUE");
             else
                 sw.WriteLine("INVERTER_KEB = FALSE");
