@@ -249,11 +249,11 @@ namespace RENNOZA
                 this.leggePLUGINS();
             }
             // The PID is built from the PID_* statics as they stand at this point. The actuator
-            // output and the set point both span 0 to 100.
+            // output spans 0 to 100; the set point is the rail pressure, up to the sensor's bar.
             RENNOZA.Form1.My_PID = new RENNOZA.PID(RegulatorType.PID, OutputType.Incremental, PreviousStepsNumber.Two);
             RENNOZA.Form1.My_PID.Parameters.Set(RENNOZA.Form1.PID_P, RENNOZA.Form1.PID_I, RENNOZA.Form1.PID_D, RENNOZA.Form1.PID_T, RENNOZA.Form1.PID_SLOPEUP, RENNOZA.Form1.PID_SLOPEDOWN);
             RENNOZA.Form1.My_PID.Actuator.Set(0.0, 100.0);
-            RENNOZA.Form1.My_PID.SetPoint.SetRange(0.0, 100.0);
+            RENNOZA.Form1.My_PID.SetPoint.SetRange(0.0, RENNOZA.Form1.MAXBAR_SENSORERAIL);
             this.assegnabytes();
             this.Text = "TALDAVO 2 VER" + RENNOZA.Form1.VERSIONESOFTWARE;
             // message holds 13 entries, so index_tot_message must stay within 0 to 12 after this
