@@ -37,7 +37,7 @@ namespace RENNOZA
             SENSORE_TEMPO_RISPOSTA_INSTALLATO = injectorResponseTimeSensorToolStripMenuItem.Checked;
             // The file is overwritten each time. It always holds two lines, the response time
             // sensor setting first and the rail setting second.
-            StreamWriter sw = new StreamWriter(Application.StartupPath + "PluginConfiguration.txt", false);
+            StreamWriter sw = new StreamWriter(Application.StartupPath + "\\PluginConfiguration.txt", false);
             if (SENSORE_TEMPO_RISPOSTA_INSTALLATO)
             {
                 sw.WriteLine("InjectorResponseTimeSensor");

@@ -281,6 +281,8 @@ namespace RENNOZA
             // VoceMenu3_5
             // 
             this.VoceMenu3_5.CheckOnClick = true;
+            // Ticked means the alarms do not block, as ALLARMIBLOCCANTI starts (VoceMenu3_5_Click).
+            this.VoceMenu3_5.Checked = true;
             this.VoceMenu3_5.Enabled = false;
             this.VoceMenu3_5.Name = "VoceMenu3_5";
             this.VoceMenu3_5.Click += new System.EventHandler(this.VoceMenu3_5_Click);

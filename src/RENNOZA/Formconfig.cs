@@ -481,8 +481,8 @@ namespace RENNOZA
 			radioButton2.Checked=(Form1.DENSOEXT==false);
 			textbox_railbar.Text=Form1.MAXBAR_SENSORERAIL.ToString();
 			textBox_temp.Text=Form1.Kc.ToString();
-			textBox_ro.Text=Form1.G.ToString();
-			textBox_gravity.Text=Form1.R0.ToString();
+			textBox_ro.Text=Form1.R0.ToString();
+			textBox_gravity.Text=Form1.G.ToString();
 			textbox_Z.Text=Form1.ZRDS.ToString();
 			textbox_kbar.Text=Form1.KRDS.ToString();
 			TEMPERATURE_OFFSET.Text=Form1.ZTEMP.ToString();

@@ -33,19 +33,19 @@ namespace RENNOZA
 
         /// <summary>
         /// The company data Form1 shows in this panel (menu 4_1) and prints on the reports go back
-        /// to Form1 as they are typed.
+        /// to Form1 as they are typed, each from its own box: Form1 fills the boxes one by one.
         /// </summary>
         private void textBox_TextChanged(object sender, EventArgs e)
         {
-            Form1.AZIENDA = textBoxAzienda.Text;
-            Form1.INDIRIZZO = textBoxIndirizzo.Text;
-            Form1.CITTA = textBoxCitta.Text;
-            Form1.PROV = textBoxProv.Text;
-            Form1.STATO = textBoxStato.Text;
-            Form1.TELEFONO = textBoxTel.Text;
-            Form1.FAX = textBoxFax.Text;
-            Form1.EMAIL = textBoxEmail.Text;
-            Form1.WWW = textBoxWWW.Text;
+            if (sender == textBoxAzienda) Form1.AZIENDA = textBoxAzienda.Text;
+            if (sender == textBoxIndirizzo) Form1.INDIRIZZO = textBoxIndirizzo.Text;
+            if (sender == textBoxCitta) Form1.CITTA = textBoxCitta.Text;
+            if (sender == textBoxProv) Form1.PROV = textBoxProv.Text;
+            if (sender == textBoxStato) Form1.STATO = textBoxStato.Text;
+            if (sender == textBoxTel) Form1.TELEFONO = textBoxTel.Text;
+            if (sender == textBoxFax) Form1.FAX = textBoxFax.Text;
+            if (sender == textBoxEmail) Form1.EMAIL = textBoxEmail.Text;
+            if (sender == textBoxWWW) Form1.WWW = textBoxWWW.Text;
         }
 
         protected override void Dispose(bool disposing)
