@@ -646,9 +646,10 @@ namespace RENNOZA
        public static int STEPS_TESTDRV_FUNCTIONALITYUP;
        public static int STEPS_TESTDRV_FUNCTIONALITYDOWN;
 
-       public static TESTDRV_CONTINUITY[] testdrv_continuity;
-       public static TESTDRV_FUNCTIONALITYUP[] testdrv_functionalityup;
-       public static TESTDRV_FUNCTIONALITYDOWN[] testdrv_functionalitydown;
+       // Steps of the DRV file, from index 1 (Formpompa.3.cs LoadDrvFile); nothing else allocates them.
+       public static TESTDRV_CONTINUITY[] testdrv_continuity = new TESTDRV_CONTINUITY[11];
+       public static TESTDRV_FUNCTIONALITYUP[] testdrv_functionalityup = new TESTDRV_FUNCTIONALITYUP[11];
+       public static TESTDRV_FUNCTIONALITYDOWN[] testdrv_functionalitydown = new TESTDRV_FUNCTIONALITYDOWN[11];
         #endregion
 
         public static string currentTESTSTEPNAME;

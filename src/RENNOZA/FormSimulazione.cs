@@ -147,9 +147,9 @@ namespace RENNOZA
                 this.flow_inj -= NumericConstants.GetFloat(71);
             }
             this.label_pump.Text = this.flow_pump.ToString(EmbeddedStringTable.LookupString(63138));
-            Form1.storagedata.fluxpompa = this.flow_pump;
+            Form1.storagedata.fluxpompa = Form1.SIMULATOR_PUMP = this.flow_pump;
             this.label_inj.Text = this.flow_inj.ToString(EmbeddedStringTable.LookupString(63128));
-            Form1.storagedata.fluxinj = this.flow_inj;
+            Form1.storagedata.fluxinj = Form1.SIMULATOR_INJ = this.flow_inj;
             this.label_pump.Refresh();
             this.label_inj.Refresh();
         }
@@ -164,9 +164,9 @@ namespace RENNOZA
                 this.flow_pump -= NumericConstants.GetFloat(71);
             }
             this.label_pump.Text = this.flow_pump.ToString(EmbeddedStringTable.LookupString(63124));
-            Form1.storagedata.fluxpompa = this.flow_pump;
+            Form1.storagedata.fluxpompa = Form1.SIMULATOR_PUMP = this.flow_pump;
             this.label_inj.Text = this.flow_inj.ToString(EmbeddedStringTable.LookupString(63122));
-            Form1.storagedata.fluxinj = this.flow_inj;
+            Form1.storagedata.fluxinj = Form1.SIMULATOR_INJ = this.flow_inj;
             this.label_pump.Refresh();
             this.label_inj.Refresh();
         }
@@ -178,9 +178,9 @@ namespace RENNOZA
             this.diminuisci_pompa = NumericConstants.GetInt(1) != 0;
             this.flow_pump += NumericConstants.GetFloat(71);
             this.label_pump.Text = this.flow_pump.ToString(EmbeddedStringTable.LookupString(63118));
-            Form1.storagedata.fluxpompa = this.flow_pump;
+            Form1.storagedata.fluxpompa = Form1.SIMULATOR_PUMP = this.flow_pump;
             this.label_inj.Text = this.flow_inj.ToString(EmbeddedStringTable.LookupString(63108));
-            Form1.storagedata.fluxinj = this.flow_inj;
+            Form1.storagedata.fluxinj = Form1.SIMULATOR_INJ = this.flow_inj;
             this.label_pump.Refresh();
             this.label_inj.Refresh();
         }
@@ -195,9 +195,9 @@ namespace RENNOZA
                 this.flow_inj -= NumericConstants.GetFloat(71);
             }
             this.label_pump.Text = this.flow_pump.ToString(EmbeddedStringTable.LookupString(63104));
-            Form1.storagedata.fluxpompa = this.flow_pump;
+            Form1.storagedata.fluxpompa = Form1.SIMULATOR_PUMP = this.flow_pump;
             this.label_inj.Text = this.flow_inj.ToString(EmbeddedStringTable.LookupString(63358));
-            Form1.storagedata.fluxinj = this.flow_inj;
+            Form1.storagedata.fluxinj = Form1.SIMULATOR_INJ = this.flow_inj;
             this.label_pump.Refresh();
             this.label_inj.Refresh();
         }
@@ -209,9 +209,9 @@ namespace RENNOZA
             this.diminuisci_pompa = NumericConstants.GetInt(1) != 0;
             this.flow_inj += NumericConstants.GetFloat(71);
             this.label_pump.Text = this.flow_pump.ToString(EmbeddedStringTable.LookupString(63354));
-            Form1.storagedata.fluxpompa = this.flow_pump;
+            Form1.storagedata.fluxpompa = Form1.SIMULATOR_PUMP = this.flow_pump;
             this.label_inj.Text = this.flow_inj.ToString(EmbeddedStringTable.LookupString(63344));
-            Form1.storagedata.fluxinj = this.flow_inj;
+            Form1.storagedata.fluxinj = Form1.SIMULATOR_INJ = this.flow_inj;
             this.label_pump.Refresh();
             this.label_inj.Refresh();
         }

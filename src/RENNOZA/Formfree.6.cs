@@ -43,12 +43,12 @@ namespace RENNOZA
                 gaugebar.CircularGauges[0].Ranges[8].FillGradientEndColor = Color.Black;
                 gaugebar.CircularGauges[0].Ranges[9].FillColor = Color.DarkGray;
                 gaugebar.CircularGauges[0].Ranges[9].FillGradientEndColor = Color.Black;
-                gaugebar.CircularGauges[0].Ranges[10].FillColor = Color.DarkGray;
-                gaugebar.CircularGauges[0].Ranges[10].FillGradientEndColor = Color.Black;
+                gaugebar.CircularGauges[0].Ranges[2].FillColor = Color.DarkGray;
+                gaugebar.CircularGauges[0].Ranges[2].FillGradientEndColor = Color.Black;
                 gaugebar.CircularGauges[0].Ranges[4].FillColor = Color.DarkGray;
                 gaugebar.CircularGauges[0].Ranges[4].FillGradientEndColor = Color.Black;
-                gaugebar.CircularGauges[0].Ranges[11].FillColor = Color.DarkGray;
-                gaugebar.CircularGauges[0].Ranges[11].FillGradientEndColor = Color.Black;
+                gaugebar.CircularGauges[0].Ranges[3].FillColor = Color.DarkGray;
+                gaugebar.CircularGauges[0].Ranges[3].FillGradientEndColor = Color.Black;
 
             }
             else
@@ -61,7 +61,7 @@ namespace RENNOZA
 
                 // Ranges up to punto turn green and the rest turn grey, so lowering the target
                 // also clears the segments that were lit before.
-                for (int i = 0; i < 12; i = i + 1)
+                for (int i = 0; i < 10; i = i + 1)
                 {
                     if (i <= punto)
                     {
