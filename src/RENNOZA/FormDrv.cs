@@ -149,7 +149,7 @@ namespace RENNOZA
                     Form1.TESTINCORSONome = "Continuity Test - " + GestioneAllarmi.Utility.DataFile();
                     Form1.TESTINCORSOWarning = false;
                     this.buttonSTART_CONTINUITA.Text = "RUNNING..";
-                    buttonSTART_CONTINUITA.BackgroundImage = new Bitmap(Application.StartupPath + "\\images\\buttonPressed.png");
+                    buttonSTART_CONTINUITA.BackgroundImage = new Bitmap(System.IO.File.OpenRead(Application.StartupPath + "\\images\\buttonPressed.png"));
                     Form1.CONTATORE_CONTINUITAOK = 0;
                     Form1.CONTATORE_CIRCUITOAPERTO = 0;
                     Form1.CONTATORE_CORTOCIRCUITO = 0;
@@ -256,7 +256,7 @@ namespace RENNOZA
 
                             Form1.frase = Form1.frasedadire.att_corto_circuito;
 
-                            pictureesito_drv.Image = System.Drawing.Image.FromFile(Application.StartupPath + "\\images\\test_cortocircuito.png");
+                            pictureesito_drv.Image = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\images\\test_cortocircuito.png"));
                             pictureesito_drv.Visible = true;
                             labelEsito.Text = "FAIL";
 
@@ -270,7 +270,7 @@ namespace RENNOZA
 
                             Form1.frase = Form1.frasedadire.att_circuito_aperto;
 
-                            pictureesito_drv.Image = System.Drawing.Image.FromFile(Application.StartupPath + "\\images\\test_circuitoaperto.png");
+                            pictureesito_drv.Image = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\images\\test_circuitoaperto.png"));
                             pictureesito_drv.Visible = true;
                             labelEsito.Text = "Circuit Open";
                             ESITO_CONTINUITA = "CIRCUITO APPERTO";
@@ -285,7 +285,7 @@ namespace RENNOZA
 
                             Form1.frase = Form1.frasedadire.test_superato;
 
-                            pictureesito_drv.Image = System.Drawing.Image.FromFile(Application.StartupPath + "\\images\\test_ok.png");
+                            pictureesito_drv.Image = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\images\\test_ok.png"));
                             pictureesito_drv.Visible = true;
                             labelEsito.Text = "OK";
                             ESITO_CONTINUITA = "OK";
@@ -293,7 +293,7 @@ namespace RENNOZA
                         }
 
                         this.buttonSTART_CONTINUITA.Text = Form1.linguaStart;
-                        buttonSTART_CONTINUITA.BackgroundImage = new Bitmap(Application.StartupPath + "\\images\\button_start.png");
+                        buttonSTART_CONTINUITA.BackgroundImage = new Bitmap(System.IO.File.OpenRead(Application.StartupPath + "\\images\\button_start.png"));
                     }
 
                     break;
@@ -423,7 +423,7 @@ namespace RENNOZA
             Form1.RICEVUTICAMPIONIDRV = false;
 
             this.buttonSTART_CONTINUITA.Text = Form1.linguaStart;
-            buttonSTART_CONTINUITA.BackgroundImage = System.Drawing.Image.FromFile(Application.StartupPath + "\\images\\button_start.png");
+            buttonSTART_CONTINUITA.BackgroundImage = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\images\\button_start.png"));
 
             // The report page is added back only when it is missing, so repeated stops do not add
             // it twice.

@@ -232,7 +232,7 @@ namespace RENNOZA
 							this.PILOTA_HP2_CON_DENSO = false;
 							this.pictureBox_pilot_denso.Enabled = false;
 							this.pictureBox_pilot_denso.Image = null;
-							this.pictureBox_pilot_drv.Image = Image.FromFile(Application.StartupPath + "\\RISORSE\\IMMAGINI\\pilota_drv.png");
+							this.pictureBox_pilot_drv.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\RISORSE\\IMMAGINI\\pilota_drv.png"));
 						}
 						bool pILOTA_HP2_CON_DENSO = this.PILOTA_HP2_CON_DENSO;
 						if (pILOTA_HP2_CON_DENSO)

@@ -524,7 +524,7 @@ namespace RENNOZA
 				return;
 			}
 			// Image.FromFile throws if the file is missing.
-			this.picture_SEL_POMPA.Image = Image.FromFile(Application.StartupPath + "\\RENNOZA_SX.png");
+			this.picture_SEL_POMPA.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\RENNOZA_SX.png"));
 			// Choosing the pump here clears every injector selection, so no injector stays
 			// selected alongside it.
 			this.picture_SEL_INJ1.Image = null;

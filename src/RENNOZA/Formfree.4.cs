@@ -37,7 +37,7 @@ namespace RENNOZA
                             // image. By then the flag above is already flipped, and none of the
                             // other picks below are cleared. The loaded image keeps its file open
                             // until the image is disposed.
-                            picture_SEL_INJ1.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif");
+                            picture_SEL_INJ1.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif"));
                             // Clearing the other pictures and flags keeps at most one of the pump
                             // and the injector positions selected. This block clears the pump and
                             // positions 2 to 5. Position 6 is cleared only in the Injector100
@@ -107,7 +107,7 @@ namespace RENNOZA
                         SEL_INJ1 = (!SEL_INJ1);
                         if (SEL_INJ1)
                         {
-                            picture_SEL_INJ1.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif");
+                            picture_SEL_INJ1.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ2.Image=null;
                             picture_SEL_INJ3.Image=null;
@@ -157,7 +157,7 @@ namespace RENNOZA
                         SEL_INJ1 = (!SEL_INJ1);
                         if (SEL_INJ1)
                         {
-                            picture_SEL_INJ1.Image = Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif");
+                            picture_SEL_INJ1.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif"));
                             picture_SEL_POMPA.Image = null;
                             picture_SEL_INJ2.Image = null;
                             picture_SEL_INJ3.Image = null;
@@ -214,7 +214,7 @@ namespace RENNOZA
                         SEL_INJ2 = (!SEL_INJ2);
                         if (SEL_INJ2)
                         {
-                            picture_SEL_INJ2.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif");
+                            picture_SEL_INJ2.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ1.Image=null;
                             picture_SEL_INJ3.Image=null;
@@ -264,7 +264,7 @@ namespace RENNOZA
                         SEL_INJ2 = (!SEL_INJ2);
                         if (SEL_INJ2)
                         {
-                            picture_SEL_INJ2.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif");
+                            picture_SEL_INJ2.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ1.Image=null;
                             picture_SEL_INJ3.Image=null;
@@ -311,7 +311,7 @@ namespace RENNOZA
                         SEL_INJ2 = (!SEL_INJ2);
                         if (SEL_INJ2)
                         {
-                            picture_SEL_INJ2.Image = Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif");
+                            picture_SEL_INJ2.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif"));
                             picture_SEL_POMPA.Image = null;
                             picture_SEL_INJ1.Image = null;
                             picture_SEL_INJ3.Image = null;
@@ -364,7 +364,7 @@ namespace RENNOZA
                         SEL_INJ3 = (!SEL_INJ3);
                         if (SEL_INJ3)
                         {
-                            picture_SEL_INJ3.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif_.gif");
+                            picture_SEL_INJ3.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif_.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ1.Image=null;
                             picture_SEL_INJ2.Image=null;
@@ -413,7 +413,7 @@ namespace RENNOZA
                         SEL_INJ3 =  (!SEL_INJ3);
                         if (SEL_INJ3)
                         {
-                            picture_SEL_INJ3.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif_.gif");
+                            picture_SEL_INJ3.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif_.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ1.Image=null;
                             picture_SEL_INJ2.Image=null;
@@ -459,7 +459,7 @@ namespace RENNOZA
                         SEL_INJ3 = (!SEL_INJ3);
                         if (SEL_INJ3)
                         {
-                            picture_SEL_INJ3.Image = Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif_.gif");
+                            picture_SEL_INJ3.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_selected.gif_.gif"));
                             picture_SEL_POMPA.Image = null;
                             picture_SEL_INJ1.Image = null;
                             picture_SEL_INJ2.Image = null;
@@ -513,7 +513,7 @@ namespace RENNOZA
                         SEL_INJ4 = (!SEL_INJ4);
                         if (SEL_INJ4)
                         {
-                            picture_SEL_INJ4.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif.gif");
+                            picture_SEL_INJ4.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ1.Image=null;
                             picture_SEL_INJ2.Image=null;
@@ -561,7 +561,7 @@ namespace RENNOZA
                         SEL_INJ4 = (!SEL_INJ4);
                         if (SEL_INJ4)
                         {
-                            picture_SEL_INJ4.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif.gif");
+                            picture_SEL_INJ4.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ1.Image=null;
                             picture_SEL_INJ2.Image=null;
@@ -607,7 +607,7 @@ namespace RENNOZA
                         SEL_INJ4 = (!SEL_INJ4);
                         if (SEL_INJ4)
                         {
-                            picture_SEL_INJ4.Image = Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif.gif");
+                            picture_SEL_INJ4.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif.gif"));
                             picture_SEL_POMPA.Image = null;
                             picture_SEL_INJ1.Image = null;
                             picture_SEL_INJ2.Image = null;
@@ -660,7 +660,7 @@ namespace RENNOZA
                         SEL_INJ5 = (!SEL_INJ5);
                         if (SEL_INJ5)
                         {
-                            picture_SEL_INJ5.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif");
+                            picture_SEL_INJ5.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ1.Image=null;
                             picture_SEL_INJ2.Image=null;
@@ -708,7 +708,7 @@ namespace RENNOZA
                         SEL_INJ5 = (!SEL_INJ5);
                         if (SEL_INJ5)
                         {
-                            picture_SEL_INJ5.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif");
+                            picture_SEL_INJ5.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif"));
                             picture_SEL_POMPA.Image=null;
                             picture_SEL_INJ1.Image=null;
                             picture_SEL_INJ2.Image=null;
@@ -754,7 +754,7 @@ namespace RENNOZA
                         SEL_INJ5 = (!SEL_INJ5);
                         if (SEL_INJ5)
                         {
-                            picture_SEL_INJ5.Image = Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif");
+                            picture_SEL_INJ5.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif"));
                             picture_SEL_POMPA.Image = null;
                             picture_SEL_INJ1.Image = null;
                             picture_SEL_INJ2.Image = null;
@@ -809,7 +809,7 @@ namespace RENNOZA
                         SEL_INJ6 =  (!SEL_INJ6);
                         if (SEL_INJ6)
                         {
-                            picture_SEL_INJ6.Image=Image.FromFile(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif.gif");
+                            picture_SEL_INJ6.Image=Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\GRAFICA\\pict_inj_small_selected.gif.gif"));
                             // This handler clears the pump and positions 1 to 5, so at most one
                             // position stays selected.
                             picture_SEL_POMPA.Image=null;

@@ -54,7 +54,7 @@ namespace RENNOZA
             PILOTA_HP2_CON_DENSO = (NumericConstants.GetInt(1) != 0);
             // Image.FromFile throws if the bitmap is missing from the startup folder, and the file
             // stays locked while the image is in use.
-            pictureBox_pilot_drv.Image = Image.FromFile(Application.StartupPath + @"\drv_sel.bmp");
+            pictureBox_pilot_drv.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\drv_sel.bmp"));
             pictureBox_pilot_denso.Image = null;
             this.gaugerpo1.LinearGauges[NumericConstants.GetInt(1)].Pointers[NumericConstants.GetInt(1)].Value = NumericConstants.GetDouble(2);
             this.gaugerpo2.LinearGauges[NumericConstants.GetInt(1)].Pointers[NumericConstants.GetInt(1)].Value = NumericConstants.GetDouble(2);
@@ -69,7 +69,7 @@ namespace RENNOZA
         private void ApplyPilotDensoMode(object sender, EventArgs e)
         {
             PILOTA_HP2_CON_DENSO = (NumericConstants.GetInt(2) != 0);
-            pictureBox_pilot_denso.Image = Image.FromFile(Application.StartupPath + @"\DENSO_sel.bmp");
+            pictureBox_pilot_denso.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\DENSO_sel.bmp"));
             pictureBox_pilot_drv.Image = null;
 
             this.gaugerpo1.Enabled = (NumericConstants.GetInt(2) != 0);
@@ -84,7 +84,7 @@ namespace RENNOZA
         /// </summary>
         private void SetDirectStage1(object sender, EventArgs e)
         {
-            pictureDIRECT0.Image = Image.FromFile(Application.StartupPath + @"\0 full flow.img");
+            pictureDIRECT0.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\0 full flow.img"));
             pictureDIRECT.Image = null;
             pictureDIRECT2.Image = null;
             pictureDIRECT3.Image = null;
@@ -103,7 +103,7 @@ namespace RENNOZA
         private void SetDirectStage2(object sender, EventArgs e)
         {
             pictureDIRECT0.Image = null;
-            pictureDIRECT.Image = Image.FromFile(Application.StartupPath + @"\10 full flow.img");
+            pictureDIRECT.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\10 full flow.img"));
             pictureDIRECT2.Image = null;
             pictureDIRECT3.Image = null;
             pictureDIRECT4.Image = null;
@@ -120,7 +120,7 @@ namespace RENNOZA
         {
             pictureDIRECT0.Image = null;
             pictureDIRECT.Image = null;
-            pictureDIRECT2.Image = Image.FromFile(Application.StartupPath + @"\15 full flow.img");
+            pictureDIRECT2.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\15 full flow.img"));
             pictureDIRECT3.Image = null;
             pictureDIRECT4.Image = null;
             pictureBACKFLOW.Image = null;
@@ -140,7 +140,7 @@ namespace RENNOZA
             pictureDIRECT0.Image = null;
             pictureDIRECT.Image = null;
             pictureDIRECT2.Image = null;
-            pictureDIRECT3.Image = Image.FromFile(Application.StartupPath + @"\30 full flow.img");
+            pictureDIRECT3.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\30 full flow.img"));
             pictureDIRECT4.Image = null;
             pictureBACKFLOW.Image = null;
             MISURE_DIRETTE = (NumericConstants.GetInt(2) != 0);
@@ -160,7 +160,7 @@ namespace RENNOZA
             pictureDIRECT.Image = null;
             pictureDIRECT2.Image = null;
             pictureDIRECT3.Image = null;
-            pictureDIRECT4.Image = Image.FromFile(Application.StartupPath + @"\45 full flow.img");
+            pictureDIRECT4.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\45 full flow.img"));
             pictureBACKFLOW.Image = null;
             MISURE_DIRETTE = (NumericConstants.GetInt(2) != 0);
             injectionrate_dausare = NumericConstants.GetInt(17);
@@ -181,7 +181,7 @@ namespace RENNOZA
             pictureDIRECT2.Image = null;
             pictureDIRECT3.Image = null;
             pictureDIRECT4.Image = null;
-            pictureBACKFLOW.Image = Image.FromFile(Application.StartupPath + @"\Backflow.img");
+            pictureBACKFLOW.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\Backflow.img"));
             MISURE_DIRETTE = (NumericConstants.GetInt(1) != 0);
             injectionrate_dausare = NumericConstants.GetInt(24);
             flowdivisor_dausare = NumericConstants.GetFloat(9);

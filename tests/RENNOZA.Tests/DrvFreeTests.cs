@@ -81,8 +81,8 @@ public class DrvFreeTests
         Run(drv, "timer1_Tick", null, EventArgs.Empty);   // the measurement is over
         // The outcome picture is the one for a good coil, loaded from beside the program.
         Exception picture = Record.Exception(Tick);
-        Assert.IsType<FileNotFoundException>(picture.InnerException);
-        Assert.EndsWith("test_ok.png", picture.InnerException.Message);
+        Assert.IsAssignableFrom<IOException>(picture.InnerException);
+        Assert.Contains("test_ok.png", picture.InnerException.Message);
         Assert.Equal(0, Form1.ASKDRV[10]);
         Assert.False(Form1.PCINFO2.bit2 || Form1.STARTTESTCONTINUITA || Form1.TESTINCORSO || drv.ACQUISISCI_CONTINUITA);
     }
