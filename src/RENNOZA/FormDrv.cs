@@ -82,6 +82,8 @@ namespace RENNOZA
             reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
             reportViewer1.ZoomMode = ZoomMode.Percent;
             reportViewer1.ZoomPercent = 68;
+            // DataSet1 reads the continuity name and outcome through a ReportPompa.
+            reportPompaBindingSource.DataSource = new ReportPompa();
             reportViewer1.RefreshReport();
 
         }

@@ -88,6 +88,16 @@ public class DrvFreeTests
     }
 
     [Fact]
+    public void ReportTabCarriesTheContinuityOutcome()
+    {
+        Formdrv drv = Form1.formtestdrv;
+        drv.ESITO_CONTINUITA = "CIRCUITO APPERTO";
+        Run(drv, "tabPageReports_Enter", null, EventArgs.Empty);
+        BindingSource dataSet1 = (BindingSource)drv.reportViewer1.LocalReport.DataSources[0].Value;
+        Assert.Equal("CIRCUITO APPERTO", ((ReportPompa)dataSet1.Current).ESITO_TEST_CONTINUITA);
+    }
+
+    [Fact]
     public void FreeTestStartAndStopSetTheBenchOutputsFromTheGauges()
     {
         Formfree free = Form1.formtestfree;
