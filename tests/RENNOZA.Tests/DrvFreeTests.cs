@@ -150,14 +150,15 @@ public class DrvFreeTests
             foreach (Form open in Application.OpenForms)
                 if (open is Form_InputBox box)
                 {
+                    // The user turns the box to its top, 1800 for the bar, and presses OK.
                     typist.Stop();
-                    Campo<NumericUpDown>(box, "numericValue").Value = 1800;
+                    NumericUpDown numero = Campo<NumericUpDown>(box, "numericValue");
+                    numero.Value = numero.Maximum;
                     Campo<Button>(box, "buttonOK").PerformClick();
                     return;
                 }
         };
         typist.Start();
-        // The bar dialog's limits are 0..1800.
         Run(free, "EditBarSetpoint", free.button_SETBAR, EventArgs.Empty);
         Assert.Equal(1800, free.SETTED_VALUE);
         Assert.Equal(1800, Form1.PRESSIONEDAOTTENERE);
