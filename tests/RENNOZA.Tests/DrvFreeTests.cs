@@ -8,7 +8,7 @@ using Xunit;
 // F4 DRV continuity, F5 free test, F6 diagnostics and the simulator window. Under the test host
 // Application.StartupPath is not the program's folder, so the pictures the program ships beside
 // itself (data/images, data/GRAFICA) are not found here: the tests start past the picture loads.
-public class DrvFreeTests
+public class DrvFreeTests : IDisposable
 {
     static object Run(object window, string name, params object[] args)
     {
@@ -39,6 +39,14 @@ public class DrvFreeTests
         Form1.TESTINCORSO_INIETTORE = false;
         Form1.STARTTESTFREE = false;
         Form1.STARTTESTCONTINUITA = false;
+    }
+
+    // The flags these tests turn on would steer other windows' tests.
+    public void Dispose()
+    {
+        Form1.SIMULATORE = false;
+        Form1.STARTTESTFREE = Form1.STARTTESTCONTINUITA = Form1.TESTINCORSO = false;
+        Form1.POMPASELEZIONATABOOL = Form1.TERMOREGOLAZIONE = false;
     }
 
     [Fact]
@@ -85,6 +93,21 @@ public class DrvFreeTests
         Assert.Contains("test_ok.png", picture.InnerException.Message);
         Assert.Equal(0, Form1.ASKDRV[10]);
         Assert.False(Form1.PCINFO2.bit2 || Form1.STARTTESTCONTINUITA || Form1.TESTINCORSO || drv.ACQUISISCI_CONTINUITA);
+    }
+
+    [Fact]
+    public void WithoutDriverRepliesTheContinuityHasNoOutcome()
+    {
+        // Simulator mode: no driver board answers, all three counters stay 0, no outcome wins.
+        Formdrv drv = Form1.formtestdrv;
+        drv.ESITO_CONTINUITA = "OK";
+        Form1.CONTATORE_CONTINUITAOK = Form1.CONTATORE_CORTOCIRCUITO = Form1.CONTATORE_CIRCUITOAPERTO = 0;
+        Form1.FASE_CONTINUITY = 2;
+        Form1.STARTTESTCONTINUITA = true;
+        Exception picture = Record.Exception(Tick);
+        Assert.Contains("button_start.png", picture.InnerException.Message);
+        Assert.Equal("OK", drv.ESITO_CONTINUITA);
+        Assert.False(Form1.STARTTESTCONTINUITA);
     }
 
     [Fact]
@@ -137,6 +160,19 @@ public class DrvFreeTests
         Assert.False(Form1.STARTTESTFREE || Form1.TESTINCORSO || Form1.DRV_OUT2.bit4 || Form1.PCINFO2.bit0);
         Assert.Equal(0, Form1.VELOCITA);
         Assert.Equal(0, Form1.PRESSIONEDAOTTENERE);
+    }
+
+    [Fact]
+    public void BarGaugeLightsOneRangePer160Bar()
+    {
+        Dundas.Gauges.WinControl.CircularGauge bar = Form1.formtestfree.gaugebar.CircularGauges[0];
+        bar.Knobs[0].Value = 500;
+        Run(Form1.formtestfree, "UpdateBarGauge", null, null);
+        for (int i = 0; i < bar.Ranges.Count; i++)
+            Assert.Equal(i <= 3 ? System.Drawing.Color.Green : System.Drawing.Color.DarkGray, bar.Ranges[i].FillColor);
+        bar.Knobs[0].Value = 0;
+        Run(Form1.formtestfree, "UpdateBarGauge", null, null);
+        Assert.All(bar.Ranges, range => Assert.Equal(System.Drawing.Color.DarkGray, range.FillColor));
     }
 
     [Fact]
