@@ -76,7 +76,8 @@ namespace Dundas.Charting.WinControl
             using (Bitmap bitmap = new Bitmap(Width, Height))
             {
                 DrawToBitmap(bitmap, new Rectangle(0, 0, Width, Height));
-                bitmap.Save(imageFileName, new[] { ImageFormat.Jpeg, ImageFormat.Png, ImageFormat.Bmp, ImageFormat.Tiff, ImageFormat.Gif }[(int)format]);
+                using (System.IO.FileStream stream = System.IO.File.Create(imageFileName))
+                bitmap.Save(stream, new[] { ImageFormat.Jpeg, ImageFormat.Png, ImageFormat.Bmp, ImageFormat.Tiff, ImageFormat.Gif }[(int)format]);
             }
         }
     }

@@ -29,9 +29,9 @@ namespace RENNOZA
 				string line = "";
 
 				StreamReader reader = new StreamReader(decoded);
-				// Each line is key, the letter 'O', then value; anything after a second 'O' in the
-				// line is dropped from the value.
-				char separator = 'O';
+				// Each line is key, ':', then value; anything after a second ':' in the line is
+				// dropped from the value.
+				char separator = (char)NumericConstants.GetInt(79);
 				string commandType = "";
 				int stepIndex = 0;
 
