@@ -96,9 +96,9 @@ namespace RENNOZA
         public int DIVISORE_CORREZIONE = 1;
 
 
-        public int[] TEMPO_RISPOSTA_ORIGINALE=new int[5];
-        public int[] TEMPO_RISPOSTA_RILEVATO=new int[5];
-        public int[] TEMPO_RISPOSTA_PERCENTUALE=new int[5];
+        public int[] TEMPO_RISPOSTA_ORIGINALE=new int[7];
+        public int[] TEMPO_RISPOSTA_RILEVATO=new int[7];
+        public int[] TEMPO_RISPOSTA_PERCENTUALE=new int[7];
 
         public int CORREZIONE_OFFSET;
         public float DOPPIO_STEP_CORREZIONE;

@@ -59,6 +59,14 @@ namespace RENNOZA
             RENNOZA.Form1.Injector200 = new InjectorTestForm2();
             RENNOZA.Form1.forminj_tellevex = new forminj_tellevex();
             this.rdspressure = new double[3];
+            // Injector slots 0 to 10 as datiiniettore; the test windows scan GetInt(54) tests a slot by name
+            // (Common fills 0 to 53), report rows 1 to 24 (Common.cancella_report_singolo).
+            RENNOZA.Form1.datitest = new DATITEST[11, NumericConstants.GetInt(54)];
+            for (int s = 0; s < 11; s++) for (int t = 0; t < NumericConstants.GetInt(54); t++) RENNOZA.Form1.datitest[s, t].Name = "";
+            RENNOZA.Form1.datatest = new DATATEST[11, 25];
+            RENNOZA.Form1.OLD_CODICE = new string[11];
+            RENNOZA.Form1.NEW_CODICE = new string[11];
+            RENNOZA.Form1.iID_TestTestata = new int[11];
             // The splash starts first so it is visible during the slow checks below, including
             // network calls that can wait on timeouts.
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.StartSplash));

@@ -441,10 +441,10 @@ namespace RENNOZA
             // The licence check runs on every click, including the one that would switch coding
             // off. A slot that fails it stays in its current state. When the slot is not
             // installed, the && skips the check and its messages.
-            if (INIETTORE_INSTALLATO[3] && CheckCodingLicence(3))
+            if (INIETTORE_INSTALLATO[1] && CheckCodingLicence(1))
             {
-                CODIFICA_INJ[3] = ((CODIFICA_INJ[3]) == false);
-                if (CODIFICA_INJ[3] == true)
+                CODIFICA_INJ[1] = ((CODIFICA_INJ[1]) == false);
+                if (CODIFICA_INJ[1] == true)
                 {
                     button_codifica1.BackgroundImage = RENNOZA.Properties.Resources.dis;
                     ToggleCheckStatesOne(null, null);
@@ -455,10 +455,10 @@ namespace RENNOZA
         }
         private void UpdateCodingButton2(object sender, EventArgs e)
         {
-            if (INIETTORE_INSTALLATO[6] && CheckCodingLicence(6))
+            if (INIETTORE_INSTALLATO[2] && CheckCodingLicence(2))
             {
-                CODIFICA_INJ[6] = ((CODIFICA_INJ[6]) == false);
-                if (CODIFICA_INJ[6] == true)
+                CODIFICA_INJ[2] = ((CODIFICA_INJ[2]) == false);
+                if (CODIFICA_INJ[2] == true)
                 {
                     button_codifica2.BackgroundImage = RENNOZA.Properties.Resources.dis;
                     ToggleCheckStatesTwo(null, null);
@@ -469,10 +469,10 @@ namespace RENNOZA
         }
         private void UpdateCodingButton3(object sender, EventArgs e)
         {
-            if (INIETTORE_INSTALLATO[7] && CheckCodingLicence(7))
+            if (INIETTORE_INSTALLATO[3] && CheckCodingLicence(3))
             {
-                CODIFICA_INJ[7] = ((CODIFICA_INJ[7]) == false);
-                if (CODIFICA_INJ[7] == true)
+                CODIFICA_INJ[3] = ((CODIFICA_INJ[3]) == false);
+                if (CODIFICA_INJ[3] == true)
                 {
                     button_codifica3.BackgroundImage = RENNOZA.Properties.Resources.dis;
                     ToggleCheckStatesThree(null, null);
@@ -483,10 +483,10 @@ namespace RENNOZA
         }
         private void UpdateCodingButton4(object sender, EventArgs e)
         {
-            if (INIETTORE_INSTALLATO[8] && CheckCodingLicence(8))
+            if (INIETTORE_INSTALLATO[4] && CheckCodingLicence(4))
             {
-                CODIFICA_INJ[8] = ((CODIFICA_INJ[8]) == false);
-                if (CODIFICA_INJ[8] == true)
+                CODIFICA_INJ[4] = ((CODIFICA_INJ[4]) == false);
+                if (CODIFICA_INJ[4] == true)
                 {
                     button_codifica4.BackgroundImage = RENNOZA.Properties.Resources.dis;
                     ToggleCheckStatesFour(null, null);
@@ -497,10 +497,10 @@ namespace RENNOZA
         }
         private void UpdateCodingButton5(object sender, EventArgs e)
         {
-            if (INIETTORE_INSTALLATO[9] && CheckCodingLicence(9))
+            if (INIETTORE_INSTALLATO[5] && CheckCodingLicence(5))
             {
-                CODIFICA_INJ[9] = ((CODIFICA_INJ[9]) == false);
-                if (CODIFICA_INJ[9] == true)
+                CODIFICA_INJ[5] = ((CODIFICA_INJ[5]) == false);
+                if (CODIFICA_INJ[5] == true)
                 {
                     button_codifica5.BackgroundImage = RENNOZA.Properties.Resources.dis;
                     ToggleCheckStatesFive(null, null);
@@ -596,10 +596,10 @@ namespace RENNOZA
 
         void ShowReportForInjector1(object sender, EventArgs e)
         {
-            int a = 3;
+            int a = 1;
             {
                 // The index is set before RefreshReport so the report is rebuilt for this slot.
-                // Slots 3, 6, 7, 8 and 9 belong to injectors 1 to 5.
+                // Slots 1 to 5 belong to injectors 1 to 5.
                 ClasseReportInj.InjectorIndex = a;
                 reportViewer1.RefreshReport();
             }
@@ -608,7 +608,7 @@ namespace RENNOZA
 
         void ShowReportForInjector2(object sender, EventArgs e)
         {
-            int a = 6;
+            int a = 2;
             {
                 ClasseReportInj.InjectorIndex = a;
                 reportViewer1.RefreshReport();
@@ -618,7 +618,7 @@ namespace RENNOZA
 
         void ShowReportForInjector3(object sender, EventArgs e)
         {
-            int a = 7;
+            int a = 3;
             {
                 ClasseReportInj.InjectorIndex = a;
                 reportViewer1.RefreshReport();
@@ -628,7 +628,7 @@ namespace RENNOZA
 
         void ShowReportForInjector4(object sender, EventArgs e)
         {
-            int a = 8;
+            int a = 4;
             {
                 ClasseReportInj.InjectorIndex = a;
                 reportViewer1.RefreshReport();
@@ -638,7 +638,7 @@ namespace RENNOZA
 
         void ShowReportForInjector5(object sender, EventArgs e)
         {
-            int a = 9;
+            int a = 5;
             {
                 ClasseReportInj.InjectorIndex = a;
                 reportViewer1.RefreshReport();
@@ -660,11 +660,11 @@ namespace RENNOZA
                 codeLabel1.Text = "";
                 textBox1.Text = "";
                 checkList1.Items.Clear();
-                INIETTORE_INSTALLATO[3] = false;
+                INIETTORE_INSTALLATO[1] = false;
                 button_codifica1.BackgroundImage = null;
             }
             // The stored report for the slot is cleared whether or not a test is running.
-            Form1.common.cancella_report_singolo(3);
+            Form1.common.cancella_report_singolo(1);
         }
 
         void ClearInjector2Entry(object sender, EventArgs e)
@@ -676,10 +676,10 @@ namespace RENNOZA
                 codeLabel6.Text = "";
                 textBox2.Text = "";
                 checkList2.Items.Clear();
-                INIETTORE_INSTALLATO[6] = false;
+                INIETTORE_INSTALLATO[2] = false;
                 button_codifica2.BackgroundImage = null;
             }
-            Form1.common.cancella_report_singolo(6);
+            Form1.common.cancella_report_singolo(2);
         }
 
         void ClearInjector3Entry(object sender, EventArgs e)
@@ -691,10 +691,10 @@ namespace RENNOZA
                 codeLabel5.Text = "";
                 textBox3.Text = "";
                 checkList3.Items.Clear();
-                INIETTORE_INSTALLATO[7] = false;
+                INIETTORE_INSTALLATO[3] = false;
                 button_codifica3.BackgroundImage = null;
             }
-            Form1.common.cancella_report_singolo(7);
+            Form1.common.cancella_report_singolo(3);
         }
 
         void ClearInjector4Entry(object sender, EventArgs e)
@@ -706,10 +706,10 @@ namespace RENNOZA
                 codeLabel4.Text = "";
                 textBox4.Text = "";
                 checkList4.Items.Clear();
-                INIETTORE_INSTALLATO[8] = false;
+                INIETTORE_INSTALLATO[4] = false;
                 button_codifica4.BackgroundImage = null;
             }
-            Form1.common.cancella_report_singolo(8);
+            Form1.common.cancella_report_singolo(4);
         }
         #endregion
     }

@@ -239,23 +239,23 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Reset for position 5, injector index 9.
+        /// Reset for position 5, injector index 5.
         /// </summary>
         private void ResetInjector5Display(object zg, EventArgs e)  //fermo test iniettore reset codifiche e dati
         {
             // The display and installed flag are cleared only while no test runs. The report entry
-            // for index 9 is removed below in both cases.
+            // for index 5 is removed below in both cases.
             if (Form1.TESTINCORSO == false)
             {
                 //iniettore5
                 label_inj5.Text = "";
                 textBox5.Text = "";
                 statusLabel.Text = "";
-                INIETTORE_INSTALLATO[9] = false;
+                INIETTORE_INSTALLATO[5] = false;
                 checkListC.Items.Clear();
                 button_codifica5.BackgroundImage = null;
             }
-            Form1.common.cancella_report_singolo(9);
+            Form1.common.cancella_report_singolo(5);
         }
         private void OpenCustomerForm(object zg, EventArgs e)  //apre maschera clienti
         {
@@ -284,21 +284,21 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Code entry for position 1, injector index 2. Ignored while no injector is installed
+        /// Code entry for position 1, injector index 1. Ignored while no injector is installed
         /// there.
         /// </summary>
-        private void EnterCode1(object zg, EventArgs e)  //tendina codice iniettore 2
+        private void EnterCode1(object zg, EventArgs e)  //tendina codice iniettore 1
         {
-            if (INIETTORE_INSTALLATO[2])
+            if (INIETTORE_INSTALLATO[1])
             {
                 // The index is set before the modal ShowDialog, because anything placed after it
                 // would run only once the dialog has closed.
-                InputCodeForm.iniettore = 2;
+                InputCodeForm.iniettore = 1;
                 InputCodeForm.ShowDialog();
                 // A IXDALIN injector without opening-time display is rejected even when the dialog
                 // accepted the code.
-                if (!MOSTRA_TEMPO_DI_APERTURA[2] &&
-                    Form1.datiiniettore[2].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[2])
+                if (!MOSTRA_TEMPO_DI_APERTURA[1] &&
+                    Form1.datiiniettore[1].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[1])
                 {
                     InputCodeForm.valido = false;
                 }
@@ -309,8 +309,8 @@ namespace RENNOZA
                     textBox1.Text = InputCodeForm.textBox1.Text;
                     // After this handler, CODICE and OLD_CODICE always hold the same value,
                     // whether the code was accepted or cleared.
-                    Form1.datiiniettore[2].CODICE = textBox1.Text;
-                    Form1.datiiniettore[2].OLD_CODICE = textBox1.Text;
+                    Form1.datiiniettore[1].CODICE = textBox1.Text;
+                    Form1.datiiniettore[1].OLD_CODICE = textBox1.Text;
                     button_codifica1.Enabled = true;
                     button_codifica1.BackgroundImage = null;
                 }
@@ -320,8 +320,8 @@ namespace RENNOZA
                     // Rejection also clears the stored code, so no earlier code stays on the
                     // injector. Coding stays disabled until a valid code is entered.
                     textBox1.Text = "";
-                    Form1.datiiniettore[2].CODICE = textBox1.Text;
-                    Form1.datiiniettore[2].OLD_CODICE = textBox1.Text;
+                    Form1.datiiniettore[1].CODICE = textBox1.Text;
+                    Form1.datiiniettore[1].OLD_CODICE = textBox1.Text;
                     button_codifica1.Enabled = false;
                 }
                 
@@ -331,24 +331,24 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Same as EnterCode1 for position 2, with index 6, textBox2 and button_codifica2.
+        /// Same as EnterCode1 for position 2, with index 2, textBox2 and button_codifica2.
         /// </summary>
-        private void EnterCode2(object zg, EventArgs e)  //tendina codice iniettore 6
+        private void EnterCode2(object zg, EventArgs e)  //tendina codice iniettore 2
         {
-            if (INIETTORE_INSTALLATO[6])
+            if (INIETTORE_INSTALLATO[2])
             {
-                InputCodeForm.iniettore = 6;
+                InputCodeForm.iniettore = 2;
                 InputCodeForm.ShowDialog();
-                if (!MOSTRA_TEMPO_DI_APERTURA[6] &&
-                    Form1.datiiniettore[6].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[6])
+                if (!MOSTRA_TEMPO_DI_APERTURA[2] &&
+                    Form1.datiiniettore[2].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[2])
                 {
                     InputCodeForm.valido = false;
                 }
                 if (InputCodeForm.valido && Form1.LICENZAEXT_SCADUTA==false)
                 {
                     textBox2.Text = InputCodeForm.textBox1.Text;
-                    Form1.datiiniettore[6].CODICE = textBox2.Text;
-                    Form1.datiiniettore[6].OLD_CODICE = textBox2.Text;
+                    Form1.datiiniettore[2].CODICE = textBox2.Text;
+                    Form1.datiiniettore[2].OLD_CODICE = textBox2.Text;
                     button_codifica2.Enabled = true;
                     button_codifica2.BackgroundImage = null;
                 }
@@ -356,8 +356,8 @@ namespace RENNOZA
                 {
                     MessageBox.Show("Code not acceptable!!");
                     textBox2.Text = "";
-                    Form1.datiiniettore[6].CODICE = textBox2.Text;
-                    Form1.datiiniettore[6].OLD_CODICE = textBox2.Text;
+                    Form1.datiiniettore[2].CODICE = textBox2.Text;
+                    Form1.datiiniettore[2].OLD_CODICE = textBox2.Text;
                     button_codifica2.Enabled = false;
                 }
                 
@@ -366,24 +366,24 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Same as EnterCode1 for position 3, with index 7, textBox3 and button_codifica3.
+        /// Same as EnterCode1 for position 3, with index 3, textBox3 and button_codifica3.
         /// </summary>
-        private void EnterCode3(object zg, EventArgs e)  //tendina codice iniettore 7
+        private void EnterCode3(object zg, EventArgs e)  //tendina codice iniettore 3
         {
-            if (INIETTORE_INSTALLATO[7])
+            if (INIETTORE_INSTALLATO[3])
             {
-                InputCodeForm.iniettore = 7;
+                InputCodeForm.iniettore = 3;
                 InputCodeForm.ShowDialog();
-                if (!MOSTRA_TEMPO_DI_APERTURA[7] &&
-                    Form1.datiiniettore[7].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[7])
+                if (!MOSTRA_TEMPO_DI_APERTURA[3] &&
+                    Form1.datiiniettore[3].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[3])
                 {
                     InputCodeForm.valido = false;
                 }
                 if (InputCodeForm.valido && Form1.LICENZAEXT_SCADUTA==false)
                 {
                     textBox3.Text = InputCodeForm.textBox1.Text;
-                    Form1.datiiniettore[7].CODICE = textBox3.Text;
-                    Form1.datiiniettore[7].OLD_CODICE = textBox3.Text;
+                    Form1.datiiniettore[3].CODICE = textBox3.Text;
+                    Form1.datiiniettore[3].OLD_CODICE = textBox3.Text;
                     button_codifica3.Enabled = true;
                     button_codifica3.BackgroundImage = null;
                 }
@@ -391,8 +391,8 @@ namespace RENNOZA
                 {
                     MessageBox.Show("Code not acceptable!!");
                     textBox3.Text = "";
-                    Form1.datiiniettore[7].CODICE = textBox3.Text;
-                    Form1.datiiniettore[7].OLD_CODICE = textBox3.Text;
+                    Form1.datiiniettore[3].CODICE = textBox3.Text;
+                    Form1.datiiniettore[3].OLD_CODICE = textBox3.Text;
                     button_codifica3.Enabled = false;
                 }
                 
@@ -401,24 +401,24 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Same as EnterCode1 for position 4, with index 8, textBox4 and button_codifica4.
+        /// Same as EnterCode1 for position 4, with index 4, textBox4 and button_codifica4.
         /// </summary>
-        private void EnterCode4(object zg, EventArgs e)  //tendina codice iniettore8
+        private void EnterCode4(object zg, EventArgs e)  //tendina codice iniettore4
         {
-            if (INIETTORE_INSTALLATO[8])
+            if (INIETTORE_INSTALLATO[4])
             {
-                InputCodeForm.iniettore = 8;
+                InputCodeForm.iniettore = 4;
                 InputCodeForm.ShowDialog();
-                if (!MOSTRA_TEMPO_DI_APERTURA[8] &&
-                    Form1.datiiniettore[8].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[8])
+                if (!MOSTRA_TEMPO_DI_APERTURA[4] &&
+                    Form1.datiiniettore[4].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[4])
                 {
                     InputCodeForm.valido = false;
                 }
                 if (InputCodeForm.valido && Form1.LICENZAEXT_SCADUTA == false)
                 {
                     textBox4.Text = InputCodeForm.textBox1.Text;
-                    Form1.datiiniettore[8].CODICE = textBox4.Text;
-                    Form1.datiiniettore[8].OLD_CODICE = textBox4.Text;
+                    Form1.datiiniettore[4].CODICE = textBox4.Text;
+                    Form1.datiiniettore[4].OLD_CODICE = textBox4.Text;
                     button_codifica4.Enabled = true;
                     button_codifica4.BackgroundImage = null;
                 }
@@ -426,8 +426,8 @@ namespace RENNOZA
                 {
                     MessageBox.Show("Code not acceptable!!");
                     textBox4.Text = "";
-                    Form1.datiiniettore[8].CODICE = textBox4.Text;
-                    Form1.datiiniettore[8].OLD_CODICE = textBox4.Text;
+                    Form1.datiiniettore[4].CODICE = textBox4.Text;
+                    Form1.datiiniettore[4].OLD_CODICE = textBox4.Text;
                     button_codifica4.Enabled = false;
                 }
                 
@@ -436,24 +436,24 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Same as EnterCode1 for position 5, with index 9, textBox5 and button_codifica5.
+        /// Same as EnterCode1 for position 5, with index 5, textBox5 and button_codifica5.
         /// </summary>
         private void EnterCode5(object zg, EventArgs e)  //tendina codice iniettore5
         {
-            if (INIETTORE_INSTALLATO[9])
+            if (INIETTORE_INSTALLATO[5])
             {
-                InputCodeForm.iniettore = 9;
+                InputCodeForm.iniettore = 5;
                 InputCodeForm.ShowDialog();
-                if (!MOSTRA_TEMPO_DI_APERTURA[9] &&
-                    Form1.datiiniettore[9].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[9])
+                if (!MOSTRA_TEMPO_DI_APERTURA[5] &&
+                    Form1.datiiniettore[5].Manufacturer.ToUpper() == "IXDALIN" && !MOSTRA_TEMPO_DI_APERTURA[5])
                 {
                     InputCodeForm.valido = false;
                 }
                 if (InputCodeForm.valido && Form1.LICENZAEXT_SCADUTA == false)
                 {
                     textBox5.Text = InputCodeForm.textBox1.Text;
-                    Form1.datiiniettore[9].CODICE = textBox5.Text;
-                    Form1.datiiniettore[9].OLD_CODICE = textBox5.Text;
+                    Form1.datiiniettore[5].CODICE = textBox5.Text;
+                    Form1.datiiniettore[5].OLD_CODICE = textBox5.Text;
                     button_codifica5.Enabled = true;
                     button_codifica5.BackgroundImage = null;
                 }
@@ -461,8 +461,8 @@ namespace RENNOZA
                 {
                     MessageBox.Show("Code not acceptable!!");
                     textBox5.Text = "";
-                    Form1.datiiniettore[9].CODICE = textBox5.Text;
-                    Form1.datiiniettore[9].OLD_CODICE = textBox5.Text;
+                    Form1.datiiniettore[5].CODICE = textBox5.Text;
+                    Form1.datiiniettore[5].OLD_CODICE = textBox5.Text;
                     button_codifica5.Enabled = false;
                 }
                 
@@ -471,71 +471,71 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Clears the coding flag and button image for index 2. SetCoding2 to SetCoding5 do the
-        /// same for 6, 7, 8 and 9.
+        /// Clears the coding flag and button image for index 1. SetCoding2 to SetCoding5 do the
+        /// same for 2, 3, 4 and 5.
         /// </summary>
         private void SetCoding1(object zg, EventArgs e)
         {
-            CODIFICA_INJ[2] = false;
+            CODIFICA_INJ[1] = false;
             button_codifica1.BackgroundImage = null;
         }
         private void SetCoding2(object zg, EventArgs e)
         {
-            CODIFICA_INJ[6] = false;
+            CODIFICA_INJ[2] = false;
             button_codifica2.BackgroundImage = null;
         }
         private void SetCoding3(object zg, EventArgs e)
         {
-            CODIFICA_INJ[7] = false;
+            CODIFICA_INJ[3] = false;
             button_codifica3.BackgroundImage = null;
         }
         private void SetCoding4(object zg, EventArgs e)
         {
-            CODIFICA_INJ[8] = false;
+            CODIFICA_INJ[4] = false;
             button_codifica4.BackgroundImage = null;
         }
         private void SetCoding5(object zg, EventArgs e)
         {
-            CODIFICA_INJ[9] = false;
+            CODIFICA_INJ[5] = false;
             button_codifica5.BackgroundImage = null;
         }
 
         /// <summary>
-        /// Serial entry for index 2. Each call opens a new modal dialog, with the index set before
-        /// ShowDialog. OpenSerial2 to OpenSerial5 cover 6, 7, 8 and 9.
+        /// Serial entry for index 1. Each call opens a new modal dialog, with the index set before
+        /// ShowDialog. OpenSerial2 to OpenSerial5 cover 2, 3, 4 and 5.
         /// </summary>
         private void OpenSerial1(object zg, EventArgs e)
         {
             FormInputSerial fss = new FormInputSerial();
-            fss.iniettore = 2;
+            fss.iniettore = 1;
             fss.ShowDialog();
         }
 
         private void OpenSerial2(object zg, EventArgs e)
         {
             FormInputSerial fss = new FormInputSerial();
-            fss.iniettore = 6;
+            fss.iniettore = 2;
             fss.ShowDialog();
         }
 
         private void OpenSerial3(object zg, EventArgs e)
         {
             FormInputSerial fss = new FormInputSerial();
-            fss.iniettore = 7;
+            fss.iniettore = 3;
             fss.ShowDialog();
         }
 
         private void OpenSerial4(object zg, EventArgs e)
         {
             FormInputSerial fss = new FormInputSerial();
-            fss.iniettore = 8;
+            fss.iniettore = 4;
             fss.ShowDialog();
         }
 
         private void OpenSerial5(object zg, EventArgs e)
         {
             FormInputSerial fss = new FormInputSerial();
-            fss.iniettore = 9;
+            fss.iniettore = 5;
             fss.ShowDialog();
         }
 

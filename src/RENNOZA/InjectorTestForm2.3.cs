@@ -225,8 +225,8 @@ namespace RENNOZA {
             }
         }
         /// <summary>
-        /// Adds one row per checked entry, in list order 1, 2, 3, 4, then C. Each row holds a group
-        /// label, the test name and three empty cells. Row order is the row index later used for
+        /// Adds one row per checked entry, in list order 1, 2, 3, 4, then C. Each row holds the slot
+        /// number, the test name and three empty cells. Row order is the row index later used for
         /// stato_test and RISULTATO_TEST.
         /// </summary>
         private void BuildResultsView ( ) {
@@ -242,7 +242,7 @@ namespace RENNOZA {
             resultsView.BackColor = Color.White;
             for ( int i=0; i < checkList1.Items.Count; i += 1 ) {
                 if ( checkList1.GetItemChecked ( i ) ) {
-                    resultsView.Items.Add ( "Multi Test" );
+                    resultsView.Items.Add ( "1" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( checkList1.Items[i].ToString ( ) );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
@@ -251,7 +251,7 @@ namespace RENNOZA {
             }
             for ( int i=0; i < checkList2.Items.Count; i += 1 ) {
                 if ( checkList2.GetItemChecked ( i ) ) {
-                    resultsView.Items.Add ( "Leak Test" );
+                    resultsView.Items.Add ( "2" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( checkList2.Items[i].ToString ( ) );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
@@ -260,7 +260,7 @@ namespace RENNOZA {
             }
             for ( int i=0; i < checkList3.Items.Count; i += 1 ) {
                 if ( checkList3.GetItemChecked ( i ) ) {
-                    resultsView.Items.Add ( "Atm Leak" );
+                    resultsView.Items.Add ( "3" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( checkList3.Items[i].ToString ( ) );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
@@ -269,7 +269,7 @@ namespace RENNOZA {
             }
             for ( int i=0; i < checkList4.Items.Count; i += 1 ) {
                 if ( checkList4.GetItemChecked ( i ) ) {
-                    resultsView.Items.Add ( "Cold Noise" );
+                    resultsView.Items.Add ( "4" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( checkList4.Items[i].ToString ( ) );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
@@ -278,7 +278,7 @@ namespace RENNOZA {
             }
             for ( int i=0; i < checkListC.Items.Count; i += 1 ) {
                 if ( checkListC.GetItemChecked ( i ) ) {
-                    resultsView.Items.Add ( "Inj. Test" );
+                    resultsView.Items.Add ( "5" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( checkListC.Items[i].ToString ( ) );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
                     resultsView.Items [ (resultsView.Items.Count - 1) ].SubItems.Add ( "" );
@@ -332,12 +332,12 @@ namespace RENNOZA {
                 FASE_COOLING = 1;
                 Form1.TESTCOOLING_INCORSO = false;
                 STEP_ATTUALE = 0;
-                // There is one status per table row, and each starts as "NT". RISULTATO_TEST must
+                // There is one status per table row, and each starts as "GO". RISULTATO_TEST must
                 // have at least as many columns as the table has rows. Slots 0 to 4 are preset for
                 // every row so nothing from the last run remains.
                 stato_test = new string [ resultsView.Items.Count];
                 for ( i=0; i < resultsView.Items.Count; i+=1 ) {
-                    stato_test[i] = "NT";
+                    stato_test[i] = "GO";
                     for ( int j=0; j < 5; j += 1 ) {
                         RISULTATO_TEST[j, i] = -50000.0f;
                         CODING_IMPOSSIBLE[j] = false;
@@ -345,10 +345,10 @@ namespace RENNOZA {
                     }
                 }
                 Form1.INIZIO_TEST = System.DateTime.Now;
-                // Only slots 1 to 4 and indices 1 to 104 are cleared. Index 0 and slot 5 keep
+                // Only slots 1 to 4 and indices 1 to 99 are cleared. Index 0 and slot 5 keep
                 // their values.
                 for ( int j=1; j < 5; j += 1 ) {
-                    for ( int k=1; k < 105; k += 1 ) {
+                    for ( int k=1; k < NumericConstants.GetInt(54); k += 1 ) {
                         correzione[j, k] = 0;
                     }
                 }

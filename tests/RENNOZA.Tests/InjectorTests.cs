@@ -1,0 +1,167 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using RENNOZA;
+using Xunit;
+
+// The injector test window of the MORELLO bench (Form1.Injector200) built behind its constructor,
+// which lists folders under StartupPath: a parameter file is read, put in a slot, started and stepped
+// by the main window's timers in simulator mode.
+public class InjectorTests : IDisposable
+{
+    static object Call(object target, string name, params object[] args)
+    {
+        return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+    }
+
+    static T Campo<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
+    static InjectorTestForm2 finestra;
+
+    public InjectorTestForm2 Finestra() => finestra;
+
+    // What the start sets: the shared objects and arrays (Form1()) and the bench flags the test needs.
+    public InjectorTests()
+    {
+        Banco.Finestra();
+        if (finestra == null) finestra = new InjectorTestForm2();
+        Form1.common = new Common();
+        Form1.fm = new Form_movie_speed();
+        Form1.datitest = new Form1.DATITEST[11, 100];
+        for (int s = 0; s < 11; s++) for (int t = 0; t < 100; t++) Form1.datitest[s, t].Name = "";
+        Form1.datatest = new Form1.DATATEST[11, 25];
+        Form1.OLD_CODICE = new string[11];
+        Form1.NEW_CODICE = new string[11];
+        Form1.iID_TestTestata = new int[11];
+        Form1.riga_report = new int[10];
+        typeof(Form1).GetField("buffer_tempo_risposta", BindingFlags.Instance | BindingFlags.Public).SetValue(Banco.Finestra(), new int[24]);
+        Form1.SERIAL = "0";
+        Form1.SIMULATORE = true;
+        Form1.TERMOREGOLAZIONE = true;
+        Form1.POMPASELEZIONATABOOL = true;
+        Form1.BLOCCA_COMUNICAZIONI = false;
+    }
+
+    public void Dispose()
+    {
+        Form1.SIMULATORE = false;
+        Form1.TERMOREGOLAZIONE = false;
+        Form1.POMPASELEZIONATABOOL = false;
+        Form1.MACHINE = "MORELLO";
+    }
+
+    // The parameter file the folder list offers (DEMO\Dati.parameter), read as ApplyInjectorSelection does.
+    static void CaricaParametri()
+    {
+        Form1.common.puliscistruttura();
+        Form1.common.puliscidatitest();
+        Form1.common.ImportInjectorData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DEMO", "Dati.parameter"));
+    }
+
+    [Fact]
+    public void AStaticFlowTestRunsOnTheSimulatedBenchAndIsReported()
+    {
+        InjectorTestForm2 w = finestra;
+        // This bench keeps only Injector200 (applica_caratteristiche_banco disposes the other two).
+        InjectorTestForm altro = Form1.Injector100;
+        forminj_tellevex tellevex = Form1.forminj_tellevex;
+        InjectorTestForm2 injector200 = Form1.Injector200;
+        Form1.Injector100 = Banco.Dietro<InjectorTestForm>();
+        Form1.Injector100.Dispose();
+        Form1.forminj_tellevex = Banco.Dietro<forminj_tellevex>();
+        Form1.forminj_tellevex.Dispose();
+        Form1.Injector200 = w;
+        // The test steps ask the operator to set the speed on these benches (Form1.fm prompt).
+        Form1.MACHINE = "EE";
+        try
+        {
+            CaricaParametri();
+            Assert.Equal("777000", Form1.datiiniettore[0].Serial);
+
+            // Slot 1: the injector list names the file, the slot button copies it.
+            Campo<ListBox>(w, "injectorList").Text = "Dati.parameter";
+            Call(w, "HandleCodify1Click", null, EventArgs.Empty);
+            CheckedListBox lista = Campo<CheckedListBox>(w, "checkList1");
+            Assert.Equal("IMX", lista.Items[1]);
+            Assert.Equal(60f, Form1.datitest[1, 1].NominalFlow);
+            lista.SetItemChecked(0, false);
+            lista.SetItemChecked(1, true);
+            Call(w, "OnResultsRefreshRequested", null, EventArgs.Empty);
+
+            Call(w, "StartTest", null, EventArgs.Empty);
+            Assert.True(Form1.TESTINCORSO_INIETTORE);
+            Assert.Equal(1, w.INIETTORE_DA_TESTARE);
+
+            Form1.SIMULATOR_INJ = 58.5f;
+            for (int t = 0; t < 40 && Form1.TESTINCORSO_INIETTORE; t++)
+            {
+                Banco.Call("timer1_Tick", null, EventArgs.Empty);
+                // The operator confirms the speed prompt.
+                if (Form1.fm.panel1.Parent == w.panel1) Call(Form1.fm, "buttonOK_Click", null, EventArgs.Empty);
+                Banco.Call("timer1sec_Tick", null, EventArgs.Empty);
+            }
+
+            Assert.False(Form1.TESTINCORSO_INIETTORE);
+            Assert.Equal(58.5f, w.RISULTATO_TEST[1, 1]);
+            ListViewItem riga = Campo<ListView>(w, "resultsView").Items[0];
+            Assert.Equal("58.50", riga.SubItems[2].Text);
+            Assert.Equal("PASSED", riga.SubItems[3].Text);
+            // The report tab's button of slot 1 points the report at it.
+            Call(w, "ShowReportForInjector1", null, EventArgs.Empty);
+            Assert.Equal("1", w.classeReportInj.INJ_CURRENT);
+            Assert.Equal("PORTATA STATICA", w.classeReportInj.inj1_1_nometest);
+            Assert.Equal("57.00 - 63.00 mm³/h", w.classeReportInj.inj1_1_valorinominali);
+            Assert.Equal("58.50 mm³/h", w.classeReportInj.inj1_1_valoritest);
+            Assert.Equal("PASSED", w.classeReportInj.inj1_1_esito);
+            Assert.Same(Form1.fm, Form1.fm.panel1.Parent);
+        }
+        finally
+        {
+            Form1.Injector100 = altro;
+            Form1.forminj_tellevex = tellevex;
+            Form1.Injector200 = injector200;
+            Form1.TESTINCORSO = false;
+            Form1.TESTINCORSO_INIETTORE = false;
+        }
+    }
+
+    // Static flow band: NominalFlow ± FlowRange % of it, both ends inclusive (40 with 5 gives 38 to 42).
+    [Theory]
+    [InlineData(38f, "PASSED")]
+    [InlineData(42f, "PASSED")]
+    [InlineData(37.9f, "FAILED")]
+    [InlineData(42.1f, "FAILED")]
+    public void TheStaticFlowBandIsNominalPlusMinusFlowRangePercent(float flusso, string esito)
+    {
+        InjectorTestForm2 w = finestra;
+        Form1.MACHINE = "EE";
+        Form1.datitest[1, 1] = new Form1.DATITEST { Name = "IMX", NominalFlow = 40, FlowRange = 5, AdjustingTime = 10, MeasurementTime = 20, SettedPressure = 1000 };
+        Form1.datiiniettore[1].Manufacturer = "GENERIC";
+        Form1.datiiniettore[1].InjectorType = "DEMO";
+        ListView risultati = Campo<ListView>(w, "resultsView");
+        risultati.Items.Clear();
+        risultati.Items.Add(new ListViewItem(new[] { "1", "IMX", "", "", "" }));
+        w.stato_test = new[] { "GO" };
+        w.INIETTORE_DA_TESTARE = 1;
+        w.TEST_DA_ESEGUIRE = 1;
+        w.INDICE_TEST = 0;
+        w.CODIFICA_INJ[1] = false;
+        w.FASE_TEST = 1;
+        // The operator has already confirmed the speed in this run.
+        w.VELOCITA1000RPM = true;
+        w.TEST_MAXIMUMVALUE();
+        Assert.Equal(1000, Form1.PRESSIONEDAOTTENERE);
+        Form1.QUANTOMANCA = 0;
+        Form1.storagedata.fluxinj = flusso;
+        for (int fase = 0; fase < 3; fase++) w.TEST_MAXIMUMVALUE();
+
+        Assert.Equal("38.00 - 42.00 mm³/h", Form1.datatest[1, 1].valori_nominali);
+        Assert.Equal(esito, Form1.datatest[1, 1].esito);
+        Assert.Equal(esito, risultati.Items[0].SubItems[3].Text);
+        Assert.Equal("TEST COMPLETED", w.stato_test[0]);
+    }
+}
