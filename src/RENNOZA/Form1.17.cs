@@ -140,9 +140,9 @@ namespace RENNOZA
                 else
                 {
                     Injector200.label_newcode.Text = Conn_C3I.CODICE_TROVATO;
-                    // This screen has five slot labels, so slots 0 to 4 map to label_c1 to
-                    // label_c5. Any other value, including 5, fills only label_newcode.
-                    switch (INIETTORE_DATESTARE - 2)
+                    // This screen has five slot labels, so slots 1 to 5 map to label_c1 to
+                    // label_c5. Any other value fills only label_newcode.
+                    switch (INIETTORE_DATESTARE - 1)
                     {
                         case 0:
                             Injector200.label_c1.Text = Conn_C3I.CODICE_TROVATO;

@@ -337,12 +337,12 @@ namespace RENNOZA
 
                 if (Form1.datiiniettore[numiniettore].Manufacturer == "China")
                 {
-                    switch (numiniettore - 2)
+                    switch (numiniettore - 1)
                     {
                         case 0:
                             // If the slot's code label already reads ON (in any letter case), the
                             // method returns false at once and skips the checks below. Slots
-                            // outside 2..6 match no case and go straight to the licence checks.
+                            // outside 1..5 match no case and go straight to the licence checks.
                             if (codeLabel1.Text.ToUpper() == "ON")
                             {
                                 ret = false;

@@ -54,9 +54,11 @@ public class InjectorTests : IDisposable
         Form1.MACHINE = "MORELLO";
     }
 
-    // The parameter file the folder list offers (DEMO\Dati.parameter), read as ApplyInjectorSelection does.
+    // The parameter file the folder list offers (DEMO\Dati.parameter), read as ApplyInjectorSelection
+    // does; its path there starts with a hidden string, so the file is named here.
     static void CaricaParametri()
     {
+        finestra.estensione = "Dati.par";
         Form1.common.puliscistruttura();
         Form1.common.puliscidatitest();
         Form1.common.ImportInjectorData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DEMO", "Dati.parameter"));
@@ -66,7 +68,7 @@ public class InjectorTests : IDisposable
     public void AStaticFlowTestRunsOnTheSimulatedBenchAndIsReported()
     {
         InjectorTestForm2 w = finestra;
-        // This bench keeps only Injector200 (applica_caratteristiche_banco disposes the other two).
+        // Only Injector200 is kept, as applica_caratteristiche_banco does for MORELLO.
         InjectorTestForm altro = Form1.Injector100;
         forminj_tellevex tellevex = Form1.forminj_tellevex;
         InjectorTestForm2 injector200 = Form1.Injector200;
@@ -75,7 +77,8 @@ public class InjectorTests : IDisposable
         Form1.forminj_tellevex = Banco.Dietro<forminj_tellevex>();
         Form1.forminj_tellevex.Dispose();
         Form1.Injector200 = w;
-        // The test steps ask the operator to set the speed on these benches (Form1.fm prompt).
+        // The steps go past their set-up only on the benches PairCodec.ParseFlagOn names, which
+        // ask the operator to set the speed (Form1.fm prompt).
         Form1.MACHINE = "EE";
         try
         {
