@@ -334,7 +334,7 @@ namespace RENNOZA
 			this.folderComboBox.SelectedIndex = 0;
 			this.da_cercare[0] = "Y1";
 			this.da_cercare[1] = "YF";
-			this.da_cercare[2] = "IGC"; this.da_cercare[3] = "IMC"; this.da_cercare[4] = "YQ"; this.da_cercare[5] = "IMX"; this.da_cercare[6] = "YC";
+			this.da_cercare[2] = "IGC"; this.da_cercare[3] = "XA"; this.da_cercare[4] = "YQ"; this.da_cercare[5] = "IMX"; this.da_cercare[6] = "YC";
 			this.da_cercare[NumericConstants.GetInt(5)] = EmbeddedStringTable.LookupString(56582);
 		}
 
