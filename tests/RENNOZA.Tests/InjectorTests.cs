@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using RENNOZA;
 using Xunit;
 
-// The injector test window of the MORELLO bench (Form1.Injector200) built behind its constructor,
-// which lists folders under StartupPath: a parameter file is read, put in a slot, started and stepped
-// by the main window's timers in simulator mode.
+// The injector test window of the MORELLO bench (Form1.Injector200), built by its constructor (its
+// folder list is the test host's): a parameter file is read, put in a slot, started and stepped by
+// the main window's timers in simulator mode.
 public class InjectorTests : IDisposable
 {
     static object Call(object target, string name, params object[] args)
@@ -38,7 +38,7 @@ public class InjectorTests : IDisposable
         Form1.NEW_CODICE = new string[11];
         Form1.iID_TestTestata = new int[11];
         Form1.riga_report = new int[10];
-        typeof(Form1).GetField("buffer_tempo_risposta", BindingFlags.Instance | BindingFlags.Public).SetValue(Banco.Finestra(), new int[24]);
+        Banco.Finestra().buffer_tempo_risposta = new int[24];
         Form1.SERIAL = "0";
         Form1.SIMULATORE = true;
         Form1.TERMOREGOLAZIONE = true;
