@@ -67,8 +67,6 @@ namespace RENNOZA
             {
                 tick5sec = 0;
             }
-            // The running test step's remaining seconds (set from AdjustingTime + MeasurementTime), one per tick.
-            if (QUANTOMANCA > 0) QUANTOMANCA = QUANTOMANCA - 1;
 
 
             if (aggiornamento_intestazione == true)
