@@ -190,7 +190,7 @@ namespace RENNOZA
 
 		private void RefreshReportInj2(object a, EventArgs e)
 		{
-			int j = 1;
+			int j = 2;
 			ClasseReportInj.InjectorIndex = j;
 			reportViewer1.RefreshReport();
 			reportViewer1.Refresh();
