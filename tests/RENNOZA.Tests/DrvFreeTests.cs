@@ -186,7 +186,7 @@ public class DrvFreeTests : IDisposable
             foreach (Form open in Application.OpenForms)
                 if (open is Form_InputBox box)
                 {
-                    // The user turns the box to its top, 1800 for the bar, and presses OK.
+                    // The user turns the box to its top, 3000 for the bar, and presses OK.
                     typist.Stop();
                     NumericUpDown numero = Campo<NumericUpDown>(box, "numericValue");
                     numero.Value = numero.Maximum;
@@ -196,8 +196,8 @@ public class DrvFreeTests : IDisposable
         };
         typist.Start();
         Run(free, "EditBarSetpoint", free.button_SETBAR, EventArgs.Empty);
-        Assert.Equal(1800, free.SETTED_VALUE);
-        Assert.Equal(1800, Form1.PRESSIONEDAOTTENERE);
+        Assert.Equal(3000, free.SETTED_VALUE);
+        Assert.Equal(3000, Form1.PRESSIONEDAOTTENERE);
 
         // A box opens on its minimum: the pilot's is 150.
         Run(new Form_InputBox(150, 3500), "buttonOK_Click", null, EventArgs.Empty);
