@@ -67,7 +67,8 @@ namespace RENNOZA
                     MessageBox.Show("CODE SCANNER NOT CONNECTED");
                 }
             }
-            switch (FASE_TEST)
+            // Each test starts at FASE_TEST 1 (StartTestClick, cooling, stop dialog): the set-up below.
+            switch (FASE_TEST - 1)
             {
                 // inizializzazione iniettore
                 // inizializzazione
@@ -387,14 +388,14 @@ namespace RENNOZA
                     // INIEZIONI MAGNETICHE //
                     else
                     {
-                        Form1.ASKINJ[6] = 15;
+                        Form1.ASKINJ[NumericConstants.GetInt(6)] = 15;
 
-                        Form1.ASKINJ[7] = 6;
+                        Form1.ASKINJ[NumericConstants.GetInt(7)] = 6;
 
-                        Form1.ASKINJ[8] = 2;
-                        Form1.ASKINJ[9] = (byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage * 5);
-                        Form1.ASKINJ[10] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].InjectionRate * 9) / 256);
-                        Form1.ASKINJ[5] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].InjectionRate * 9) % 256);
+                        Form1.ASKINJ[NumericConstants.GetInt(8)] = 2;
+                        Form1.ASKINJ[NumericConstants.GetInt(9)] = (byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage * 5);
+                        Form1.ASKINJ[NumericConstants.GetInt(10)] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].InjectionRate * 9) / 256);
+                        Form1.ASKINJ[NumericConstants.GetInt(5)] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].InjectionRate * 9) % 256);
 
                         int tempoMinimoHold = Form1.PIEZO_TOTALPULSETIME_MINIMO - (int)Form1.datiiniettore[INIETTORE_DA_TESTARE].OnTime;
                         // The hold is never sent below PIEZO_TOTALPULSETIME_MINIMO minus OnTime.
@@ -402,27 +403,27 @@ namespace RENNOZA
                         // is cleared only when a coded injector reaches OPTIMAL.
                         if ((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].HoldTime + CORREZIONE_ATTUALE) < tempoMinimoHold)
                         {
-                            Form1.ASKINJ[0] = (byte)((tempoMinimoHold / Form1.BASETEMPI) / 52);
-                            Form1.ASKINJ[11] = (byte)((tempoMinimoHold / Form1.BASETEMPI) % 52);
+                            Form1.ASKINJ[NumericConstants.GetInt(0)] = (byte)((tempoMinimoHold / Form1.BASETEMPI) / 52);
+                            Form1.ASKINJ[NumericConstants.GetInt(11)] = (byte)((tempoMinimoHold / Form1.BASETEMPI) % 52);
                             Form1.RAGGIUNTO_LIMITE_CODIFICA_PIEZO = true;
                         }
                         else
                         {
-                            Form1.ASKINJ[0] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].HoldTime + CORREZIONE_ATTUALE) / Form1.BASETEMPI / 52);
-                            Form1.ASKINJ[11] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].HoldTime + CORREZIONE_ATTUALE) / Form1.BASETEMPI % 52);
+                            Form1.ASKINJ[NumericConstants.GetInt(0)] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].HoldTime + CORREZIONE_ATTUALE) / Form1.BASETEMPI / 52);
+                            Form1.ASKINJ[NumericConstants.GetInt(11)] = (byte)((Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].HoldTime + CORREZIONE_ATTUALE) / Form1.BASETEMPI % 52);
                         }
 
                         // Both bytes are adjusted in place, and only when the opening time is
                         // shown.
                         if (MOSTRA_TEMPO_DI_APERTURA[INIETTORE_DA_TESTARE] == true)
                         {
-                            PairCodec.SplitPair(ref Form1.ASKINJ[0], ref Form1.ASKINJ[11]); //correzione tempi di apertura iniettori magnetici
+                            PairCodec.SplitPair(ref Form1.ASKINJ[NumericConstants.GetInt(0)], ref Form1.ASKINJ[NumericConstants.GetInt(11)]); //correzione tempi di apertura iniettori magnetici
                         }
 
                         // OnTime in BASETEMPI units must not exceed 52, and OffTime/667 must not
                         // exceed 32. Otherwise the byte result wraps.
-                        Form1.ASKINJ[12] = (byte)(52 - (Form1.datiiniettore[INIETTORE_DA_TESTARE].OnTime / Form1.BASETEMPI)); //12
-                        Form1.ASKINJ[13] = (byte)(32 - (Form1.datiiniettore[INIETTORE_DA_TESTARE].OffTime / 667));
+                        Form1.ASKINJ[NumericConstants.GetInt(12)] = (byte)(52 - (Form1.datiiniettore[INIETTORE_DA_TESTARE].OnTime / Form1.BASETEMPI)); //12
+                        Form1.ASKINJ[NumericConstants.GetInt(13)] = (byte)(32 - (Form1.datiiniettore[INIETTORE_DA_TESTARE].OffTime / 667));
 
                     }
                     FASE_TEST++;
@@ -472,10 +473,11 @@ namespace RENNOZA
                             Form1.common.portata_step[STEP_ATTUALE] = Form1.storagedata.fluxinj.ToString("0.0");
                         }
 
-                        if (STEP_ATTUALE == 0)
+                        if (STEP_ATTUALE == 0 || CODIFICA_INJ[INIETTORE_DA_TESTARE] == false)
                         {
-                            // The report row advances only at step 0. Every later correction step
-                            // of the same coding run writes into that same row.
+                            // The report row advances at step 0, and on each test of an injector
+                            // not coded (its set-up starts it at step 1). Every later correction
+                            // step of the same coding run writes into that same row.
                             Form1.riga_report[INIETTORE_DA_TESTARE]++;
                         }
                         string variabiletemporanea = Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].info;
@@ -590,9 +592,9 @@ namespace RENNOZA
                             }
                         }
 
-                        // Restarting at phase 0 rereads STEP_ATTUALE, so the next call sets up the
-                        // next step or test.
-                        FASE_TEST = 0;
+                        // Restarting at the set-up phase rereads STEP_ATTUALE, so the next call sets
+                        // up the next step or test.
+                        FASE_TEST = 1;
                     }
                     break;
             }

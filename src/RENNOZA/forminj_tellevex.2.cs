@@ -63,9 +63,9 @@ namespace RENNOZA
             for (int i = 0; i < this.ResultList.Items.Count; i++)
             {
                 // GESTIONE_TESTS_INIETTORE only acts on a row whose state is "TEST IN CORSO...".
-                // While no row has that state, each pass finds no test and takes the
-                // end-of-sequence path.
-                this.stato_test[i] = "SELECTED";
+                // Once no row has that state, a pass finds no test and takes the end-of-sequence
+                // path.
+                this.stato_test[i] = "TEST IN CORSO...";
                 for (int j = 0; j < 6; j++)
                 {
                     // The second index of RISULTATO_TEST is the row, so its second dimension must
@@ -78,9 +78,9 @@ namespace RENNOZA
             Form1.INIZIO_TEST = DateTime.Now;
             for (int k = 1; k < 6; k++)
             {
-                // 0x69 is 105, so columns 1 to 104 of rows 1 to 5 are cleared. Index 0 on either
+                // Columns 1 to 53 (the array's width) of rows 1 to 5 are cleared. Index 0 on either
                 // axis is left as it was.
-                for (int m = 1; m < 0x69; m++)
+                for (int m = 1; m < 54; m++)
                 {
                     this.correzione[k, m] = 0;
                 }

@@ -257,7 +257,7 @@ namespace RENNOZA
 
             // The index of each string matters: PrepareInjectorTest pairs da_cercare[j] with row j
             // of datitest.
-            da_cercare[0] = "_EXDCOM_";
+            da_cercare[0] = "CUSTOM1";
             da_cercare[1] = "O(i)_RETURN";
             da_cercare[2] = "SOL_ON";
             da_cercare[3] = "SOL_OFF";
@@ -545,7 +545,7 @@ namespace RENNOZA
                         
                         CodeLabel.Text = "ADJUSTMENT [Code+/-X  X = 1 to 8]"; 
 
-                        MOSTRA_TEMPO_DI_APERTURA[0] = true;
+                        MOSTRA_TEMPO_DI_APERTURA[1] = true;
                         if (Form1.datiiniettore[0].Manufacturer.ToUpper() == "DENSO" || Form1.datiiniettore[0].Manufacturer.ToUpper() == "IXDALIN")
                         {
                             textBox1.Enabled = true;
@@ -557,13 +557,13 @@ namespace RENNOZA
                     if (estensione == ".TEST")
                     {
                         CodeLabel.Text = "ADJUSTMENT [Code+/-X   X = 1 to 30]";
-                        MOSTRA_TEMPO_DI_APERTURA[0] = false;
+                        MOSTRA_TEMPO_DI_APERTURA[1] = false;
                         textBox1.Enabled = false;   
                     }
                     Form1.datiiniettore[0].CODICE = "";
                     Form1.datiiniettore[0].OLD_CODICE = "";
 
-                    INIETTORE_INSTALLATO[0] = true;
+                    INIETTORE_INSTALLATO[1] = true;
                    
                     //1.7.0.2 -> la select dell'iniettore deve essere speculare a quella presente 
                     // nel ciclo
@@ -575,13 +575,13 @@ namespace RENNOZA
                     button_codifica1.Enabled = true;
                     button_codifica1.BackgroundImage = null;
 
-                    CODIFICA_INJ[0] = true;
+                    CODIFICA_INJ[1] = true;
 
-                    // The copies go to slot 0 and must follow the import in LoadInjectorData. Slot
-                    // 0 is the same index used by INIETTORE_INSTALLATO, CODIFICA_INJ and
-                    // MOSTRA_TEMPO_DI_APERTURA here.
-                    Form1.common.copiastruttura(0);
-                    Form1.common.copiadatitest(0);
+                    // The copies go to slot 1 and must follow the import in LoadInjectorData. Slot
+                    // 1 is the same index used by INIETTORE_INSTALLATO, CODIFICA_INJ and
+                    // MOSTRA_TEMPO_DI_APERTURA here and by the code, report and Formfree handlers.
+                    Form1.common.copiastruttura(1);
+                    Form1.common.copiadatitest(1);
 
                     label_newcode.Text = "";
                     label_oldcode.Text = "";
@@ -688,9 +688,9 @@ namespace RENNOZA
 
                     button_codifica1.BackgroundImage = null;
 
-                    CODIFICA_INJ[0] = true;
+                    CODIFICA_INJ[1] = true;
 
-                    Form1.common.cancella_report_singolo(0);
+                    Form1.common.cancella_report_singolo(1);
 
 
 
@@ -718,7 +718,7 @@ namespace RENNOZA
             }
 
             // This runs whenever the early checks pass, even when no file is selected.
-            Form1.common.TEMPO_RISPOSTA_ORIGINALE[0] = 0;
+            Form1.common.TEMPO_RISPOSTA_ORIGINALE[1] = 0;
 
         }
 
@@ -754,7 +754,7 @@ namespace RENNOZA
             {
                   CodedItemsList.SetItemCheckState(i, CheckState.Unchecked);
             }
-            CODIFICA_INJ[0] = true;
+            CODIFICA_INJ[1] = true;
             button_codifica1.BackgroundImage = null; 
         }
 
@@ -774,9 +774,9 @@ namespace RENNOZA
 
         
         /// <summary>
-        /// Every call clears both columns and rows, then re-adds them. Each row starts with
-        /// "NoLabel" and shows "NOT STARTED" in all three status columns, so earlier results shown
-        /// here are lost.
+        /// Every call clears both columns and rows, then re-adds them. Each row starts with the
+        /// slot number (1) and shows "NOT STARTED" in all three status columns, so earlier results
+        /// shown here are lost.
         /// </summary>
         private void PopulateResultsList()
         {
@@ -803,7 +803,7 @@ namespace RENNOZA
                 {
                     if (CodedItemsList.GetItemChecked(i))
                     {
-                        ResultList.Items.Add("NoLabel");
+                        ResultList.Items.Add("1");
                         ResultList.Items[ResultList.Items.Count - 1].SubItems.Add(CodedItemsList.Items[i].ToString());
                         ResultList.Items[ResultList.Items.Count - 1].SubItems.Add("NOT STARTED");
                         ResultList.Items[ResultList.Items.Count - 1].SubItems.Add("NOT STARTED");
