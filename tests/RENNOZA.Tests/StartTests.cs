@@ -31,6 +31,7 @@ public class StartTests
         {
             Form1.LICENZA_NON_TROVATA = false;
             Form1.BLOCCA_COMUNICAZIONI = false;
+            Form1.CODICEBANCO_ERRATO = false;
         }
     }
 
