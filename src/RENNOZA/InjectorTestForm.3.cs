@@ -56,7 +56,7 @@ namespace RENNOZA
 							if ((estensione == "plc"))
 							{
 								OldCodeLabel5.Text = "FLOW TEST";
-								MOSTRA_TEMPO_DI_APERTURA[8] = false;
+								MOSTRA_TEMPO_DI_APERTURA[5] = false;
 								// Only FOMSA and DENSO flow tests disable the box. For other
 								// makers in plc mode, Enabled keeps whatever the previous setup
 								// left.
@@ -69,18 +69,18 @@ namespace RENNOZA
 							if ((estensione == "prq"))
 							{
 								OldCodeLabel5.Text = "LEAKAGE 1.2 MPa";
-								MOSTRA_TEMPO_DI_APERTURA[8] = true;
+								MOSTRA_TEMPO_DI_APERTURA[5] = true;
 								textBox5.Enabled = true;
 							}
 							Form1.datiiniettore[0].CODICE = "";
 							Form1.datiiniettore[0].OLD_CODICE = "";
-							INIETTORE_INSTALLATO[8] = true;
+							INIETTORE_INSTALLATO[5] = true;
 							button_codifica5.Enabled = false;
 							button_codifica5.BackgroundImage = null;
-							// These run before the loops below, which read datitest[8, j]. Keep
+							// These run before the loops below, which read datitest[5, j]. Keep
 							// this order.
-							Form1.common.copiastruttura(8);
-							Form1.common.copiadatitest(8);
+							Form1.common.copiastruttura(5);
+							Form1.common.copiadatitest(5);
 							label_newcode.Text = "";
 							label_oldcode.Text = "";
 
@@ -101,9 +101,9 @@ namespace RENNOZA
 									// Names shorter than five characters throw in Substring(0, 5),
 									// so every name that passes this filter must be at least five
 									// characters long.
-									if ((Form1.datitest[8, j].Name.Length > 0) && Form1.datitest[8, j].Name == da_cercare[i] && (Form1.datitest[8, j].NominalFlow != -1) && (Form1.datitest[8, j].DirectNominalFlow != -1))
+									if ((Form1.datitest[5, j].Name.Length > 0) && Form1.datitest[5, j].Name == da_cercare[i] && (Form1.datitest[5, j].NominalFlow != -1) && (Form1.datitest[5, j].DirectNominalFlow != -1))
 									{
-										CodingList5.Items.Add(Form1.datitest[8, j].Name);
+										CodingList5.Items.Add(Form1.datitest[5, j].Name);
 									}
 								}
 							}
@@ -114,28 +114,28 @@ namespace RENNOZA
 
 							for (int i = 1; i < Form1.NMAXSOLUZIONIXFORMA; i++)
 							{
-								if ((Form1.datitest[8, i].Name.Length > 0) && Form1.datitest[8, i].Name != da_cercare[1] && Form1.datitest[8, i].Name != da_cercare[5] && Form1.datitest[8, i].Name != da_cercare[6] && Form1.datitest[8, i].Name != da_cercare[7] && Form1.datitest[8, i].Name != da_cercare[8] && Form1.datitest[8, i].Name != da_cercare[9] && Form1.datitest[8, i].Name != da_cercare[4] && Form1.datitest[8, i].SettedPressure > 0)
+								if ((Form1.datitest[5, i].Name.Length > 0) && Form1.datitest[5, i].Name != da_cercare[1] && Form1.datitest[5, i].Name != da_cercare[5] && Form1.datitest[5, i].Name != da_cercare[6] && Form1.datitest[5, i].Name != da_cercare[7] && Form1.datitest[5, i].Name != da_cercare[2] && Form1.datitest[5, i].Name != da_cercare[3] && Form1.datitest[5, i].Name != da_cercare[4] && Form1.datitest[5, i].SettedPressure > 0)
 								{
 									// Only names starting with PRESS or BARIm are added. They come
 									// after the flow tests, in slot order.
-									if (Form1.datitest[8, i].Name.Substring(0, 5) == "PRESS" || Form1.datitest[8, i].Name.Substring(0, 5) == "BARIm")
+									if (Form1.datitest[5, i].Name.Substring(0, 5) == "PRESS" || Form1.datitest[5, i].Name.Substring(0, 5) == "BARIm")
 									{
 										iniziomulti = iniziomulti + 1;
-										CodingList5.Items.Add(Form1.datitest[8, i].Name);
+										CodingList5.Items.Add(Form1.datitest[5, i].Name);
 									}
 								}
 							}
 
 							button_codifica5.BackgroundImage = null;
-							CODIFICA_INJ[8] = false;
-							Form1.common.cancella_report_singolo(8);
+							CODIFICA_INJ[5] = false;
+							Form1.common.cancella_report_singolo(5);
 							// The coding button is enabled only for IXDALIN or FOMSA here. This
-							// reads slot 8, not slot 0 as the checks above do.
-							if ((Form1.datiiniettore[8].Manufacturer.ToUpper() == "IXDALIN"))
+							// reads slot 5, not slot 0 as the checks above do.
+							if ((Form1.datiiniettore[5].Manufacturer.ToUpper() == "IXDALIN"))
 							{
 								button_codifica5.Enabled = true;
 							}
-							if ((Form1.datiiniettore[8].Manufacturer.ToUpper() == "FOMSA"))
+							if ((Form1.datiiniettore[5].Manufacturer.ToUpper() == "FOMSA"))
 							{
 								button_codifica5.Enabled = true;
 							}
@@ -143,7 +143,7 @@ namespace RENNOZA
 					}
 					// This runs even when the injector name is too short, but not after the early
 					// returns above.
-					Form1.common.TEMPO_RISPOSTA_ORIGINALE[8] = 0;
+					Form1.common.TEMPO_RISPOSTA_ORIGINALE[5] = 0;
 				}
 			}
 		}
@@ -193,7 +193,7 @@ namespace RENNOZA
 							if ((estensione == "plc"))
 							{
 								label_tipo6.Text = "FLOW TEST";
-								MOSTRA_TEMPO_DI_APERTURA[9] = false;
+								MOSTRA_TEMPO_DI_APERTURA[6] = false;
 								if ((Form1.datiiniettore[0].Manufacturer.ToUpper() == "FOMSA" || Form1.datiiniettore[0].Manufacturer.ToUpper() == "DENSO"))
 								{
 									textBox6.Enabled = false;
@@ -203,16 +203,16 @@ namespace RENNOZA
 							if ((estensione == "prq"))
 							{
 								label_tipo6.Text = "LEAKAGE 1.2 MPa";
-								MOSTRA_TEMPO_DI_APERTURA[9] = true;
+								MOSTRA_TEMPO_DI_APERTURA[6] = true;
 								textBox6.Enabled = true;
 							}
 							Form1.datiiniettore[0].CODICE = "";
 							Form1.datiiniettore[0].OLD_CODICE = "";
-							INIETTORE_INSTALLATO[9] = true;
+							INIETTORE_INSTALLATO[6] = true;
 							button_codifica6.Enabled = false;
 							button_codifica6.BackgroundImage = null;
-							Form1.common.copiastruttura(9);
-							Form1.common.copiadatitest(9);
+							Form1.common.copiastruttura(6);
+							Form1.common.copiadatitest(6);
 							label_newcode.Text = "";
 							label_oldcode.Text = "";
 
@@ -224,9 +224,9 @@ namespace RENNOZA
 							{
 								for (int j = 1; j < Form1.NMAXSOLUZIONIXFORMA; j++)
 								{
-									if ((Form1.datitest[9, j].Name.Length > 0) && Form1.datitest[9, j].Name == da_cercare[i] && (Form1.datitest[9, j].NominalFlow != -1) && (Form1.datitest[9, j].DirectNominalFlow != -1))
+									if ((Form1.datitest[6, j].Name.Length > 0) && Form1.datitest[6, j].Name == da_cercare[i] && (Form1.datitest[6, j].NominalFlow != -1) && (Form1.datitest[6, j].DirectNominalFlow != -1))
 									{
-										CodingList6.Items.Add(Form1.datitest[9, j].Name);
+										CodingList6.Items.Add(Form1.datitest[6, j].Name);
 									}
 								}
 							}
@@ -236,31 +236,31 @@ namespace RENNOZA
 
 							for (int i = 1; i < Form1.NMAXSOLUZIONIXFORMA; i++)
 							{
-								if ((Form1.datitest[9, i].Name.Length > 0) && Form1.datitest[9, i].Name != da_cercare[1] && Form1.datitest[9, i].Name != da_cercare[5] && Form1.datitest[9, i].Name != da_cercare[6] && Form1.datitest[9, i].Name != da_cercare[7] && Form1.datitest[9, i].Name != da_cercare[8] && Form1.datitest[9, i].Name != da_cercare[9] && Form1.datitest[9, i].Name != da_cercare[4] && Form1.datitest[9, i].SettedPressure > 0)
+								if ((Form1.datitest[6, i].Name.Length > 0) && Form1.datitest[6, i].Name != da_cercare[1] && Form1.datitest[6, i].Name != da_cercare[5] && Form1.datitest[6, i].Name != da_cercare[6] && Form1.datitest[6, i].Name != da_cercare[7] && Form1.datitest[6, i].Name != da_cercare[2] && Form1.datitest[6, i].Name != da_cercare[3] && Form1.datitest[6, i].Name != da_cercare[4] && Form1.datitest[6, i].SettedPressure > 0)
 								{
-									if (Form1.datitest[9, i].Name.Substring(0, 5) == "PRESS" || Form1.datitest[9, i].Name.Substring(0, 5) == "BARIm")
+									if (Form1.datitest[6, i].Name.Substring(0, 5) == "PRESS" || Form1.datitest[6, i].Name.Substring(0, 5) == "BARIm")
 									{
 										iniziomulti = iniziomulti + 1;
-										CodingList6.Items.Add(Form1.datitest[9, i].Name);
+										CodingList6.Items.Add(Form1.datitest[6, i].Name);
 									}
 								}
 							}
 
 							button_codifica6.BackgroundImage = null;
-							CODIFICA_INJ[9] = false;
-							Form1.common.cancella_report_singolo(9);
+							CODIFICA_INJ[6] = false;
+							Form1.common.cancella_report_singolo(6);
 							// Position 6 enables coding for PIEZO instead of IXDALIN.
-							if (Form1.datiiniettore[9].Manufacturer.ToUpper() == "PIEZO")
+							if (Form1.datiiniettore[6].Manufacturer.ToUpper() == "PIEZO")
 							{
 								button_codifica6.Enabled = true;
 							}
-							if ((Form1.datiiniettore[9].Manufacturer.ToUpper() == "FOMSA"))
+							if ((Form1.datiiniettore[6].Manufacturer.ToUpper() == "FOMSA"))
 							{
 								button_codifica6.Enabled = true;
 							}
 						}
 					}
-					Form1.common.TEMPO_RISPOSTA_ORIGINALE[9] = 0;
+					Form1.common.TEMPO_RISPOSTA_ORIGINALE[6] = 0;
 				}
 			}
 		}
@@ -352,7 +352,7 @@ namespace RENNOZA
 
 		/// <summary>
 		/// Despite the name, this clears every check and marks coding off for slot 1. Lists 2 to 5
-		/// map to slots 5 to 8.
+		/// map to slots 2 to 5.
 		/// </summary>
 		private void CheckAllCodingList1(object sender, EventArgs e)
 		{
@@ -372,7 +372,7 @@ namespace RENNOZA
 			{
 				CodeCheckList2.SetItemCheckState(i, CheckState.Unchecked);
 			}
-			CODIFICA_INJ[5] = false;
+			CODIFICA_INJ[2] = false;
 			button_codifica2.BackgroundImage = null;
 		}
 
@@ -383,7 +383,7 @@ namespace RENNOZA
 			{
 				CodeCheckList3.SetItemCheckState(i, CheckState.Unchecked);
 			}
-			CODIFICA_INJ[6] = false;
+			CODIFICA_INJ[3] = false;
 			button_codifica3.BackgroundImage = null;
 		}
 
@@ -394,7 +394,7 @@ namespace RENNOZA
 			{
 				CodeCheckList4.SetItemCheckState(i, CheckState.Unchecked);
 			}
-			CODIFICA_INJ[7] = false;
+			CODIFICA_INJ[4] = false;
 			button_codifica4.BackgroundImage = null;
 		}
 
@@ -405,7 +405,7 @@ namespace RENNOZA
 			{
 				CodingList5.SetItemCheckState(i, CheckState.Unchecked);
 			}
-			CODIFICA_INJ[8] = false;
+			CODIFICA_INJ[5] = false;
 			button_codifica5.BackgroundImage = null;
 		}
 
@@ -440,7 +440,7 @@ namespace RENNOZA
 			{
 				if ((CodeCheckList1.GetItemChecked(i)))
 				{
-					ResultsList.Items.Add("I1");
+					ResultsList.Items.Add("1");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add(CodeCheckList1.Items[i].ToString());
 					// The three "---" cells fill the OPERATOR, RESULT and OPENING columns until
 					// results arrive.
@@ -453,7 +453,7 @@ namespace RENNOZA
 			{
 				if ((CodeCheckList2.GetItemChecked(i)))
 				{
-					ResultsList.Items.Add("I2");
+					ResultsList.Items.Add("2");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add(CodeCheckList2.Items[i].ToString());
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
@@ -464,7 +464,7 @@ namespace RENNOZA
 			{
 				if ((CodeCheckList3.GetItemChecked(i)))
 				{
-					ResultsList.Items.Add("I3");
+					ResultsList.Items.Add("3");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add(CodeCheckList3.Items[i].ToString());
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
@@ -475,7 +475,7 @@ namespace RENNOZA
 			{
 				if ((CodeCheckList4.GetItemChecked(i)))
 				{
-					ResultsList.Items.Add("I4");
+					ResultsList.Items.Add("4");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add(CodeCheckList4.Items[i].ToString());
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
@@ -486,7 +486,7 @@ namespace RENNOZA
 			{
 				if ((CodingList5.GetItemChecked(i)))
 				{
-					ResultsList.Items.Add("I5");
+					ResultsList.Items.Add("5");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add(CodingList5.Items[i].ToString());
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
@@ -497,7 +497,7 @@ namespace RENNOZA
 			{
 				if ((CodingList6.GetItemChecked(i)))
 				{
-					ResultsList.Items.Add("I6");
+					ResultsList.Items.Add("6");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add(CodingList6.Items[i].ToString());
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
 					ResultsList.Items[ResultsList.Items.Count - 1].SubItems.Add("---");
@@ -561,8 +561,8 @@ namespace RENNOZA
 					stato_test = new string[ResultsList.Items.Count];
 					for (int i = 0; i < ResultsList.Items.Count; i++)
 					{
-						stato_test[i] = "WAITING";
-						for (int j = 0; j < 9; j++)
+						stato_test[i] = "R";
+						for (int j = 0; j < 7; j++)
 						{
 							RISULTATO_TEST[j, i] = -1;
 							CODING_IMPOSSIBLE[j] = false;
@@ -570,11 +570,11 @@ namespace RENNOZA
 						}
 					}
 					Form1.INIZIO_TEST = System.DateTime.Now;
-					for (int i = 1; i < 9; i++)
+					for (int i = 1; i < 7; i++)
 					{
-						for (int j = 1; j < 211; j++)
+						for (int j = 1; j < NumericConstants.GetInt(54); j++)
 						{
-							// Corrections for slots 1 to 8 and steps 1 to 210 start at zero. Index
+							// Corrections for slots 1 to 6 and steps 1 to 99 start at zero. Index
 							// 0 is never cleared.
 							correzione[i, j] = 0;
 						}
@@ -582,14 +582,14 @@ namespace RENNOZA
 
 					Form1.common.cancellazione_reports();
 					reportViewer1.RefreshReport();
-					// Position boxes 1 to 6 map to slots 1, 5, 6, 7, 8 and 9, the same slots the
+					// Position boxes 1 to 6 map to slots 1 to 6, the same slots the
 					// setup methods use.
 					Form1.OLD_CODICE[1] = textBox1.Text;
-					Form1.OLD_CODICE[5] = textBox2.Text;
-					Form1.OLD_CODICE[6] = textBox3.Text;
-					Form1.OLD_CODICE[7] = textBox4.Text;
-					Form1.OLD_CODICE[8] = textBox5.Text;
-					Form1.OLD_CODICE[9] = textBox6.Text;
+					Form1.OLD_CODICE[2] = textBox2.Text;
+					Form1.OLD_CODICE[3] = textBox3.Text;
+					Form1.OLD_CODICE[4] = textBox4.Text;
+					Form1.OLD_CODICE[5] = textBox5.Text;
+					Form1.OLD_CODICE[6] = textBox6.Text;
 
 					//AZZERO LA TESTATA DELLO STORICO A CUI VERRà APPLICATO IL NUOVO CODICE
 					for(int i = 1; i < 9; i++)

@@ -22,20 +22,20 @@ namespace RENNOZA
             // below.
             string X1 = "";
             int INDICE_TEST;
-            // Test rows sit at odd indices (1, 3, 5, ...). The loop stops at the first row whose
-            // state is "R", so tests run in list order, one per call.
-            for (INDICE_TEST = 1; INDICE_TEST < this.ResultsList.Items.Count; INDICE_TEST += 2)
+            // The loop stops at the first row whose state is "R", so tests run in list order, one
+            // per call.
+            for (INDICE_TEST = 0; INDICE_TEST < this.ResultsList.Items.Count; INDICE_TEST += 1)
             {
                 if (stato_test[INDICE_TEST] == "R")
                 {
                     // Leggo codice test da eseguire
-                    X1 = this.ResultsList.Items[INDICE_TEST].SubItems[2].Text;	// nome test
-                    string X4 = this.ResultsList.Items[INDICE_TEST].SubItems[1].Text;	// nome iniettore (numero)
+                    X1 = this.ResultsList.Items[INDICE_TEST].SubItems[1].Text;	// nome test
+                    string X4 = this.ResultsList.Items[INDICE_TEST].SubItems[0].Text;	// nome iniettore (numero)
                     // The injector column must hold an integer, otherwise Convert.ToInt32 throws.
                     INIETTORE_DA_TESTARE = Convert.ToInt32(X4);                 // numero iniettore (numero)
 
                     // Verifico se procedo con cambio/selezione iniettori
-                    if (INDICE_TEST == 1) OLD_INIETTORE_DA_TESTARE = INIETTORE_DA_TESTARE;
+                    if (INDICE_TEST == 0) OLD_INIETTORE_DA_TESTARE = INIETTORE_DA_TESTARE;
                     // Only an increase in injector number counts as a change. The close step runs
                     // when the first pending row belongs to a higher-numbered injector than the
                     // one from the previous call.
@@ -81,10 +81,10 @@ namespace RENNOZA
                         OLD_INIETTORE_DA_TESTARE = INIETTORE_DA_TESTARE;
                     }
 
-                    // Looks up the pending test name in the odd slots 1 to 53 of this injector's
+                    // Looks up the pending test name in the slots 0 to 99 of this injector's
                     // table. There is no break, so with a duplicate name the last match wins. With
                     // no match, TEST_DA_ESEGUIRE keeps its value from the previous call.
-                    for (int Y = 1; Y < 54; Y += 2)
+                    for (int Y = 0; Y < NumericConstants.GetInt(54); Y += 1)
                     {
                         if (Form1.datitest[INIETTORE_DA_TESTARE, Y].Name == X1)
                         {
@@ -103,15 +103,16 @@ namespace RENNOZA
             // Scopo delle istruzioni è mostrare sulla label la codifica di dove sono arrivato, per farmi capire l'errore di codifica
             if (CODIFICA_INJ[INIETTORE_DA_TESTARE] == true)
             {
-                // Only injectors 2 to 6 have a code box. For any other number the label keeps its
+                // Only injectors 1 to 6 have a code box. For any other number the label keeps its
                 // previous text.
                 switch (INIETTORE_DA_TESTARE)
                 {
-                    case 2: this.label_oldcode.Text = textBox1.Text; break;
-                    case 3: this.label_oldcode.Text = textBox2.Text; break;
-                    case 4: this.label_oldcode.Text = textBox3.Text; break;
-                    case 5: this.label_oldcode.Text = textBox4.Text; break;
-                    case 6: this.label_oldcode.Text = textBox5.Text; break;
+                    case 1: this.label_oldcode.Text = textBox1.Text; break;
+                    case 2: this.label_oldcode.Text = textBox2.Text; break;
+                    case 3: this.label_oldcode.Text = textBox3.Text; break;
+                    case 4: this.label_oldcode.Text = textBox4.Text; break;
+                    case 5: this.label_oldcode.Text = textBox5.Text; break;
+                    case 6: this.label_oldcode.Text = textBox6.Text; break;
                 }
             }
             else
@@ -613,7 +614,7 @@ namespace RENNOZA
                 this.label_tempoapertura.Text = "--";
             else
             if (CODIFICA_INJ[INIETTORE_DA_TESTARE] == false && Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer.ToUpper() != "JS")
-                this.label_tempoapertura.Text = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].TotalPulseTime.ToString("D5");
+                this.label_tempoapertura.Text = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].TotalPulseTime.ToString("00000");
 
             this.progressBar1.Value = 0;
 

@@ -1747,6 +1747,7 @@ namespace RENNOZA
             // 
             // reportViewer1
             // 
+            this.dataBindingSource.DataSource = typeof(RENNOZA.ClasseReportInj);
             reportDataSource1.Name = "DataSetPerReport";
             reportDataSource1.Value = this.dataBindingSource;
             this.reportViewer1.LocalReport.DataSources.Add(reportDataSource1);
