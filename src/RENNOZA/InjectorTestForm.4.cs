@@ -438,7 +438,7 @@ namespace RENNOZA
 
             // Imposto label a blu se era diverso, solo se ho le iniezioni
             if (ResultsList.Items.Count > 0)
-                for (int X = 0; X < ResultsList.Items.Count; X += 2)
+                for (int X = 0; X < ResultsList.Items.Count; X += 1)
                     ResultsList.Items[X].BackColor = Color.LightSkyBlue;
 
             Form1.fm.panel1.Parent = Form1.fm;             //analogdigitalpanelettronica
@@ -449,12 +449,13 @@ namespace RENNOZA
                 for (int C1 = 1; C1 < 9; C1 += 2)
                     Form1.TestProgrammato[I1, C1] = false;
 
-            Form1.ASKINJ[6] = 0x13;
-            Form1.ASKINJ[7] = 0x0;
+            Form1.ASKINJ[NumericConstants.GetInt(6)] = (byte)NumericConstants.GetInt(19);
+            Form1.ASKINJ[NumericConstants.GetInt(7)] = (byte)NumericConstants.GetInt(0);
 
-            // ApplyInjectorSettings puts the injector number in slot 8. The reset writes 1 there.
-            Form1.ASKRELE[7] = 0x8;
-            Form1.ASKRELE[8] = 0x1;
+            // ApplyInjectorSettings puts the injector number in byte 4 of the relay frame. The
+            // reset writes 0 there.
+            Form1.ASKRELE[NumericConstants.GetInt(7)] = (byte)NumericConstants.GetInt(8);
+            Form1.ASKRELE[NumericConstants.GetInt(8)] = (byte)NumericConstants.GetInt(1);
 
             Form1.VELOCITA = 0;
             Form1.DRV_OUT1.bit0 = false;
@@ -562,11 +563,11 @@ namespace RENNOZA
             Form1.PCINFO1.bit0 = true;
 
             if (Form1.datiiniettore[INIETTORE_DA_TESTARE].InjectorType == EmbeddedStringTable.LookupString(37271))
-                Form1.ASKRELE[7] = 8;
+                Form1.ASKRELE[NumericConstants.GetInt(7)] = (byte)NumericConstants.GetInt(8);
             else
-                Form1.ASKRELE[7] = 6;
+                Form1.ASKRELE[NumericConstants.GetInt(7)] = (byte)NumericConstants.GetInt(6);
             // The injector number is sent as a byte, so it must be within 0 to 255.
-            Form1.ASKRELE[8] = (byte)INIETTORE_DA_TESTARE;
+            Form1.ASKRELE[NumericConstants.GetInt(8)] = (byte)INIETTORE_DA_TESTARE;
 
             // Without a KEB inverter, bit 4 alone runs the pump. With KEB, the pump direction
             // selects either DRV_OUT1 bit 6 or DRV_OUT2 bit 4, never both.

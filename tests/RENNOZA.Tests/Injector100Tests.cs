@@ -109,6 +109,8 @@ public class Injector100Tests : IDisposable
         for (int t = 0; t < 40 && Form1.TESTINCORSO_INIETTORE; t++)
         {
             Banco.Call("timer1_Tick", null, EventArgs.Empty);
+            // The relay frame (bytes 1 to 4 under its checksum) selects injector 1.
+            if (t == 0) Assert.Equal(1, Form1.ASKRELE[4]);
             Banco.Call("timer1sec_Tick", null, EventArgs.Empty);
         }
 
