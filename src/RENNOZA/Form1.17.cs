@@ -95,9 +95,9 @@ namespace RENNOZA
                 else if ((MACHINE.ToUpper() == "UNITECSD") || (MACHINE.ToUpper() == "UNITECSD+"))
                 {
                     Injector100.label_newcode.Text = Conn_C3I.CODICE_TROVATO;
-                    // Slots 0 to 5 map to label_c1 to label_c6, taken from INIETTORE_DATESTARE
-                    // minus 2. Any other value fills only label_newcode.
-                    switch (INIETTORE_DATESTARE - 2)
+                    // Slots 1 to 6 map to label_c1 to label_c6, taken from INIETTORE_DATESTARE
+                    // minus 1. Any other value fills only label_newcode.
+                    switch (INIETTORE_DATESTARE - 1)
                     {
                         case 0:
                             Injector100.label_c1.Text = Conn_C3I.CODICE_TROVATO;
