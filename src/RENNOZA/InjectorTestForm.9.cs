@@ -9,7 +9,8 @@ namespace RENNOZA
     {
         public void TEST_LOWSPEED()
         {
-            switch (FASE_TEST)
+            // StartTest and the other steps start a test at FASE_TEST 1, which is phase 200 here.
+            switch (FASE_TEST + 199)
             {
                 case 201:
                     {
@@ -183,7 +184,7 @@ namespace RENNOZA
                             // here, when the measurement ends.
                             Form1.PCINFO1.bit0 = false;
                             RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] = Form1.storagedata.fluxinj;
-                            ResultsList.Items[INDICE_TEST].SubItems[8].Text = Form1.storagedata.fluxinj.ToString("#0.00");
+                            ResultsList.Items[INDICE_TEST].SubItems[2].Text = Form1.storagedata.fluxinj.ToString("#0.00");
                             // Step 2 is the first measurement after a completed result has set the
                             // step back to 1. Its flow is kept so the Delphi report can show the
                             // initial and the final flow.
@@ -192,9 +193,9 @@ namespace RENNOZA
                                 Form1.common.portata_iniziale = Form1.storagedata.fluxinj.ToString("#0.00");
                             }
 
-                            // Each measurement advances the report row by 2, so results never
+                            // Each measurement advances the report row by 1, so results never
                             // overwrite an earlier row for this injector.
-                            Form1.riga_report[INIETTORE_DA_TESTARE] += 2;
+                            Form1.riga_report[INIETTORE_DA_TESTARE] += 1;
                             Form1.datatest[INIETTORE_DA_TESTARE,
                                 Form1.riga_report[INIETTORE_DA_TESTARE]].nometest =
                                 "Fuel Delivery";
@@ -213,13 +214,13 @@ namespace RENNOZA
                                 if (RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] >= sogliamin
                                     && RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] <= sogliamax)
                                 {
-                                    ResultsList.Items[INDICE_TEST].SubItems[9].Text = "PASSED";
+                                    ResultsList.Items[INDICE_TEST].SubItems[3].Text = "PASSED";
                                     Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].esito
                                         = "PASSED";
                                 }
                                 else
                                 {
-                                    ResultsList.Items[INDICE_TEST].SubItems[9].Text = "NOT PASSED";
+                                    ResultsList.Items[INDICE_TEST].SubItems[3].Text = "NOT PASSED";
                                     Form1.datatest[INIETTORE_DA_TESTARE,
                                             Form1.riga_report[INIETTORE_DA_TESTARE]].esito
                                         = "NOT PASSED";
@@ -327,13 +328,13 @@ namespace RENNOZA
                                             {
                                                 stato_test[INDICE_TEST] = "End (COMPLETED)";
                                                 ResultsList.Items[INDICE_TEST].BackColor = System.Drawing.Color.LightSkyBlue;
-                                                ResultsList.Items[INDICE_TEST].SubItems[8].Text
+                                                ResultsList.Items[INDICE_TEST].SubItems[2].Text
                                                     = Form1.storagedata.fluxinj.ToString("#0.00");
                                                 // Ixdalin coding is decided in one measurement. Both
                                                 // outcomes reset the step to 1, so the next cycle
                                                 // starts again with zero correction.
                                                 STEP_ATTUALE = 1;
-                                                ResultsList.Items[INDICE_TEST].SubItems[10].Text = "CODED";
+                                                ResultsList.Items[INDICE_TEST].SubItems[4].Text = "CODED";
                                                 Form1.datatest[INIETTORE_DA_TESTARE,
                                                         Form1.riga_report[INIETTORE_DA_TESTARE]].esito
                                                     = "CODED";
@@ -343,10 +344,10 @@ namespace RENNOZA
                                                 stato_test[INDICE_TEST] = "End (COMPLETED)";
                                                 ResultsList.Items[INDICE_TEST].BackColor = System.Drawing.Color.LightSkyBlue;
                                                 CODING_IMPOSSIBLE[INIETTORE_DA_TESTARE] = true;
-                                                ResultsList.Items[INDICE_TEST].SubItems[8].Text
+                                                ResultsList.Items[INDICE_TEST].SubItems[2].Text
                                                     = Form1.storagedata.fluxinj.ToString("#0.00");
                                                 STEP_ATTUALE = 1;
-                                                ResultsList.Items[INDICE_TEST].SubItems[10].Text = "CODING IMPOSSIBLE";
+                                                ResultsList.Items[INDICE_TEST].SubItems[4].Text = "CODING IMPOSSIBLE";
                                                 Form1.datatest[INIETTORE_DA_TESTARE,
                                                         Form1.riga_report[INIETTORE_DA_TESTARE]].esito
                                                     = "CODING IMPOSSIBLE";
@@ -377,9 +378,9 @@ namespace RENNOZA
                                                 stato_test[INDICE_TEST] = "End (COMPLETED)";
                                                 ResultsList.Items[INDICE_TEST].BackColor = System.Drawing.Color.LightSkyBlue;
                                                 STEP_ATTUALE = 1;
-                                                ResultsList.Items[INDICE_TEST].SubItems[8].Text
+                                                ResultsList.Items[INDICE_TEST].SubItems[2].Text
                                                     = Form1.storagedata.fluxinj.ToString("#0.00");
-                                                ResultsList.Items[INDICE_TEST].SubItems[10].Text = "CODED";
+                                                ResultsList.Items[INDICE_TEST].SubItems[4].Text = "CODED";
                                                 Form1.datatest[INIETTORE_DA_TESTARE,
                                                         Form1.riga_report[INIETTORE_DA_TESTARE]].esito
                                                     = "CODED";
@@ -406,12 +407,13 @@ namespace RENNOZA
                                 stato_test[INDICE_TEST] = "End (COMPLETED)";
                                 ResultsList.Items[INDICE_TEST].BackColor = System.Drawing.Color.LightSkyBlue;
                                 STEP_ATTUALE = 1;
-                                ResultsList.Items[INDICE_TEST].SubItems[8].Text = Form1.storagedata.fluxinj.ToString("#0.00");
+                                ResultsList.Items[INDICE_TEST].SubItems[2].Text = Form1.storagedata.fluxinj.ToString("#0.00");
                             }
 
-                            // This is set after FASE_TEST = 2 above in the same block, so 200 is
-                            // the value that stands and the state machine always returns to setup.
-                            FASE_TEST = 200;
+                            // This is set after FASE_TEST = 2 above in the same block, so 1 (phase
+                            // 200) is the value that stands and the state machine always returns to
+                            // setup.
+                            FASE_TEST = 1;
                         }
 
                         break;

@@ -74,7 +74,7 @@ public class Injector100Tests : IDisposable
     }
 
     [Fact]
-    public void AMaximumFlowTestOnSlotOneRunsOnTheSimulatedBenchAndIsReported()
+    public void MaximumFlowAndLowSpeedTestsOnSlotOneRunOnTheSimulatedBenchAndAreReported()
     {
         InjectorTestForm w = finestra;
         // The operator picks the brand's parameter file (init_params_rennoza_cod\DEMO\DEMO.prp1);
@@ -95,10 +95,12 @@ public class Injector100Tests : IDisposable
         Assert.True(w.INIETTORE_INSTALLATO[1]);
         Assert.Equal(60f, Form1.datitest[1, 1].NominalFlow);
         // The slot's list names its tests by hidden strings (da_cercare, the name prefixes), so only
-        // its first entry is there; the operator's pick of the file's first test is put in here.
+        // its first entry is there; the operator's pick of the file's maximum-flow and low-speed
+        // tests is put in here.
         CheckedListBox prove = Campo<CheckedListBox>(w, "CodeCheckList1");
         prove.SetItemChecked(0, false);
         prove.Items.Add("VMA", true);
+        prove.Items.Add("BAS", true);
         Call(w, "RefreshTestListIfIdle", null, EventArgs.Empty);
 
         Call(w, "StartTest", null, EventArgs.Empty);
@@ -106,7 +108,7 @@ public class Injector100Tests : IDisposable
         Assert.Equal(1, w.INIETTORE_DA_TESTARE);
 
         Form1.SIMULATOR_INJ = 58.5f;
-        for (int t = 0; t < 40 && Form1.TESTINCORSO_INIETTORE; t++)
+        for (int t = 0; t < 80 && Form1.TESTINCORSO_INIETTORE; t++)
         {
             Banco.Call("timer1_Tick", null, EventArgs.Empty);
             // The relay frame (bytes 1 to 4 under its checksum) selects injector 1.
@@ -116,15 +118,21 @@ public class Injector100Tests : IDisposable
 
         Assert.False(Form1.TESTINCORSO_INIETTORE);
         Assert.Equal(58.5f, w.RISULTATO_TEST[1, 1]);
-        ListViewItem riga = Campo<ListView>(w, "ResultsList").Items[0];
-        Assert.Equal("58.5", riga.SubItems[2].Text);
+        Assert.Equal(58.5f, w.RISULTATO_TEST[1, 3]);
+        ListView righe = Campo<ListView>(w, "ResultsList");
+        Assert.Equal("58.5", righe.Items[0].SubItems[2].Text);
+        Assert.Equal("58.50", righe.Items[1].SubItems[2].Text);
+        Assert.Equal("NOT PASSED", righe.Items[1].SubItems[3].Text);
         // The slot shows the opening time (MOSTRA_TEMPO_DI_APERTURA: the file's kind is told by
-        // hidden strings), five digits.
-        Assert.Equal("01000", w.label_tempoapertura.Text);
+        // hidden strings), the last test's in five digits.
+        Assert.Equal("00800", w.label_tempoapertura.Text);
         // The report tab's button of slot 1 points the report at it.
         Call(w, "RefreshReportForInjector1", null, EventArgs.Empty);
         Assert.Equal("1", w.classeReportInj.INJ_CURRENT);
         Assert.Equal("58.5", w.classeReportInj.inj1_1_valoritest);
+        Assert.Equal("Fuel Delivery", w.classeReportInj.inj1_2_nometest);
+        Assert.Equal("3.92 to 4.08 g/min", w.classeReportInj.inj1_2_valorinominali);
+        Assert.Equal("NOT PASSED", w.classeReportInj.inj1_2_esito);
     }
 
     // Slot 5 lists, after its header, the file's tests named PRESS... or BARIm... that have a set
