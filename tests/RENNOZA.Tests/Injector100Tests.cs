@@ -48,6 +48,7 @@ public class Injector100Tests : IDisposable
         Banco.Finestra().buffer_tempo_risposta = new int[24];
         Form1.SERIAL = "0";
         Form1.SIMULATORE = true;
+        // LAMBDAG2IT starts with heating off; StartTest needs it on (F1).
         Form1.TERMOREGOLAZIONE = true;
         Form1.POMPASELEZIONATABOOL = true;
         Form1.BLOCCA_COMUNICAZIONI = false;
