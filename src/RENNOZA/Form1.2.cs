@@ -953,7 +953,7 @@ namespace RENNOZA
         public static bool VISUALIZZAGRAFICO_POMPA ;
 
         public static bool NONCOMUNICARE;
-       public static string POMPASELEZIONATAMARCA;
+       public static string POMPASELEZIONATAMARCA = "Not Available";
        public static string POMPASELEZIONATAMODELLO;
         public static string TESTATTUALE;
         public static string LINGUA;

@@ -109,7 +109,7 @@ namespace RENNOZA
         {
             // The first two checks refuse silently, only setting the phrase. The later ones also
             // show a message box.
-            if (Form1.datipompa.DRV_FileName == "")
+            if (string.IsNullOrEmpty(Form1.datipompa.DRV_FileName))
             {
                 Form1.frase = Form1.frasedadire.att_non_si_puo;
                 return;

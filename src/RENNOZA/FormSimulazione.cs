@@ -58,13 +58,15 @@ namespace RENNOZA
         {
             if (this.textBox1.Text != "")
             {
-                Form1.SIMULATOR_PUMP = System.Convert.ToSingle(this.textBox1.Text);
+                Form1.SIMULATOR_PUMP = this.flow_pump = System.Convert.ToSingle(this.textBox1.Text);
                 Form1.storagedata.fluxpompa = Form1.SIMULATOR_PUMP;
+                this.label_pump.Text = this.flow_pump.ToString(EmbeddedStringTable.LookupString(63144));
             }
             if (this.textBox2.Text != "")
             {
-                Form1.SIMULATOR_INJ = System.Convert.ToSingle(this.textBox2.Text);
+                Form1.SIMULATOR_INJ = this.flow_inj = System.Convert.ToSingle(this.textBox2.Text);
                 Form1.storagedata.fluxinj = Form1.SIMULATOR_INJ;
+                this.label_inj.Text = this.flow_inj.ToString(EmbeddedStringTable.LookupString(63142));
             }
         }
 

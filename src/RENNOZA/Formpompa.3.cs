@@ -446,7 +446,7 @@ namespace RENNOZA
 			Form1.datipompa.PumpCode = null;
 			Form1.datipompa.PumpType = null;
 			Form1.datipompa.PressureControl = null;
-			Form1.datipompa.PumpDirection = null;
+			Form1.datipompa.PumpDirection = "";
 			Form1.datipompa.WorkingTemperature = 0;
 			Form1.datipompa.InnerVolume = 0;
 			Form1.datipompa.RegulatorType = null;

@@ -96,6 +96,18 @@ public class DrvFreeTests : IDisposable
     }
 
     [Fact]
+    public void ContinuityStartRefusesAPumpWithoutDrvFile()
+    {
+        // No DRV file named, as the start leaves it: no continuity steps to time.
+        Form1.datipompa.DRV_FileName = null;
+        Form1.POMPASELEZIONATABOOL = Form1.TERMOREGOLAZIONE = true;
+        Form1.testdrv_continuity[1] = new Form1.TESTDRV_CONTINUITY();
+        Run(Form1.formtestdrv, "buttonSTART_CONTINUITA_Click", null, EventArgs.Empty);
+        Assert.False(Form1.TESTINCORSO || Form1.STARTTESTCONTINUITA);
+        Assert.Equal(Form1.frasedadire.att_non_si_puo, Form1.frase);
+    }
+
+    [Fact]
     public void WithoutDriverRepliesTheContinuityHasNoOutcome()
     {
         // Simulator mode: no driver board answers, all three counters stay 0, no outcome wins.
@@ -226,6 +238,12 @@ public class DrvFreeTests : IDisposable
             Run(Form1.formsimulazione, "label_piu_pompa_Click", null, EventArgs.Empty);
             Banco.Call("timer1sec_Tick", null, EventArgs.Empty);
             Assert.Equal(46.6f, Form1.storagedata.fluxpompa, 3);
+            // A flow typed in its box and set with its button is the one its + raises.
+            Campo<TextBox>(Form1.formsimulazione, "textBox1").Text = "40";
+            Run(Form1.formsimulazione, "Button1_Click", null, EventArgs.Empty);
+            Run(Form1.formsimulazione, "label_piu_pompa_Click", null, EventArgs.Empty);
+            Assert.Equal(40.5f, Form1.SIMULATOR_PUMP, 3);
+            Assert.Equal("40.5", Form1.formsimulazione.label_pump.Text);
         }
         finally
         {

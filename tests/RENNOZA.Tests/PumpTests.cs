@@ -21,6 +21,7 @@ public class PumpTests : IDisposable
         pompa.parameters = new List<ReportParameter>();
         pompa.reportpompa = new ReportPompa();
         Form1.fm = Form1.fm ?? new Form_movie_speed();
+        Form1.fip = Form1.fip ?? new FormFotoInstallazionePompa();
         Form1.MACHINE = "MORELLO";
         Form1.SIMULATORE = true;
         Form1.datipompa = new Form1.DATIPOMPA { Manufacturer = "DEMO", PumpEquipment = "I-EDC", estensione = "" };
@@ -30,14 +31,43 @@ public class PumpTests : IDisposable
 
     public void Dispose()
     {
-        Form1.SIMULATORE = Form1.TESTINCORSO = Form1.TESTINCORSO_POMPA = false;
+        Form1.SIMULATORE = Form1.TESTINCORSO = Form1.TESTINCORSO_POMPA = Form1.aggiorna_verso_pompa = false;
         Form1.PRESSIONEDAOTTENERE = 0;
     }
 
     object Call(string name, params object[] args) =>
         typeof(Formpompa).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(pompa, args);
 
-    ListView Lista(string name) => (ListView)typeof(Formpompa).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pompa);
+    T Campo<T>(string name) => (T)typeof(Formpompa).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(pompa);
+
+    ListView Lista(string name) => Campo<ListView>(name);
+
+    // The make as the list would show it, leading from StartupPath (the test host's folder here)
+    // to the shipped files beside the tests: the pump file is StartupPath\<make>_<model>.
+    static string MarcaAccanto() =>
+        string.Concat(System.Linq.Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+
+    [Fact]
+    public void ConfirmedDemoPumpSurvivesTheSecondTick()
+    {
+        Form1.POMPASELEZIONATABOOL = false;
+        Form1.datipompa.PumpDirection = "CW";   // an earlier pump's
+        Form1.SERIAL = "0";                     // the shipped calibration's bench serial
+        ListBox marche = Campo<ListBox>("listBox1"), modelli = Campo<ListBox>("listBox2");
+        marche.Items.Clear();
+        marche.Items.Add(MarcaAccanto() + "/DEMO");
+        marche.SelectedIndex = 0;
+        modelli.Items.Add("DEMO_PUMP.txt");
+        modelli.SelectedIndex = 0;            // reads the DEMO pump file
+        // Confirmed as during a test, which skips the dump file the test host's folder has no room for.
+        Form1.TESTINCORSO = true;
+        Call("ConfirmPumpSelection", null, EventArgs.Empty);
+        Form1.TESTINCORSO = false;
+        Assert.True(Form1.POMPASELEZIONATABOOL && Form1.aggiorna_verso_pompa);
+
+        Banco.Call("timer1sec_Tick", null, EventArgs.Empty);
+        Assert.EndsWith("/DEMO_DEMO_PUMP.txt", Banco.Campo<Label>("labelpompaselezionata").Text);
+    }
 
     [Fact]
     public void StartHandsTheListToTheBenchTimer()
