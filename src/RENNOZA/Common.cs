@@ -550,6 +550,27 @@ namespace RENNOZA
                             Form1.datiiniettore[0].OffTime = Form1.convertipunti(spezzato2);
                             break;
 
+                        //CASO CODICI DEL TELLEVEX
+                        case "CodeDistance":
+                            Form1.datiiniettore[0].CodeDistance = System.Convert.ToInt32(spezzato2);
+                            break;
+
+                        case "CodeFluid":
+                            Form1.datiiniettore[0].CodeFluid = System.Convert.ToInt32(spezzato2);
+                            break;
+
+                        case "CodeDiameter":
+                            Form1.datiiniettore[0].CodeDiameter = System.Convert.ToInt32(spezzato2);
+                            break;
+
+                        case "CodeFilter":
+                            Form1.datiiniettore[0].CodeFilter = System.Convert.ToInt32(spezzato2);
+                            break;
+
+                        case "CodeSlope":
+                            Form1.datiiniettore[0].CodeSlope = System.Convert.ToInt32(spezzato2);
+                            break;
+
                         //CASO MAX INRUSHTIME
                         case "MaxInRushTime":
                             Form1.datiiniettore[0].MaxInRushTime = System.Convert.ToInt32(spezzato2);

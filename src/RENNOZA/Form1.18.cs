@@ -367,6 +367,11 @@ namespace RENNOZA
 			public float OffTime;
 			public float TotalPulseTime;
 			public float MaxInRushTime;
+			public int CodeDistance;
+			public int CodeFluid;
+			public int CodeDiameter;
+			public int CodeFilter;
+			public int CodeSlope;
 
 			/// <summary>
 			/// Each prefix below (Leakage_, BackFlow_, BackFlow2_, PreInjection_ and so on) groups

@@ -862,6 +862,11 @@ namespace RENNOZA
         public static int R0;
         public static int Z_flow;
         public static float K_flow;
+        public static float KDRVATTRIB;
+        public static int ZDRVATTRIB;
+        public static int KADCDRV;
+        public static int TOLLERANZAPRESSIONE;
+        public static int PRESSIONE_RAIL_TOLL;
         public static double PID_P;
         public static double PID_I;
         public static double PID_D;

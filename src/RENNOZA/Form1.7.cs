@@ -161,6 +161,29 @@ namespace RENNOZA
                         K_flow = Convert.ToSingle(lettura[1]);
                         break;
 
+                    case "ZDRVATTRIB":
+                        ZDRVATTRIB = Convert.ToInt32(lettura[1]);
+                        break;
+
+                    case "KDRVATTRIB":
+                        // bisogna ovviare al problema della virgola separatore
+                        lettura[1] = lettura[1].Replace(",", separatore + "");
+                        lettura[1] = lettura[1].Replace(".", separatore + "");
+                        KDRVATTRIB = Convert.ToSingle(lettura[1]);
+                        break;
+
+                    case "KADCDRV":
+                        KADCDRV = Convert.ToInt32(lettura[1]);
+                        break;
+
+                    case "TOLLERANZAPRESSIONE":
+                        TOLLERANZAPRESSIONE = Convert.ToInt32(lettura[1]);
+                        break;
+
+                    case "PRESSIONE_RAIL_TOLL":
+                        PRESSIONE_RAIL_TOLL = Convert.ToInt32(lettura[1]);
+                        break;
+
                     case "SLEEP1":
                         SLEEP1 = Convert.ToInt32(lettura[1]);
                         break;

@@ -195,7 +195,7 @@ namespace RENNOZA
                     // KADCDRV. For example, with KDRVATTRIB 2, ZDRVATTRIB 10, KADCDRV 4 and
                     // current 25: (50 + 10) / 4 = 15. The cast drops the fraction, and results
                     // outside 0–255 do not saturate.
-                    inviati = (((float)NumericConstants.GetFloat(57) * ValoreDaInviare) + (float)NumericConstants.GetFloat(58)) / (float)NumericConstants.GetFloat(59);
+                    inviati = (((float)Form1.KDRVATTRIB * ValoreDaInviare) + (float)Form1.ZDRVATTRIB) / (float)Form1.KADCDRV;
                     // The value goes into ASKDRV[10] before bit2 is raised. Case 2 writes its
                     // value before clearing the bit, so keep both orders.
                     Form1.ASKDRV[10] = (byte)inviati;
@@ -234,7 +234,7 @@ namespace RENNOZA
                         // necessarily 0.
                         ACQUISISCI_CONTINUITA = false;
                         ValoreDaInviare = 0F;
-                        inviati = (((float)NumericConstants.GetFloat(57) * ValoreDaInviare) + (float)NumericConstants.GetFloat(58)) / (float)NumericConstants.GetFloat(59);
+                        inviati = (((float)Form1.KDRVATTRIB * ValoreDaInviare) + (float)Form1.ZDRVATTRIB) / (float)Form1.KADCDRV;
                         Form1.ASKDRV[10] = (byte)inviati;
                         Form1.PCINFO2.bit2 = false;
                         Form1.FASE_CONTINUITY = 0;

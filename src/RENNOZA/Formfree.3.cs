@@ -523,7 +523,7 @@ namespace RENNOZA
 				this.picture_SEL_POMPA.Image = null;
 				return;
 			}
-			// Image.FromFile throws if the file is missing.
+			// Reading the picture throws if the file is missing.
 			this.picture_SEL_POMPA.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + "\\RENNOZA_SX.png"));
 			// Choosing the pump here clears every injector selection, so no injector stays
 			// selected alongside it.

@@ -52,8 +52,7 @@ namespace RENNOZA
         private void ApplyPilotDrvMode(object sender, EventArgs e)
         {
             PILOTA_HP2_CON_DENSO = (NumericConstants.GetInt(1) != 0);
-            // Image.FromFile throws if the bitmap is missing from the startup folder, and the file
-            // stays locked while the image is in use.
+            // Reading the bitmap throws if it is missing from the startup folder.
             pictureBox_pilot_drv.Image = Image.FromStream(System.IO.File.OpenRead(Application.StartupPath + @"\drv_sel.bmp"));
             pictureBox_pilot_denso.Image = null;
             this.gaugerpo1.LinearGauges[NumericConstants.GetInt(1)].Pointers[NumericConstants.GetInt(1)].Value = NumericConstants.GetDouble(2);

@@ -428,7 +428,7 @@ namespace RENNOZA
             Form1.TESTINCORSO_INIETTORE = false;
             Form1.QUANTOMANCA = 0;
             Form1.VISUALIZZAGRAFICO = false;
-            Form1.PRESSIONEDAOTTENERE = 0f;
+            Form1.PRESSIONEDAOTTENERE = TaldavoLib.common.NIENTE_POMPE; // 2
             Form1.VELOCITA = 0;
             this.dialogbox = false;
             Form1.fm.panel1.Parent = Form1.fm;             //analogdigitalpanelettronica
@@ -467,7 +467,7 @@ namespace RENNOZA
             Form1.DRV_OUT2.bit2 = false;
             Form1.DRV_OUT2.bit3 = false;
             Form1.DRV_OUT2.bit6 = false;
-            Form1.PRESSIONEDAOTTENERE = 0f;
+            Form1.PRESSIONEDAOTTENERE = TaldavoLib.common.NIENTE_POMPE;
             // Both inverter types clear bit 4. The KEB inverter also uses DRV_OUT1 bit 6 for the
             // other pump direction, so that bit is cleared too.
             if (Form1.INVERTER_KEB == false)
@@ -589,12 +589,12 @@ namespace RENNOZA
 
             // Aggiornamento del parametro di FLOWDIVISOR da un valore di Default (pari a -1) ad un valore impostato dal DB (gestione GETTEST)
             if (Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor == -1)
-                Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor = (short)0x2710;
+                Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor = (short)TaldavoLib.COSTANTI.FlowDivisor;
             Form1.TEST_FLOWDIVISOR = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor;
 
             // Aggiornamento del parametro INJECTIONRATE
             if (Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate == 0)
-                Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate = (Int16)0x78;
+                Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate = (Int16)TaldavoLib.common.FrequencyInjectionRate;
             Form1.INJECTIONRATE_ATTUALE = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate;
 
             Form1.VELOCITA = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].MotorSpeed;

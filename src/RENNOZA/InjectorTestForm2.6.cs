@@ -136,7 +136,7 @@ namespace RENNOZA
 						break;
 					}
 
-					if(Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16)  || Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))
+					if(Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE - Form1.TOLLERANZAPRESSIONE  || Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE + Form1.TOLLERANZAPRESSIONE)
 		            {
 		               StatusLabel.Visible = true;
 						FASE_TEST ++;
@@ -145,7 +145,7 @@ namespace RENNOZA
 		            {
 		            	if(Form1.QUANTOMANCA < Form1.datitest[INIETTORE_DA_TESTARE,TEST_DA_ESEGUIRE].AdjustingTime)
 		            	{
-		            		if(Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16)  || Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))
+		            		if(Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE - Form1.TOLLERANZAPRESSIONE  || Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE + Form1.TOLLERANZAPRESSIONE)
 		                    {
 		                         stato_test[INDICE_TEST] = "Pressure Drop";
 		                         StatusLabel.Visible = false;

@@ -231,7 +231,7 @@ namespace RENNOZA
                         if (STEP_ATTUALE == 0)
                         {
                             chart1.Visible = false;
-                            msg = "ROTATION SPEED AT " + Form1.VELOCITA + " RPM" + Environment.NewLine + "RAISE MACHINE PRESSURE TO " + Form1.PRESSIONEDAOTTENERE + " BAR" + Environment.NewLine + "MAX ACCEPT. ERROR (CLOSE INJ. -> START TEST) +-" + NumericConstants.GetDouble(16) + " BAR";
+                            msg = "ROTATION SPEED AT " + Form1.VELOCITA + " RPM" + Environment.NewLine + "RAISE MACHINE PRESSURE TO " + Form1.PRESSIONEDAOTTENERE + " BAR" + Environment.NewLine + "MAX ACCEPT. ERROR (CLOSE INJ. -> START TEST) +-" + Form1.PRESSIONE_RAIL_TOLL + " BAR";
                             Form1.fm.SetMeggage(msg);
                             Form1.fm.panel1.Parent = panel1;
                             Form1.fm.panel1.Location = new Point(2, 44);

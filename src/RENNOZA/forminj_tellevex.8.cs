@@ -207,10 +207,10 @@ public partial class forminj_tellevex:Form
                 // ASKINJ is a byte frame. A 16-bit value is split into a high byte (/256) and a
                 // low byte (%256). For example, an InjectionRate of 12.5 gives 1250, which is high
                 // 4 and low 226.
-                Form1.ASKINJ[6]=(byte)NumericConstants.GetInt(19);
-                    if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer== "IXDALIN") Form1.ASKINJ[7] =(byte)NumericConstants.GetInt(8);
+                Form1.ASKINJ[6]=(byte)Form1.datiiniettore[INIETTORE_DA_TESTARE].CodeDistance;
+                    if (Form1.datiiniettore[INIETTORE_DA_TESTARE].Manufacturer== "IXDALIN") Form1.ASKINJ[7] =(byte)Form1.datiiniettore[INIETTORE_DA_TESTARE].CodeFluid;
                     else Form1.ASKINJ[7] = (byte)0;
-				Form1.ASKINJ[8]=(byte)NumericConstants.GetInt(2); 
+				Form1.ASKINJ[8]=(byte)Form1.datiiniettore[INIETTORE_DA_TESTARE].CodeDiameter; 
                 Form1.ASKINJ[9]=(byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage*100); 
                 Form1.ASKINJ[10]=(byte)((Form1.datitest[INIETTORE_DA_TESTARE,TEST_DA_ESEGUIRE].InjectionRate*100)/256);
 				Form1.ASKINJ[5]=(byte)((Form1.datitest[INIETTORE_DA_TESTARE,TEST_DA_ESEGUIRE].InjectionRate*100)%256); 
@@ -230,9 +230,9 @@ public partial class forminj_tellevex:Form
 				} 
 				else 
 				{
-					Form1.ASKINJ[6]=(byte)NumericConstants.GetInt(15);
-					Form1.ASKINJ[7]=(byte)NumericConstants.GetInt(6); 
-					Form1.ASKINJ[8]=(byte)NumericConstants.GetInt(2); 
+					Form1.ASKINJ[6]=(byte)Form1.datiiniettore[INIETTORE_DA_TESTARE].CodeFilter;
+					Form1.ASKINJ[7]=(byte)Form1.datiiniettore[INIETTORE_DA_TESTARE].CodeSlope; 
+					Form1.ASKINJ[8]=(byte)Form1.datiiniettore[INIETTORE_DA_TESTARE].CodeDiameter; 
                 Form1.ASKINJ[9]=(byte)(Form1.datiiniettore[INIETTORE_DA_TESTARE].HighVoltage*100); 
                 Form1.ASKINJ[10]=(byte)((Form1.datitest[INIETTORE_DA_TESTARE,TEST_DA_ESEGUIRE].InjectionRate*100)/256);
                 Form1.ASKINJ[5]=(byte)((Form1.datitest[INIETTORE_DA_TESTARE,TEST_DA_ESEGUIRE].InjectionRate*100)%256); 

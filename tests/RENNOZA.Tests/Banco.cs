@@ -33,6 +33,14 @@ static class Banco
         return finestra;
     }
 
+    // A value of the shipped calibration file, which the start reads from beside the program.
+    public static string Taratura(string key)
+    {
+        foreach (string line in System.IO.File.ReadAllLines(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "newtaratura.dll")))
+            if (line.Split('=')[0].Trim() == key) return line.Split('=')[1].Trim();
+        return null;
+    }
+
     public static Form1 Finestra()
     {
         if (banco != null) return banco;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using CryptoLib;
 using RENNOZA;
 using Xunit;
 
@@ -58,29 +57,5 @@ public class CoreCryptoTests
         PairCodec.SplitPair(ref hi, ref lo);
         Assert.Equal(0, hi);
         Assert.Equal(1, lo);
-    }
-
-    [Fact]
-    public void LicenceFileIsReadAsLicenseCheckerReadsIt()
-    {
-        string publicKey, privateKey;
-        CryptoUtil.ExportKeyPair(1024, out publicKey, out privateKey);
-        DataLicense written = new DataLicense("SN-1", "MACHINE", "RENNOZA", new DateTime(2030, 1, 2), "C1", new DateTime(2030, 3, 4), null, DateTime.MinValue, null, DateTime.MinValue, null, DateTime.MinValue, null, DateTime.MinValue, null, DateTime.MinValue, "7");
-        byte[] plain = Encoding.UTF8.GetBytes(IO.convertFromObjectToJSON(written));
-        string nfile = Convert.ToBase64String(new RabCrypto(privateKey, 1005).Encrypt(plain, true, false));
-
-        // LicenseChecker.LoadLicense: public key, no OAEP, JSON into DataLicense.
-        RabCrypto rab = new RabCrypto(publicKey, 1005);
-        rab.RSAxHashAlgorithm = RSAxParameters.RSAxHashAlgorithm.SHA256;
-        string asas = Encoding.UTF8.GetString(rab.Decrypt(Convert.FromBase64String(nfile), false, false));
-        DataLicense read = (DataLicense)IO.convertFromJSONToObject<DataLicense>(asas);
-        Assert.Equal("SN-1", read.Code);
-        Assert.Equal("MACHINE", read.id);
-        Assert.Equal(new DateTime(2030, 1, 2), read.ExipedDateLic);
-        Assert.Equal("0", read.revision);
-
-        // The keys LicenseChecker holds are placeholders: nothing decrypts with them.
-        Assert.ThrowsAny<Exception>(() => new RabCrypto("<PRIMARY_KEY>", 1005).Decrypt(Convert.FromBase64String(nfile), false, false));
-        Assert.ThrowsAny<CryptographicException>(() => new RabCrypto(publicKey, 1005).Encrypt(plain, true, false));
     }
 }

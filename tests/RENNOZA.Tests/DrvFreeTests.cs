@@ -55,6 +55,10 @@ public class DrvFreeTests : IDisposable
         Formdrv drv = Form1.formtestdrv;
         // Step 1 of the DRV file: 1000 mA, 1 × 50 ms wait, 2 × 50 ms measure.
         Form1.testdrv_continuity[1] = new Form1.TESTDRV_CONTINUITY { DRV_Current = 1000, WaitingTime = 1, MeasurementTime = 2 };
+        // The coil current's calibration, as the start reads it.
+        Form1.KDRVATTRIB = float.Parse(Banco.Taratura("KDRVATTRIB"));
+        Form1.ZDRVATTRIB = int.Parse(Banco.Taratura("ZDRVATTRIB"));
+        Form1.KADCDRV = int.Parse(Banco.Taratura("KADCDRV"));
         // What START sets before its pressed-button picture.
         Form1.CURRENT_TEST_CONTINUITY = 1;
         Form1.FASE_CONTINUITY = 0;
@@ -64,7 +68,8 @@ public class DrvFreeTests : IDisposable
         drv.progress1.Maximum = 2 * 8;
 
         Tick();
-        // (255 × 1000 mA + 1024) / 2000 → 128 on the driver output, bit2 switches it on.
+        // (KDRVATTRIB 255 × 1000 mA + ZDRVATTRIB 1024) / KADCDRV 2000 → 128 on the driver output,
+        // bit2 switches it on.
         Assert.Equal(128, Form1.ASKDRV[10]);
         Assert.True(Form1.PCINFO2.bit2);
         Run(drv, "timer1_Tick", null, EventArgs.Empty);   // the wait is over
