@@ -155,6 +155,8 @@ class LicenseChecker
     public  int GetRemainingDays()
     {
         int results = -1;
+        // Every refusal shows the machine id, whatever the licence file holds.
+        LicenseChecker.MachineId = GetMachineId();
         if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\license.txt") == true)
         {
             string nfile = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + @"\license.txt");
@@ -244,7 +246,6 @@ class LicenseChecker
         }
         else
         {
-            LicenseChecker.MachineId = GetMachineId();
             MessageBox.Show("Enter License"+ GetMachineId(), "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             results = -1;
         }

@@ -475,6 +475,12 @@ namespace RENNOZA
             abilitaopzioniutente();
         }
 
+        // The supervisor password is changed from the supervisor level.
+        private void VoceMenu2_4_Click(object sender, EventArgs e)
+        {
+            formnuovapassword.ShowDialog();
+        }
+
         //-------------VOCE MENU 'OPZIONI'------------------------------
         
         private void VoceMenu3_3_CheckedChanged(object sender, EventArgs e)
@@ -616,6 +622,7 @@ namespace RENNOZA
             // menu
          
             VoceMenu4_2.Enabled = true;
+            VoceMenu2_4.Enabled = true;
             // pannello
             formconfig.groupBox8.Visible = false;
             formconfig.groupBox18.Visible = true;
@@ -647,6 +654,7 @@ namespace RENNOZA
             // menu
             VoceMenu4_2.Enabled = false;
             VoceMenu4_2.Checked = false;
+            VoceMenu2_4.Enabled = false;
             VoceMenu3_3.Enabled = false;
             VoceMenu3_5.Enabled = false;
             VoceMenu3_6.Enabled = false;

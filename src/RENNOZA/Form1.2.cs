@@ -1289,6 +1289,7 @@ namespace RENNOZA
         private ToolStripMenuItem VoceMenu2_1;
         private ToolStripMenuItem VoceMenu2_2;
         private ToolStripMenuItem VoceMenu2_3;
+        private ToolStripMenuItem VoceMenu2_4;
         private ToolStripMenuItem Voce3Menu;
         private ToolStripMenuItem VoceMenu3_3;
         private ToolStripMenuItem VoceMenu3_5;

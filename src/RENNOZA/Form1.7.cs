@@ -84,6 +84,14 @@ namespace RENNOZA
                         PORTACOM2 = lettura[1].ToUpper();
                         break;
 
+                    case "PASS_SUPERVISOR":
+                        PASS_SUPERVISOR = lettura[1];
+                        break;
+
+                    case "PASS_TORTEVIA":
+                        PASS_TORTEVIA = lettura[1];
+                        break;
+
                     case "KF_POMPA":
                         // bisogna ovviare al problema della virgola separatore
                         lettura[1] = lettura[1].Replace(",", separatore + "");
@@ -445,7 +453,7 @@ namespace RENNOZA
         }
 
         // ------codice scrivi_new_taratura -------------
-        private void scrivi_new_taratura()
+        internal static void scrivi_new_taratura()
         {
             // Opens in append mode, so each save adds a new block after the old lines instead of
             // replacing them. Because legge_new_taratura applies lines in order, the newest value

@@ -84,6 +84,7 @@ namespace RENNOZA
             this.VoceMenu2_1 = new System.Windows.Forms.ToolStripMenuItem();
             this.VoceMenu2_2 = new System.Windows.Forms.ToolStripMenuItem();
             this.VoceMenu2_3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.VoceMenu2_4 = new System.Windows.Forms.ToolStripMenuItem();
             this.Voce3Menu = new System.Windows.Forms.ToolStripMenuItem();
             this.VoceMenu3_3 = new System.Windows.Forms.ToolStripMenuItem();
             this.VoceMenu3_5 = new System.Windows.Forms.ToolStripMenuItem();
@@ -243,7 +244,8 @@ namespace RENNOZA
             this.Voce2Menu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.VoceMenu2_1,
             this.VoceMenu2_2,
-            this.VoceMenu2_3});
+            this.VoceMenu2_3,
+            this.VoceMenu2_4});
             this.Voce2Menu.Name = "Voce2Menu";
             // 
             // VoceMenu2_1
@@ -261,6 +263,13 @@ namespace RENNOZA
             // 
             this.VoceMenu2_3.Name = "VoceMenu2_3";
             this.VoceMenu2_3.Click += new System.EventHandler(this.VoceMenu2_3_Click);
+            // 
+            // VoceMenu2_4
+            // 
+            this.VoceMenu2_4.Enabled = false;
+            this.VoceMenu2_4.Name = "VoceMenu2_4";
+            this.VoceMenu2_4.Text = "Password";
+            this.VoceMenu2_4.Click += new System.EventHandler(this.VoceMenu2_4_Click);
             // 
             // Voce3Menu
             // 

@@ -7,7 +7,7 @@ namespace RENNOZA
 {
 	/// <summary>
 	/// Settings window: tabPage1 edits machine and calibration values saved to icona.ini, and
-	/// tabPage2 edits PID values saved to PIDparams.txt.
+	/// tabPage2 edits PID values saved to PID.INI.
 	/// </summary>
 	public class Formconfig : Form
 	{
@@ -159,7 +159,7 @@ namespace RENNOZA
 				text_Kp.Text=text_Kp.Text.Replace(",",separatore);
 			}
 			
-			// All six PID values are parsed before PIDparams.txt is opened. A non-numeric entry
+			// All six PID values are parsed before PID.INI is opened. A non-numeric entry
 			// throws here and leaves the file as it was.
 			float pp=Convert.ToSingle(text_Kp.Text);
 		
@@ -187,11 +187,11 @@ namespace RENNOZA
 			
 			// Opened with append=false, so the file is rewritten in full. It stores the normalized
 			// text, which carries the current culture's separator.
-			StreamWriter cp=new StreamWriter(Application.StartupPath + "\\param\\PIDparams.txt",false);
-			cp.WriteLine("PID_P="+text_Kp.Text);
-			cp.WriteLine("PID_D="+text_Td.Text);
-			cp.WriteLine("PID_I="+text_Ti.Text);
-			cp.WriteLine("PID_T="+text_Ts.Text);
+			StreamWriter cp=new StreamWriter(Application.StartupPath + "\\PID.INI",false);
+			cp.WriteLine("P="+text_Kp.Text);
+			cp.WriteLine("D="+text_Td.Text);
+			cp.WriteLine("I="+text_Ti.Text);
+			cp.WriteLine("T="+text_Ts.Text);
 			cp.WriteLine("SLOPEUP="+text_SlopeUp.Text);
 			cp.WriteLine("SLOPEDOWN="+text_SlopeDown.Text);
 			cp.Flush();
@@ -275,6 +275,7 @@ namespace RENNOZA
 			cfg.WriteLine("Seriale="+textBox_seriale.Text);
 			cfg.WriteLine("LINGUA="+Form1.LINGUA);
 			cfg.WriteLine("MAXBAR_SENSORERAIL="+textbox_railbar.Text);
+			Form1.MAXBAR_SENSORERAIL=Convert.ToInt16(textbox_railbar.Text);
 			// DENSO is written only when radioButton1 is checked. Any other state is saved as
 			// IXDALIN. tabPage1_Enter maps DENSOEXT back onto the same pair.
 			if(radioButton1.Checked)
@@ -403,6 +404,8 @@ namespace RENNOZA
 			cfg.Close(); 
 			Form1.SLEEP1=Convert.ToInt32(textBox_refresh.Text);
 			Form1.INVERT_MINOIL=radioButton4.Checked;
+			// The start reads the calibration file, so the values saved here go there too.
+			Form1.scrivi_new_taratura();
 		}
 
 		/// <summary>
@@ -463,6 +466,13 @@ namespace RENNOZA
                 case "LEV120":
                     {
                         this.radioButton_lev120.Checked = true;
+                        break;
+                    }
+                default:
+                    {
+                        // A bench with no radio of its own keeps none checked, so a save keeps it.
+                        foreach (Control radio in this.groupBox18.Controls)
+                            if (radio is RadioButton) ((RadioButton)radio).Checked = false;
                         break;
                     }
 			}

@@ -49,6 +49,7 @@ static class Banco
         // host's folder here) are built behind their constructors too.
         banco.reportpompa = new ReportPompa();
         banco.formpassword = new Formpassword();
+        banco.formnuovapassword = new FormNuovaPassword();
         banco.formdatiazienda = new Formdatiazienda();
         banco.formconfig = new Formconfig();
         banco.formdiagnostica = new Formdiagnostica();

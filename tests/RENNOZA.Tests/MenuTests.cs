@@ -21,9 +21,11 @@ public class MenuTests
     [Fact]
     public void SupervisorLevelOnlyWithItsPassword()
     {
-        Form1.PASS_SUPERVISOR = "4321";
+        // The supervisor password as the start reads it from the shipped calibration.
+        string shipped = Banco.Taratura("PASS_SUPERVISOR");
+        Form1.PASS_SUPERVISOR = shipped;
         Formpassword dialog = Banco.Campo<Formpassword>("formpassword");
-        string typed = "4321";
+        string typed = shipped;
         // The user types into the dialog and confirms it with OK.
         EventHandler digita = (s, e) =>
         {
@@ -33,12 +35,24 @@ public class MenuTests
         try
         {
             Banco.Call("VoceMenu2_2_Click", null, EventArgs.Empty);
-            Assert.Equal("4321", Form1.passdigitata);
+            Assert.Equal(shipped, Form1.passdigitata);
             Assert.Equal("SuperVisor", Form1.USER);
             Assert.True(Voce("VoceMenu2_2").Checked);
             Assert.True(Voce("VoceMenu4_2").Enabled);
 
-            typed = "1234";
+            // At that level the password can be changed: the old one opens the new one's box.
+            FormNuovaPassword nuova = Banco.Campo<FormNuovaPassword>("formnuovapassword");
+            nuova.VisibleChanged += (s, e) =>
+            {
+                if (nuova.Visible) nuova.BeginInvoke((Action)(() => { nuova.textBoxOLD.Text = shipped; nuova.textBoxNEW.Text = shipped + "9"; typeof(FormNuovaPassword).GetMethod("Button1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nuova, new object[] { null, EventArgs.Empty }); }));
+            };
+            Assert.True(Voce("VoceMenu2_4").Enabled);
+            Banco.Call("VoceMenu2_4_Click", null, EventArgs.Empty);
+            typed = shipped + "9";
+            Banco.Call("VoceMenu2_2_Click", null, EventArgs.Empty);
+            Assert.Equal("SuperVisor", Form1.USER);
+
+            typed = shipped;
             Banco.Call("VoceMenu2_2_Click", null, EventArgs.Empty);
             Assert.Equal("Utente", Form1.USER);
             Assert.True(Voce("VoceMenu2_1").Checked);
@@ -125,6 +139,9 @@ public class MenuTests
             TextBox Box(string name) => (TextBox)typeof(Formconfig).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(config);
             Assert.Equal("80", Box("textBox_ro").Text);
             Assert.Equal("3", Box("textBox_gravity").Text);
+            // MORELLO has no radio of its own: none stays checked, so a save keeps the bench.
+            foreach (Control radio in config.groupBox18.Controls)
+                Assert.False(radio is RadioButton && ((RadioButton)radio).Checked, radio.Name);
         }
         finally
         {

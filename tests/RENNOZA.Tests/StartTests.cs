@@ -36,6 +36,24 @@ public class StartTests
     }
 
     [Fact]
+    public void AnUnreadableLicenceIsRefusedWithTheMachineId()
+    {
+        string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "license.txt");
+        System.IO.File.WriteAllText(file, "junk");
+        try
+        {
+            LicenseChecker.MachineId = null;
+            LicenseChecker checker = new LicenseChecker();
+            Assert.Equal(-1, checker.GetRemainingDays());
+            Assert.Equal(checker.GetMachineId(), LicenseChecker.MachineId);
+        }
+        finally
+        {
+            System.IO.File.Delete(file);
+        }
+    }
+
+    [Fact]
     public void FKeysBringTheirWindowsIntoTheMainPanel()
     {
         Form1.MACHINE = "MORELLO";
