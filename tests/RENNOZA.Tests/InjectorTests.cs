@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RENNOZA;
@@ -64,63 +65,62 @@ public class InjectorTests : IDisposable
         Form1.common.ImportInjectorData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DEMO", "Dati.parameter"));
     }
 
+    // The shipped calibration's bench, set up as the start does (applica_caratteristiche_banco keeps
+    // Injector200 alone), heating on (F1): two injectors measured and judged, and the report bound to
+    // the window's own report data.
     [Fact]
-    public void AStaticFlowTestRunsOnTheSimulatedBenchAndIsReported()
+    public void TwoInjectorsRunOnTheShippedBenchAndAreReported()
     {
         InjectorTestForm2 w = finestra;
-        // Only Injector200 is kept, as applica_caratteristiche_banco does for MORELLO.
+        Form1 banco = Banco.Finestra();
         InjectorTestForm altro = Form1.Injector100;
         forminj_tellevex tellevex = Form1.forminj_tellevex;
         InjectorTestForm2 injector200 = Form1.Injector200;
         Form1.Injector100 = Banco.Dietro<InjectorTestForm>();
-        Form1.Injector100.Dispose();
         Form1.forminj_tellevex = Banco.Dietro<forminj_tellevex>();
-        Form1.forminj_tellevex.Dispose();
         Form1.Injector200 = w;
-        // The steps go past their set-up only on the benches PairCodec.ParseFlagOn names, which
-        // ask the operator to set the speed (Form1.fm prompt).
-        Form1.MACHINE = "EE";
+        Form1.MACHINE = Banco.Taratura("MACHINE");
+        banco.message = new string[13];
+        Banco.Call("applica_caratteristiche_banco");
+        Banco.Call("buttonF1_Click", null, EventArgs.Empty);
         try
         {
+            Assert.True(Form1.Injector100.IsDisposed && Form1.forminj_tellevex.IsDisposed && !w.IsDisposed);
             CaricaParametri();
-            Assert.Equal("777000", Form1.datiiniettore[0].Serial);
-
-            // Slot 1: the injector list names the file, the slot button copies it.
             Campo<ListBox>(w, "injectorList").Text = "Dati.parameter";
             Call(w, "HandleCodify1Click", null, EventArgs.Empty);
-            CheckedListBox lista = Campo<CheckedListBox>(w, "checkList1");
-            Assert.Equal("IMX", lista.Items[1]);
-            Assert.Equal(60f, Form1.datitest[1, 1].NominalFlow);
-            lista.SetItemChecked(0, false);
-            lista.SetItemChecked(1, true);
+            Call(w, "HandleCodify2Click", null, EventArgs.Empty);
+            foreach (string n in new[] { "checkList1", "checkList2" })
+            {
+                CheckedListBox lista = Campo<CheckedListBox>(w, n);
+                Assert.Equal("IMX", lista.Items[1]);
+                lista.SetItemChecked(0, false);
+                lista.SetItemChecked(1, true);
+            }
             Call(w, "OnResultsRefreshRequested", null, EventArgs.Empty);
 
             Call(w, "StartTest", null, EventArgs.Empty);
             Assert.True(Form1.TESTINCORSO_INIETTORE);
-            Assert.Equal(1, w.INIETTORE_DA_TESTARE);
+            Assert.StartsWith("Test_", Form1.TESTINCORSONome);
 
-            Form1.SIMULATOR_INJ = 58.5f;
-            for (int t = 0; t < 40 && Form1.TESTINCORSO_INIETTORE; t++)
+            for (int t = 0; t < 80 && Form1.TESTINCORSO_INIETTORE; t++)
             {
+                Form1.SIMULATOR_INJ = w.INIETTORE_DA_TESTARE == 1 ? 58.5f : 66f;
                 Banco.Call("timer1_Tick", null, EventArgs.Empty);
-                // The operator confirms the speed prompt.
-                if (Form1.fm.panel1.Parent == w.panel1) Call(Form1.fm, "buttonOK_Click", null, EventArgs.Empty);
                 Banco.Call("timer1sec_Tick", null, EventArgs.Empty);
             }
 
             Assert.False(Form1.TESTINCORSO_INIETTORE);
-            Assert.Equal(58.5f, w.RISULTATO_TEST[1, 1]);
-            ListViewItem riga = Campo<ListView>(w, "resultsView").Items[0];
-            Assert.Equal("58.50", riga.SubItems[2].Text);
-            Assert.Equal("PASSED", riga.SubItems[3].Text);
-            // The report tab's button of slot 1 points the report at it.
-            Call(w, "ShowReportForInjector1", null, EventArgs.Empty);
-            Assert.Equal("1", w.classeReportInj.INJ_CURRENT);
-            Assert.Equal("PORTATA STATICA", w.classeReportInj.inj1_1_nometest);
-            Assert.Equal("57.00 - 63.00 mm³/h", w.classeReportInj.inj1_1_valorinominali);
-            Assert.Equal("58.50 mm³/h", w.classeReportInj.inj1_1_valoritest);
-            Assert.Equal("PASSED", w.classeReportInj.inj1_1_esito);
-            Assert.Same(Form1.fm, Form1.fm.panel1.Parent);
+            ListView righe = Campo<ListView>(w, "resultsView");
+            Assert.Equal(new[] { "1", "IMX", "58.50", "PASSED" }, new[] { 0, 1, 2, 3 }.Select(i => righe.Items[0].SubItems[i].Text));
+            Assert.Equal(new[] { "2", "IMX", "66.00", "FAILED" }, new[] { 0, 1, 2, 3 }.Select(i => righe.Items[1].SubItems[i].Text));
+            // The report tab's button of slot 2 points the bound report data at it.
+            Call(w, "ShowReportForInjector2", null, EventArgs.Empty);
+            ClasseReportInj riga = (ClasseReportInj)((BindingSource)w.reportViewer1.LocalReport.DataSources[0].Value)[0];
+            Assert.Equal("2", riga.INJ_CURRENT);
+            Assert.Equal("57.00 - 63.00 mm³/h", riga.inj1_1_valorinominali);
+            Assert.Equal("66.00 mm³/h", riga.inj1_1_valoritest);
+            Assert.Equal("FAILED", riga.inj1_1_esito);
         }
         finally
         {
@@ -141,7 +141,7 @@ public class InjectorTests : IDisposable
     public void TheStaticFlowBandIsNominalPlusMinusFlowRangePercent(float flusso, string esito)
     {
         InjectorTestForm2 w = finestra;
-        Form1.MACHINE = "EE";
+        Form1.MACHINE = Banco.Taratura("MACHINE");
         Form1.datitest[1, 1] = new Form1.DATITEST { Name = "IMX", NominalFlow = 40, FlowRange = 5, AdjustingTime = 10, MeasurementTime = 20, SettedPressure = 1000 };
         Form1.datiiniettore[1].Manufacturer = "GENERIC";
         Form1.datiiniettore[1].InjectorType = "DEMO";
@@ -154,8 +154,6 @@ public class InjectorTests : IDisposable
         w.INDICE_TEST = 0;
         w.CODIFICA_INJ[1] = false;
         w.FASE_TEST = 1;
-        // The operator has already confirmed the speed in this run.
-        w.VELOCITA1000RPM = true;
         w.TEST_MAXIMUMVALUE();
         Assert.Equal(1000, Form1.PRESSIONEDAOTTENERE);
         Form1.QUANTOMANCA = 0;
