@@ -929,8 +929,8 @@ namespace RENNOZA
             // 
             // Formpompa
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(46F, 54F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(NumericConstants.GetFloat(46), NumericConstants.GetFloat(54));
+            this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)NumericConstants.GetInt(2);
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.ClientSize = new System.Drawing.Size(1000, 1001);
             this.Controls.Add(this.paneltestpompa);

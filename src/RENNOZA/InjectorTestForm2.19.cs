@@ -2601,7 +2601,7 @@ namespace RENNOZA
 			// 
 			// InjectorTestForm2
 			// 
-			this.AutoScaleDimensions = new SizeF(46F, 54F);
+			this.AutoScaleDimensions = new SizeF(NumericConstants.GetFloat(46), NumericConstants.GetFloat(54));
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(543, 544);
 			this.Controls.Add(this.panel1);
