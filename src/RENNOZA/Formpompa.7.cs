@@ -127,6 +127,7 @@ namespace RENNOZA
                 {
                     button_STARTTESTPOMPA.Text = EmbeddedStringTable.LookupString(21469);
                     Form1.TESTINCORSO = true;
+                    Form1.TESTINCORSONome = "Test_" + GestioneAllarmi.Utility.DataFile();
                     Form1.TESTINCORSO_POMPA = true;
                     TESTPOMPA_DAESEGUIRE = 0;
                     FASE_TEST = 0;
@@ -165,6 +166,7 @@ namespace RENNOZA
                 {
                     button_STARTTESTPOMPA.Text = EmbeddedStringTable.LookupString(21469);
                     Form1.TESTINCORSO = true;
+                    Form1.TESTINCORSONome = "Test_" + GestioneAllarmi.Utility.DataFile();
                     Form1.TESTINCORSO_POMPA = true;
                     TESTPOMPA_DAESEGUIRE = 0;
                     FASE_TEST = 0;

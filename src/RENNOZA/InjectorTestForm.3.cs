@@ -600,6 +600,7 @@ namespace RENNOZA
 					// TESTINCORSO is set last, after all state is reset. From then on,
 					// SetupInjector and RefreshTestListIfIdle do nothing.
 					Form1.TESTINCORSO = true;
+					Form1.TESTINCORSONome = "Test_" + GestioneAllarmi.Utility.DataFile();
 					Form1.TESTINCORSO_INIETTORE = true;
 					Form1.azzera_RT = true;
 				}

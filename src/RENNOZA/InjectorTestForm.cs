@@ -656,6 +656,7 @@ namespace RENNOZA
 		public InjectorTestForm()
 		{
 			InitializeComponent();
+			dataBindingSource.DataSource = classeReportInj;
 			// The brand list is built from the subfolders of this folder under the application
 			// directory; Directory.GetDirectories throws if the folder is missing, and nothing
 			// here catches it.

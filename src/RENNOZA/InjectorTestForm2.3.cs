@@ -366,6 +366,7 @@ namespace RENNOZA {
                 // Set after every reset above. From here on, RefreshInjectorSetup and
                 // OnResultsRefreshRequested ignore their events.
                 Form1.TESTINCORSO = true;
+                Form1.TESTINCORSONome = "Test_" + GestioneAllarmi.Utility.DataFile();
                 Form1.TESTINCORSO_INIETTORE = true ;
                 Form1.azzera_RT = true;
                 Form1.interrompi_gestione_test = false;

@@ -321,6 +321,7 @@ namespace RENNOZA
 		public InjectorTestForm2()
 		{
 			this.InitializeComponent();
+			this.bindingSource.DataSource = this.classeReportInj;
 			// The trailing backslash is kept in the prefix, so Substring(length) also drops the
 			// separator. For example, "C:\App\" has length 7, so "C:\App\Params" becomes "Params".
 			string text = Application.StartupPath + "\\";

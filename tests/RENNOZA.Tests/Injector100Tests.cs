@@ -106,6 +106,7 @@ public class Injector100Tests : IDisposable
 
         Call(w, "StartTest", null, EventArgs.Empty);
         Assert.True(Form1.TESTINCORSO_INIETTORE);
+        Assert.StartsWith("Test_", Form1.TESTINCORSONome);
         Assert.Equal(1, w.INIETTORE_DA_TESTARE);
 
         Form1.SIMULATOR_INJ = 58.5f;
@@ -129,6 +130,7 @@ public class Injector100Tests : IDisposable
         Assert.Equal("00800", w.label_tempoapertura.Text);
         // The report tab's button of slot 1 points the report at it.
         Call(w, "RefreshReportForInjector1", null, EventArgs.Empty);
+        Assert.Same(w.classeReportInj, ((BindingSource)w.reportViewer1.LocalReport.DataSources[0].Value)[0]);
         Assert.Equal("1", w.classeReportInj.INJ_CURRENT);
         Assert.Equal("58.5", w.classeReportInj.inj1_1_valoritest);
         Assert.Equal("Fuel Delivery", w.classeReportInj.inj1_2_nometest);

@@ -77,6 +77,7 @@ public class PumpTests : IDisposable
         righe.Items[0].SubItems[2].Text = " FAIL   ";   // the verdict of the last run
         Call("OnStartTestClick", null, EventArgs.Empty);
         Assert.True(Form1.TESTINCORSO && Form1.TESTINCORSO_POMPA);
+        Assert.StartsWith("Test_", Form1.TESTINCORSONome);
         Assert.Equal("", righe.Items[0].SubItems[2].Text);
 
         Form1.DRV_OUT2.bit4 = true;
