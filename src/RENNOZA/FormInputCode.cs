@@ -26,8 +26,8 @@ namespace RENNOZA
         private void FormInputCode_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The same window is shown again for every slot, so valido is set on every close:
-            // true only when the operator confirmed with OK.
-            valido = base.DialogResult == DialogResult.OK;
+            // true only when the operator confirmed a code with OK.
+            valido = base.DialogResult == DialogResult.OK && textBox1.Text != "";
         }
 
         protected override void Dispose(bool disposing)
@@ -45,6 +45,7 @@ namespace RENNOZA
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             base.SuspendLayout();
+            this.textBox1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 20F);
             this.textBox1.Location = new System.Drawing.Point(12, 12);
             this.textBox1.Name = "textBox1";
