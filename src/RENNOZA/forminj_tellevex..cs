@@ -121,7 +121,7 @@ namespace RENNOZA
 
 
 
-                    if (Form1.MACHINE.ToUpper() == "TRIBORE")
+                    if (Form1.MACHINE.ToUpper() == "TRIBORE" || Form1.MACHINE.ToUpper() == "TELLEVEX" || Form1.MACHINE.ToUpper() == "BAEP" || Form1.MACHINE.ToUpper() == "CPG48")
                     {
                         Form1.PRESSIONEDAOTTENERE = Form1.datitest[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].SettedPressure;
                         VELOCITA1000RPM = true;
@@ -165,7 +165,7 @@ namespace RENNOZA
                         }
 
 
-                        // TRIBORE needs no operator confirmation and moves on in the same call.
+                        // These benches need no operator confirmation and move on in the same call.
                         FASE_TEST++;
                     }
 
@@ -537,7 +537,8 @@ namespace RENNOZA
                                 // An optimal result resets the step to 1 before the correction is
                                 // written.
                                 STEP_ATTUALE = 1;
-                                ResultList.Items[INDICE_TEST].SubItems[5].Text = "COMPLETED";
+                                // The outcome goes in the results view's last column (4), as PASS/FAIL does.
+                                ResultList.Items[INDICE_TEST].SubItems[4].Text = "COMPLETED";
                                 Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].esito = "COMPLETED";
 
                                 SetInjectorCorrection(testName);

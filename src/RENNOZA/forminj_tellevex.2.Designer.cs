@@ -983,8 +983,10 @@ namespace RENNOZA
             this.PressureTrackBar.AutoSize = false;
             this.PressureTrackBar.BackColor = System.Drawing.Color.OliveDrab;
             this.PressureTrackBar.Location = new System.Drawing.Point(579, 430);
-            this.PressureTrackBar.Maximum = 109;
-            this.PressureTrackBar.Minimum = 333;
+            // The range holds every value the window writes: the reset buttons' 0, 108 and 332 and
+            // the signed response time of the codings.
+            this.PressureTrackBar.Maximum = 333;
+            this.PressureTrackBar.Minimum = -333;
             this.PressureTrackBar.Name = "trackBar2";
             this.PressureTrackBar.Size = new System.Drawing.Size(496, 41);
             this.PressureTrackBar.SmallChange = 23;

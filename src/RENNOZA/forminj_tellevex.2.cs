@@ -94,6 +94,7 @@ namespace RENNOZA
             // The running flags are raised last, after every array, phase and counter above has
             // been reset.
             Form1.TESTINCORSO = true;
+            Form1.TESTINCORSONome = "Test_" + GestioneAllarmi.Utility.DataFile();
             Form1.TESTINCORSO_INIETTORE = true;
             Form1.azzera_RT = true;
             Form1.interrompi_gestione_test = false;

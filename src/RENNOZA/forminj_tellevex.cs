@@ -237,6 +237,7 @@ namespace RENNOZA
         {
             // Must run first, since the folder list below fills InjectorFolderBox.
             InitializeComponent();
+            ReportBindingSource.DataSource = classeReportInj;
 
             //legge le cartelle per i test exdcom
             string searchfolder = System.Windows.Forms.Application.StartupPath + "\\test";
@@ -286,7 +287,7 @@ namespace RENNOZA
             estensione = ".test";
 
             string[] Files_read; int i = 0;
-            Files_read = Directory.GetFiles(path, estensione);
+            Files_read = Directory.GetFiles(path, "*" + estensione);
             foreach (string file in Files_read)
             {
                 // Cutting len_path + 1 drops the folder and its separator and keeps the file name
@@ -491,9 +492,8 @@ namespace RENNOZA
                 return;
             }
 
-            // The licence and HighVoltage checks read datiiniettore[0] before the file selection
-            // is tested, so they use whatever the last LoadInjectorData imported.
-            if (CheckLicenseValid() == false){ return; }
+            // The HighVoltage check reads datiiniettore[0] before the file selection is tested, so
+            // it uses whatever the last LoadInjectorData imported.
 
 
             if (Form1.datiiniettore[0].HighVoltage == 50)
@@ -504,6 +504,7 @@ namespace RENNOZA
 
             if (InjectorFileList.Text.Length > 0)
             {
+                if (CheckLicenseValid() == false){ return; }
                 #region
                 if (Form1.LICENZAEXT_SCADUTA == true)
                 {
@@ -796,10 +797,9 @@ namespace RENNOZA
                 ResultList.Columns.Add("Aim", 100, System.Windows.Forms.HorizontalAlignment.Center);
 
                 ResultList.BackColor = System.Drawing.Color.White;
-                // The loop starts at index 0, so the "Select All Tests for this Injector" entry
-                // also becomes a row whenever it is checked, followed by one row per checked test
-                // name in list order.
-                for (int i = 0; i < CodedItemsList.Items.Count; i++)
+                // The loop starts at index 1, past the "Select All Tests for this Injector" entry
+                // (no test the sequencer runs), with one row per checked test name in list order.
+                for (int i = 1; i < CodedItemsList.Items.Count; i++)
                 {
                     if (CodedItemsList.GetItemChecked(i))
                     {
