@@ -41,6 +41,11 @@ static class Banco
         return null;
     }
 
+    // A folder or file beside the tests, named the way the program names its own: a list entry it
+    // appends to StartupPath (the test host's folder here) that leads there.
+    public static string Accanto(params string[] parti) =>
+        string.Concat(System.Linq.Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.IO.Path.Combine(parti));
+
     public static Form1 Finestra()
     {
         if (banco != null) return banco;

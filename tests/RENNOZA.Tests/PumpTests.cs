@@ -42,11 +42,6 @@ public class PumpTests : IDisposable
 
     ListView Lista(string name) => Campo<ListView>(name);
 
-    // The make as the list would show it, leading from StartupPath (the test host's folder here)
-    // to the shipped files beside the tests: the pump file is StartupPath\<make>_<model>.
-    static string MarcaAccanto() =>
-        string.Concat(System.Linq.Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-
     [Fact]
     public void ConfirmedDemoPumpSurvivesTheSecondTick()
     {
@@ -55,7 +50,8 @@ public class PumpTests : IDisposable
         Form1.SERIAL = "0";                     // the shipped calibration's bench serial
         ListBox marche = Campo<ListBox>("listBox1"), modelli = Campo<ListBox>("listBox2");
         marche.Items.Clear();
-        marche.Items.Add(MarcaAccanto() + "/DEMO");
+        // The pump file is StartupPath\<make>_<model>: the make leads to the shipped DEMO_DEMO_PUMP.txt.
+        marche.Items.Add(Banco.Accanto("DEMO"));
         marche.SelectedIndex = 0;
         modelli.Items.Add("DEMO_PUMP.txt");
         modelli.SelectedIndex = 0;            // reads the DEMO pump file

@@ -90,7 +90,7 @@ public class TellevexTests : IDisposable
     void Scegli(string file, bool codifica)
     {
         ComboBox cartelle = Campo<ComboBox>(w, "InjectorFolderBox");
-        cartelle.Items.Add(string.Concat(System.Linq.Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test", "DEMO"));
+        cartelle.Items.Add(Banco.Accanto("test", "DEMO"));
         cartelle.SelectedIndex = 0;
         ListBox files = Campo<ListBox>(w, "InjectorFileList");
         Assert.Equal(new object[] { "DEMO.test", "DENSO.test" }, new System.Collections.ArrayList(files.Items).ToArray());
