@@ -114,7 +114,7 @@ namespace RENNOZA
             this.paneltestpompa.Controls.Add(this.tabControl1);
             this.paneltestpompa.Location = new System.Drawing.Point(1, 1);
             this.paneltestpompa.Name = "paneltestpompa";
-            this.paneltestpompa.Size = new System.Drawing.Size(699, 601);
+            this.paneltestpompa.Size = new System.Drawing.Size(NumericConstants.GetInt(699), NumericConstants.GetInt(601));
             this.paneltestpompa.TabIndex = 1;
             // 
             // tabControl1
@@ -129,13 +129,14 @@ namespace RENNOZA
             this.tabControl1.Multiline = true;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 1;
-            this.tabControl1.Size = new System.Drawing.Size(334, 362);
+            this.tabControl1.Size = new System.Drawing.Size(NumericConstants.GetInt(334), NumericConstants.GetInt(362));
             this.tabControl1.TabIndex = 7;
             // 
             // tabPageSelezionePompa
             // 
             this.tabPageSelezionePompa.BackColor = System.Drawing.Color.Black;
             this.tabPageSelezionePompa.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.tabPageSelezionePompa.AutoScroll = true;
             this.tabPageSelezionePompa.Controls.Add(this.groupBoxTestPanel);
             this.tabPageSelezionePompa.Controls.Add(this.containerPanel);
             this.tabPageSelezionePompa.Controls.Add(this.groupBoxSelection);
@@ -319,6 +320,7 @@ namespace RENNOZA
             // containerPanel
             // 
             this.containerPanel.BackColor = System.Drawing.Color.Transparent;
+            this.containerPanel.AutoScroll = true;
             this.containerPanel.Controls.Add(this.groupBoxNotes);
             this.containerPanel.Location = new System.Drawing.Point(621, 10);
             this.containerPanel.Name = "panelpompa_type";
@@ -328,6 +330,7 @@ namespace RENNOZA
             // groupBoxNotes
             // 
             this.groupBoxNotes.BackColor = System.Drawing.Color.Transparent;
+            this.groupBoxNotes.AutoSize = true;
             this.groupBoxNotes.Controls.Add(this.buttonSaveNotes);
             this.groupBoxNotes.Controls.Add(this.DataTextBox);
             this.groupBoxNotes.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -369,12 +372,12 @@ namespace RENNOZA
             this.groupBoxSelection.BackColor = System.Drawing.Color.Transparent;
             this.groupBoxSelection.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.groupBoxSelection.Controls.Add(this.button_lastpump);
+            this.groupBoxSelection.Controls.Add(this.buttonSELEZIONAPOMPA);
             this.groupBoxSelection.Controls.Add(this.searchTextBox);
             this.groupBoxSelection.Controls.Add(this.PumpTypeLabel);
             this.groupBoxSelection.Controls.Add(this.ReleaseLabel);
             this.groupBoxSelection.Controls.Add(this.labeltipo);
             this.groupBoxSelection.Controls.Add(this.labelrelease);
-            this.groupBoxSelection.Controls.Add(this.buttonSELEZIONAPOMPA);
             this.groupBoxSelection.Controls.Add(this.listBox1);
             this.groupBoxSelection.Controls.Add(this.listBox2);
             this.groupBoxSelection.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -392,7 +395,7 @@ namespace RENNOZA
             this.button_lastpump.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.button_lastpump.Location = new System.Drawing.Point(11, 596);
             this.button_lastpump.Name = "button_lastpump";
-            this.button_lastpump.Size = new System.Drawing.Size(82, 3);
+            this.button_lastpump.Size = new System.Drawing.Size(82, NumericConstants.GetInt(3));
             this.button_lastpump.TabIndex = 20;
             this.button_lastpump.Text = "LAST PUMP";
             this.button_lastpump.UseVisualStyleBackColor = false;
@@ -464,7 +467,7 @@ namespace RENNOZA
             this.buttonSELEZIONAPOMPA.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonSELEZIONAPOMPA.Location = new System.Drawing.Point(247, 596);
             this.buttonSELEZIONAPOMPA.Name = "buttonSELEZIONAPOMPA";
-            this.buttonSELEZIONAPOMPA.Size = new System.Drawing.Size(82, 3);
+            this.buttonSELEZIONAPOMPA.Size = new System.Drawing.Size(82, NumericConstants.GetInt(3));
             this.buttonSELEZIONAPOMPA.TabIndex = 7;
             this.buttonSELEZIONAPOMPA.Text = "SELECT PUMP";
             this.buttonSELEZIONAPOMPA.UseVisualStyleBackColor = true;
@@ -498,6 +501,7 @@ namespace RENNOZA
             // 
             this.tabPageTest.BackColor = System.Drawing.Color.Black;
             this.tabPageTest.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.tabPageTest.AutoScroll = true;
             this.tabPageTest.Controls.Add(this.labelFooter);
             this.tabPageTest.Controls.Add(this.buttonDeleteKit);
             this.tabPageTest.Controls.Add(this.buttonMoveUp);
@@ -808,6 +812,7 @@ namespace RENNOZA
             // 
             this.tabReports.BackColor = System.Drawing.Color.Black;
             this.tabReports.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.tabReports.AutoScroll = true;
             this.tabReports.Controls.Add(this.button1);
             this.tabReports.Controls.Add(this.button_clear);
             this.tabReports.Controls.Add(this.button_refresh);
@@ -932,7 +937,7 @@ namespace RENNOZA
             this.AutoScaleDimensions = new System.Drawing.SizeF(NumericConstants.GetFloat(46), NumericConstants.GetFloat(54));
             this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)NumericConstants.GetInt(2);
             this.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.ClientSize = new System.Drawing.Size(1000, 1001);
+            this.ClientSize = new System.Drawing.Size(NumericConstants.GetInt(1000), NumericConstants.GetInt(1001));
             this.Controls.Add(this.paneltestpompa);
             this.Name = "Formpompa";
             this.Text = "Test pompa 1.5.7";

@@ -261,7 +261,7 @@ namespace RENNOZA
 			this.panel1.Controls.Add(this.mainTabs);
 			this.panel1.Location = new Point(0, 0);
 			this.panel1.Name = "panel1";
-			this.panel1.Size = new Size(334, 335);
+			this.panel1.Size = new Size(NumericConstants.GetInt(334), NumericConstants.GetInt(335));
 			this.panel1.TabIndex = 0;
 			// 
 			// mainTabs
@@ -275,7 +275,7 @@ namespace RENNOZA
 			this.mainTabs.Location = new Point(9, 8);
 			this.mainTabs.Name = "mainTabs";
 			this.mainTabs.SelectedIndex = 0;
-			this.mainTabs.Size = new Size(336, 337);
+			this.mainTabs.Size = new Size(NumericConstants.GetInt(336), NumericConstants.GetInt(337));
 			this.mainTabs.TabIndex = 0;
 			// 
 			// tabPage1
@@ -343,7 +343,7 @@ namespace RENNOZA
 			this.tabPage1.Location = new Point(8, 33);
 			this.tabPage1.Name = "tabPage1";
 			this.tabPage1.Padding = new Padding(3);
-			this.tabPage1.Size = new Size(338, 339);
+			this.tabPage1.Size = new Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
 			this.tabPage1.TabIndex = 0;
 			this.tabPage1.Text = "DETTAGLI";
 			// 
@@ -383,7 +383,7 @@ namespace RENNOZA
 			// buttonV2
 			// 
 			this.buttonV2.BackgroundImageLayout = ImageLayout.Stretch;
-			this.buttonV2.Location = new Point(591, 592);
+			this.buttonV2.Location = new Point(NumericConstants.GetInt(591), NumericConstants.GetInt(592));
 			this.buttonV2.Name = "buttonV2";
 			this.buttonV2.Size = new Size(61, 55);
 			this.buttonV2.TabIndex = 350;
@@ -1033,7 +1033,7 @@ namespace RENNOZA
 			this.tabPage2.Location = new Point(8, 33);
 			this.tabPage2.Name = "tabPage2";
 			this.tabPage2.Padding = new Padding(3);
-			this.tabPage2.Size = new Size(338, 339);
+			this.tabPage2.Size = new Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
 			this.tabPage2.TabIndex = 1;
 			this.tabPage2.Text = "INCOLONNAMENTO";
 			// 
@@ -1514,7 +1514,7 @@ namespace RENNOZA
 			this.tabPage3.Font = new Font("Microsoft Sans Serif", 48.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 			this.tabPage3.Location = new Point(8, 33);
 			this.tabPage3.Name = "tabPage3";
-			this.tabPage3.Size = new Size(338, 339);
+			this.tabPage3.Size = new Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
 			this.tabPage3.TabIndex = 2;
 			this.tabPage3.Text = "TEST SERIALE";
 			this.tabPage3.Enter += new EventHandler(this.OnResultsRefreshRequested);
@@ -1750,7 +1750,7 @@ namespace RENNOZA
 			this.resultsView.Location = new Point(1, 79);
 			this.resultsView.MultiSelect = false;
 			this.resultsView.Name = "resultsView";
-			this.resultsView.Size = new Size(461, 462);
+			this.resultsView.Size = new Size(NumericConstants.GetInt(461), NumericConstants.GetInt(462));
 			this.resultsView.TabIndex = 463;
 			this.resultsView.UseCompatibleStateImageBehavior = false;
 			this.resultsView.View = View.Details;
@@ -1904,7 +1904,7 @@ namespace RENNOZA
 			this.tabPageExtra.Controls.Add(this.label17);
 			this.tabPageExtra.Location = new Point(8, 33);
 			this.tabPageExtra.Name = "tabPage7";
-			this.tabPageExtra.Size = new Size(338, 339);
+			this.tabPageExtra.Size = new Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
 			this.tabPageExtra.TabIndex = 8;
 			this.tabPageExtra.Text = "GUIDA NUMERAZIONE";
 			// 
@@ -2461,7 +2461,7 @@ namespace RENNOZA
 			this.tabPage4.Location = new Point(8, 33);
 			this.tabPage4.Name = "tabPage4";
 			this.tabPage4.Padding = new Padding(3);
-			this.tabPage4.Size = new Size(338, 339);
+			this.tabPage4.Size = new Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
 			this.tabPage4.TabIndex = 3;
 			this.tabPage4.Text = "STAMPA - CASO STUDIO";
 			this.tabPage4.Enter += new EventHandler(this.RefreshReportViewer);
@@ -2603,7 +2603,7 @@ namespace RENNOZA
 			// 
 			this.AutoScaleDimensions = new SizeF(NumericConstants.GetFloat(46), NumericConstants.GetFloat(54));
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.ClientSize = new Size(543, 544);
+			this.ClientSize = new Size(NumericConstants.GetInt(543), NumericConstants.GetInt(544));
 			this.Controls.Add(this.panel1);
 			this.Name = "InjectorTestForm2";
 			this.Text = "InjectorTestForm2";

@@ -137,7 +137,7 @@ namespace RENNOZA
             this.panel1.Controls.Add(this.MainTabs);
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(334, 335);
+            this.panel1.Size = new System.Drawing.Size(NumericConstants.GetInt(334), NumericConstants.GetInt(335));
             this.panel1.TabIndex = 0;
             // 
             // MainTabs
@@ -150,7 +150,7 @@ namespace RENNOZA
             this.MainTabs.Location = new System.Drawing.Point(9, 8);
             this.MainTabs.Name = "tabControl1";
             this.MainTabs.SelectedIndex = 0;
-            this.MainTabs.Size = new System.Drawing.Size(336, 337);
+            this.MainTabs.Size = new System.Drawing.Size(NumericConstants.GetInt(336), NumericConstants.GetInt(337));
             this.MainTabs.TabIndex = 0;
             // 
             // tabPage1
@@ -194,7 +194,7 @@ namespace RENNOZA
             this.tabPage1.Location = new System.Drawing.Point(8, 33);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(338, 339);
+            this.tabPage1.Size = new System.Drawing.Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "Custom";
             // 
@@ -202,7 +202,7 @@ namespace RENNOZA
             // 
             this.MachineImage.Location = new System.Drawing.Point(546, 86);
             this.MachineImage.Name = "MachineImage";
-            this.MachineImage.Size = new System.Drawing.Size(547, 548);
+            this.MachineImage.Size = new System.Drawing.Size(NumericConstants.GetInt(547), NumericConstants.GetInt(548));
             this.MachineImage.TabIndex = 454;
             this.MachineImage.TabStop = false;
             // 
@@ -598,7 +598,7 @@ namespace RENNOZA
             this.tabPage3.Font = new System.Drawing.Font("Microsoft Sans Serif", 5.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(1)));
             this.tabPage3.Location = new System.Drawing.Point(8, 33);
             this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Size = new System.Drawing.Size(338, 339);
+            this.tabPage3.Size = new System.Drawing.Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "TEST";
             this.tabPage3.Enter += new System.EventHandler(this.OnRefreshTick);
@@ -821,7 +821,7 @@ namespace RENNOZA
             this.ResultList.Location = new System.Drawing.Point(1, 79);
             this.ResultList.MultiSelect = false;
             this.ResultList.Name = "list_inj_test";
-            this.ResultList.Size = new System.Drawing.Size(461, 462);
+            this.ResultList.Size = new System.Drawing.Size(NumericConstants.GetInt(461), NumericConstants.GetInt(462));
             this.ResultList.TabIndex = 463;
             this.ResultList.UseCompatibleStateImageBehavior = false;
             this.ResultList.View = System.Windows.Forms.View.Details;
@@ -938,7 +938,7 @@ namespace RENNOZA
             this.CodingTab.Location = new System.Drawing.Point(8, 33);
             this.CodingTab.Name = "tabPage2";
             this.CodingTab.Padding = new System.Windows.Forms.Padding(3);
-            this.CodingTab.Size = new System.Drawing.Size(338, 339);
+            this.CodingTab.Size = new System.Drawing.Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
             this.CodingTab.TabIndex = 9;
             this.CodingTab.Text = "CALIB";
             // 
@@ -1050,7 +1050,7 @@ namespace RENNOZA
             this.tabPage4.Location = new System.Drawing.Point(8, 33);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(338, 339);
+            this.tabPage4.Size = new System.Drawing.Size(NumericConstants.GetInt(338), NumericConstants.GetInt(339));
             this.tabPage4.TabIndex = 3;
             this.tabPage4.Text = "Report";
             this.tabPage4.Enter += new System.EventHandler(this.RefreshReportInj1);
@@ -1144,7 +1144,7 @@ namespace RENNOZA
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(543, 543);
+            this.ClientSize = new System.Drawing.Size(NumericConstants.GetInt(543), NumericConstants.GetInt(543));
             this.Controls.Add(this.panel1);
             this.Name = "forminj_tellevex";
             this.Text = "forminj_tellevex";

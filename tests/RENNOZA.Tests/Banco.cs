@@ -50,6 +50,9 @@ static class Banco
     {
         if (banco != null) return banco;
         banco = Dietro<Form1>();
+        // The designer starts the one-second timer; the tests tick it by hand (the start's licence
+        // refusal stops it too), so it can't fire inside a dialog's loop on fields not built here.
+        Campo<Timer>("timer1sec").Enabled = false;
         // What the constructor creates; the windows that list folders under StartupPath (the test
         // host's folder here) are built behind their constructors too.
         banco.reportpompa = new ReportPompa();

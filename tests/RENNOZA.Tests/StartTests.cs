@@ -16,6 +16,7 @@ public class StartTests
         Form1.LICENZA_NON_TROVATA = true;
         Form1.LINGUA = "E";
         Form1.MACHINE = "MORELLO";
+        Banco.Campo<Timer>("timer1").Enabled = Banco.Campo<Timer>("timer1sec").Enabled = true;
         try
         {
             Banco.Call("VERIFICA_LICENZA");
@@ -69,5 +70,26 @@ public class StartTests
         Banco.Call("buttonF2_Click", null, EventArgs.Empty);
         Assert.Same(panelmain, Form1.formtestpompa.paneltestpompa.Parent);
         Assert.Same(Form1.Injector200, Form1.Injector200.panel1.Parent);
+    }
+
+    // What the F2/F3 jobs click lies where a user sees it: each tab control fills its panel, the
+    // pump's buttons are tall enough to read, the pump pages scroll to the rest, and START sits
+    // below the results list in both injector windows.
+    [Fact]
+    public void TheWindowsShowWhatTheirJobsClick()
+    {
+        Banco.Finestra();
+        T Campo<T>(object window, string name) =>
+            (T)window.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(window);
+        foreach (Control panel in new Control[] { Form1.formtestpompa.paneltestpompa, Form1.Injector200.panel1, Form1.forminj_tellevex.panel1 })
+            foreach (Control tabs in panel.Controls)
+                Assert.True(tabs.Right <= panel.Width && tabs.Bottom <= panel.Height && tabs.Width > panel.Width * 9 / 10, panel.Name);
+
+        Button select = Campo<Button>(Form1.formtestpompa, "buttonSELEZIONAPOMPA");
+        Assert.True(select.Height > select.Font.Height);
+        Assert.True(((ScrollableControl)Campo<Button>(Form1.formtestpompa, "button_STARTTESTPOMPA").Parent).AutoScroll);
+
+        Assert.True(Campo<ListView>(Form1.Injector200, "resultsView").Bottom <= Campo<Button>(Form1.Injector200, "button_START_TEST").Top);
+        Assert.True(Campo<ListView>(Form1.forminj_tellevex, "ResultList").Bottom <= Campo<Button>(Form1.forminj_tellevex, "button_START_TEST").Top);
     }
 }
