@@ -24,6 +24,10 @@ static class Banco
         return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Finestra());
     }
 
+    // A field of any window, by the name its designer gives it.
+    public static T Campo<T>(object window, string name) =>
+        (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(window);
+
     // A window built behind its constructor: the base constructors and InitializeComponent run.
     public static T Dietro<T>() where T : Form
     {

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using RENNOZA;
 using Xunit;
+using static Banco;
 
 // F4 DRV continuity, F5 free test, F6 diagnostics and the simulator window. Under the test host
 // Application.StartupPath is not the program's folder, so the pictures the program ships beside
@@ -21,9 +22,6 @@ public class DrvFreeTests : IDisposable
             throw e.InnerException;
         }
     }
-
-    static T Campo<T>(object window, string name) =>
-        (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(window);
 
     static void Tick() => Banco.Call("timer1_Tick", null, EventArgs.Empty);
 

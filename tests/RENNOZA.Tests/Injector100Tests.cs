@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using RENNOZA;
 using Xunit;
+using static Banco;
 
 // The 6-slot injector test window of the LAMBDAG2IT / MP5 benches (Form1.Injector100), built by its
 // constructor (its brand list is the test host's folder): a parameter file is read, put in a slot,
@@ -14,11 +15,6 @@ public class Injector100Tests : IDisposable
     static object Call(object target, string name, params object[] args)
     {
         return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
-    static T Campo<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
 
     readonly InjectorTestForm finestra = new InjectorTestForm();

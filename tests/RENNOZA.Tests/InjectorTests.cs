@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using RENNOZA;
 using Xunit;
+using static Banco;
 
 // The injector test window of the MORELLO bench (Form1.Injector200), built by its constructor (its
 // folder list is the test host's): a parameter file is read, put in a slot, started and stepped by
@@ -14,11 +15,6 @@ public class InjectorTests : IDisposable
     static object Call(object target, string name, params object[] args)
     {
         return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
-    static T Campo<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
 
     static InjectorTestForm2 finestra;

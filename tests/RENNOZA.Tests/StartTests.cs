@@ -79,17 +79,15 @@ public class StartTests
     public void TheWindowsShowWhatTheirJobsClick()
     {
         Banco.Finestra();
-        T Campo<T>(object window, string name) =>
-            (T)window.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(window);
         foreach (Control panel in new Control[] { Form1.formtestpompa.paneltestpompa, Form1.Injector200.panel1, Form1.forminj_tellevex.panel1 })
             foreach (Control tabs in panel.Controls)
                 Assert.True(tabs.Right <= panel.Width && tabs.Bottom <= panel.Height && tabs.Width > panel.Width * 9 / 10, panel.Name);
 
-        Button select = Campo<Button>(Form1.formtestpompa, "buttonSELEZIONAPOMPA");
+        Button select = Banco.Campo<Button>(Form1.formtestpompa, "buttonSELEZIONAPOMPA");
         Assert.True(select.Height > select.Font.Height);
-        Assert.True(((ScrollableControl)Campo<Button>(Form1.formtestpompa, "button_STARTTESTPOMPA").Parent).AutoScroll);
+        Assert.True(((ScrollableControl)Banco.Campo<Button>(Form1.formtestpompa, "button_STARTTESTPOMPA").Parent).AutoScroll);
 
-        Assert.True(Campo<ListView>(Form1.Injector200, "resultsView").Bottom <= Campo<Button>(Form1.Injector200, "button_START_TEST").Top);
-        Assert.True(Campo<ListView>(Form1.forminj_tellevex, "ResultList").Bottom <= Campo<Button>(Form1.forminj_tellevex, "button_START_TEST").Top);
+        Assert.True(Banco.Campo<ListView>(Form1.Injector200, "resultsView").Bottom <= Banco.Campo<Button>(Form1.Injector200, "button_START_TEST").Top);
+        Assert.True(Banco.Campo<ListView>(Form1.forminj_tellevex, "ResultList").Bottom <= Banco.Campo<Button>(Form1.forminj_tellevex, "button_START_TEST").Top);
     }
 }

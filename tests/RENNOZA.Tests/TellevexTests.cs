@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using RENNOZA;
 using Xunit;
+using static Banco;
 
 // The one-slot injector test window (Form1.forminj_tellevex) on the TELLEVEX bench, as the
 // calibration's MACHINE and applica_caratteristiche_banco set it up. Its constructor stops at the
@@ -15,11 +16,6 @@ public class TellevexTests : IDisposable
     static object Call(object target, string name, params object[] args)
     {
         return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
-    static T Campo<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
 
     readonly forminj_tellevex w;
