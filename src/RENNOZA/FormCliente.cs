@@ -80,7 +80,7 @@ namespace RENNOZA
             // textBoxIndir
             // 
             this.textBoxIndir.Font = new System.Drawing.Font("Tahoma", 19.8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.textBoxIndir.Location = new System.Drawing.Point(16, 407);
+            this.textBoxIndir.Location = new System.Drawing.Point(16, NumericConstants.GetInt(407));
             this.textBoxIndir.Name = "textBoxIndir";
             this.textBoxIndir.Size = new Size(377, 35);
             this.textBoxIndir.TabIndex = 6;
@@ -88,7 +88,7 @@ namespace RENNOZA
             // textBoxTel
             // 
             this.textBoxTel.Font = new System.Drawing.Font("Tahoma", 19.8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.textBoxTel.Location = new System.Drawing.Point(17, 586);
+            this.textBoxTel.Location = new System.Drawing.Point(17, NumericConstants.GetInt(586));
             this.textBoxTel.Name = "textBoxTel";
             this.textBoxTel.Size = new Size(377, 35);
             this.textBoxTel.TabIndex = 3;
@@ -98,7 +98,7 @@ namespace RENNOZA
             this.buttonConferma.AutoSize = true;
             this.buttonConferma.FlatStyle = FlatStyle.System;
             this.buttonConferma.Font = new System.Drawing.Font("Tahoma", 18F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.buttonConferma.Location = new System.Drawing.Point(223, 352);
+            this.buttonConferma.Location = new System.Drawing.Point(223, NumericConstants.GetInt(352));
             this.buttonConferma.Name = "buttonConferma";
             this.buttonConferma.Size = new Size(170, 47);
             this.buttonConferma.TabIndex = 8;
@@ -110,7 +110,7 @@ namespace RENNOZA
             // 
             this.labelNome.AutoSize = true;
             this.labelNome.Font = new System.Drawing.Font("Tahoma", 19.8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.labelNome.Location = new System.Drawing.Point(-17, 100);
+            this.labelNome.Location = new System.Drawing.Point(17, 56);
             this.labelNome.Name = "labelNome";
             this.labelNome.Size = new Size(104, 27);
             this.labelNome.TabIndex = 9;
@@ -120,7 +120,7 @@ namespace RENNOZA
             // 
             this.labelIndirizzo.AutoSize = true;
             this.labelIndirizzo.Font = new System.Drawing.Font("Tahoma", 19.8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.labelIndirizzo.Location = new System.Drawing.Point(-17, 587);
+            this.labelIndirizzo.Location = new System.Drawing.Point(17, NumericConstants.GetInt(587));
             this.labelIndirizzo.Name = "labelIndirizzo";
             this.labelIndirizzo.Size = new Size(155, 27);
             this.labelIndirizzo.TabIndex = 10;
@@ -130,7 +130,7 @@ namespace RENNOZA
             // 
             this.labelTel.AutoSize = true;
             this.labelTel.Font = new System.Drawing.Font("Tahoma", 19.8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.labelTel.Location = new System.Drawing.Point(-17, 351);
+            this.labelTel.Location = new System.Drawing.Point(17, NumericConstants.GetInt(351));
             this.labelTel.Name = "labelTel";
             this.labelTel.Size = new Size(122, 27);
             this.labelTel.TabIndex = 5;
@@ -138,9 +138,9 @@ namespace RENNOZA
             // 
             // FormCliente
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(410, 132);
+            this.ClientSize = new Size(410, 352);
             this.Controls.Add(this.labelTel);
             this.Controls.Add(this.labelIndirizzo);
             this.Controls.Add(this.labelNome);

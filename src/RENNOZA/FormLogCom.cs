@@ -174,9 +174,9 @@ namespace RENNOZA
             this.panellog.BackColor = System.Drawing.Color.WhiteSmoke;
             this.panellog.Controls.Add(this.gbDRV);
             this.panellog.Controls.Add(this.gbINJ);
-            this.panellog.Location = new System.Drawing.Point(1, 2);
+            this.panellog.Location = new System.Drawing.Point(NumericConstants.GetInt(1), NumericConstants.GetInt(2));
             this.panellog.Name = "panellog";
-            this.panellog.Size = new System.Drawing.Size(699, 520);
+            this.panellog.Size = new System.Drawing.Size(NumericConstants.GetInt(699), NumericConstants.GetInt(520));
             this.panellog.TabIndex = 2;
             // 
             // gbDRV
@@ -189,9 +189,9 @@ namespace RENNOZA
             this.gbDRV.Controls.Add(this.labelDENSORX);
             this.gbDRV.Font = new System.Drawing.Font("Arial Narrow", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.gbDRV.ForeColor = System.Drawing.Color.DarkRed;
-            this.gbDRV.Location = new System.Drawing.Point(7, 454);
+            this.gbDRV.Location = new System.Drawing.Point(NumericConstants.GetInt(7), NumericConstants.GetInt(454));
             this.gbDRV.Name = "gbDRV";
-            this.gbDRV.Size = new System.Drawing.Size(700, 102);
+            this.gbDRV.Size = new System.Drawing.Size(NumericConstants.GetInt(700), NumericConstants.GetInt(102));
             this.gbDRV.TabIndex = 8;
             this.gbDRV.TabStop = false;
             this.gbDRV.Text = "DENSO";
@@ -201,9 +201,9 @@ namespace RENNOZA
             this.label49.AutoSize = true;
             this.label49.Font = new System.Drawing.Font("Arial Narrow", 21F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.label49.ForeColor = System.Drawing.Color.DarkRed;
-            this.label49.Location = new System.Drawing.Point(701, 19);
+            this.label49.Location = new System.Drawing.Point(NumericConstants.GetInt(701), NumericConstants.GetInt(19));
             this.label49.Name = "label49";
-            this.label49.Size = new System.Drawing.Size(33, 20);
+            this.label49.Size = new System.Drawing.Size(NumericConstants.GetInt(33), NumericConstants.GetInt(20));
             this.label49.TabIndex = 32;
             this.label49.Text = "vel";
             // 
@@ -212,9 +212,9 @@ namespace RENNOZA
             this.label50.AutoSize = true;
             this.label50.Font = new System.Drawing.Font("Arial Narrow", 21F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.label50.ForeColor = System.Drawing.Color.DarkRed;
-            this.label50.Location = new System.Drawing.Point(270, 19);
+            this.label50.Location = new System.Drawing.Point(NumericConstants.GetInt(270), NumericConstants.GetInt(19));
             this.label50.Name = "label50";
-            this.label50.Size = new System.Drawing.Size(33, 20);
+            this.label50.Size = new System.Drawing.Size(NumericConstants.GetInt(33), NumericConstants.GetInt(20));
             this.label50.TabIndex = 42;
             this.label50.Text = "TX:";
             // 
@@ -224,9 +224,9 @@ namespace RENNOZA
             this.labelDENSOTX.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelDENSOTX.Font = new System.Drawing.Font("Arial Narrow", 19F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDENSOTX.ForeColor = System.Drawing.Color.Black;
-            this.labelDENSOTX.Location = new System.Drawing.Point(270, 56);
+            this.labelDENSOTX.Location = new System.Drawing.Point(NumericConstants.GetInt(270), NumericConstants.GetInt(56));
             this.labelDENSOTX.Name = "labelDENSOTX";
-            this.labelDENSOTX.Size = new System.Drawing.Size(675, 77);
+            this.labelDENSOTX.Size = new System.Drawing.Size(NumericConstants.GetInt(675), NumericConstants.GetInt(77));
             this.labelDENSOTX.TabIndex = 40;
             this.labelDENSOTX.Text = "-";
             this.labelDENSOTX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -237,9 +237,9 @@ namespace RENNOZA
             this.labelDENSOvel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelDENSOvel.Font = new System.Drawing.Font("Arial Narrow", 26F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDENSOvel.ForeColor = System.Drawing.Color.Black;
-            this.labelDENSOvel.Location = new System.Drawing.Point(702, 56);
+            this.labelDENSOvel.Location = new System.Drawing.Point(NumericConstants.GetInt(702), NumericConstants.GetInt(56));
             this.labelDENSOvel.Name = "labelDENSOvel";
-            this.labelDENSOvel.Size = new System.Drawing.Size(43, 77);
+            this.labelDENSOvel.Size = new System.Drawing.Size(NumericConstants.GetInt(43), NumericConstants.GetInt(77));
             this.labelDENSOvel.TabIndex = 23;
             this.labelDENSOvel.Text = "-";
             this.labelDENSOvel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -247,9 +247,9 @@ namespace RENNOZA
             // label41
             // 
             this.label41.ForeColor = System.Drawing.Color.Black;
-            this.label41.Location = new System.Drawing.Point(9, 48);
+            this.label41.Location = new System.Drawing.Point(NumericConstants.GetInt(9), NumericConstants.GetInt(48));
             this.label41.Name = "label41";
-            this.label41.Size = new System.Drawing.Size(587, 31);
+            this.label41.Size = new System.Drawing.Size(NumericConstants.GetInt(587), NumericConstants.GetInt(31));
             this.label41.TabIndex = 7;
             this.label41.Text = "ASK DENSO:";
             // 
@@ -259,9 +259,9 @@ namespace RENNOZA
             this.labelDENSORX.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelDENSORX.Font = new System.Drawing.Font("Arial Narrow", 26F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDENSORX.ForeColor = System.Drawing.Color.Black;
-            this.labelDENSORX.Location = new System.Drawing.Point(423, 56);
+            this.labelDENSORX.Location = new System.Drawing.Point(NumericConstants.GetInt(423), NumericConstants.GetInt(56));
             this.labelDENSORX.Name = "labelDENSORX";
-            this.labelDENSORX.Size = new System.Drawing.Size(703, 77);
+            this.labelDENSORX.Size = new System.Drawing.Size(NumericConstants.GetInt(703), NumericConstants.GetInt(77));
             this.labelDENSORX.TabIndex = 1;
             this.labelDENSORX.Text = "-";
             this.labelDENSORX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -285,9 +285,9 @@ namespace RENNOZA
             this.gbINJ.Controls.Add(this.labelINJRX);
             this.gbINJ.Font = new System.Drawing.Font("Arial Narrow", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.gbINJ.ForeColor = System.Drawing.Color.DarkRed;
-            this.gbINJ.Location = new System.Drawing.Point(7, 13);
+            this.gbINJ.Location = new System.Drawing.Point(NumericConstants.GetInt(7), NumericConstants.GetInt(13));
             this.gbINJ.Name = "gbINJ";
-            this.gbINJ.Size = new System.Drawing.Size(700, 412);
+            this.gbINJ.Size = new System.Drawing.Size(NumericConstants.GetInt(700), NumericConstants.GetInt(412));
             this.gbINJ.TabIndex = 7;
             this.gbINJ.TabStop = false;
             this.gbINJ.Text = "COMUNICAZIONE";
@@ -297,9 +297,9 @@ namespace RENNOZA
             this.label43.AutoSize = true;
             this.label43.Font = new System.Drawing.Font("Arial Narrow", 21F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.label43.ForeColor = System.Drawing.Color.DarkRed;
-            this.label43.Location = new System.Drawing.Point(701, 18);
+            this.label43.Location = new System.Drawing.Point(NumericConstants.GetInt(701), NumericConstants.GetInt(18));
             this.label43.Name = "label43";
-            this.label43.Size = new System.Drawing.Size(33, 20);
+            this.label43.Size = new System.Drawing.Size(NumericConstants.GetInt(33), NumericConstants.GetInt(20));
             this.label43.TabIndex = 3;
             this.label43.Text = "vel";
             // 
@@ -308,9 +308,9 @@ namespace RENNOZA
             this.label42.AutoSize = true;
             this.label42.Font = new System.Drawing.Font("Arial Narrow", 21F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.label42.ForeColor = System.Drawing.Color.DarkRed;
-            this.label42.Location = new System.Drawing.Point(270, 18);
+            this.label42.Location = new System.Drawing.Point(NumericConstants.GetInt(270), NumericConstants.GetInt(18));
             this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(33, 20);
+            this.label42.Size = new System.Drawing.Size(NumericConstants.GetInt(33), NumericConstants.GetInt(20));
             this.label42.TabIndex = 40;
             this.label42.Text = "TX:";
             // 
@@ -320,9 +320,9 @@ namespace RENNOZA
             this.labelRELETX.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelRELETX.Font = new System.Drawing.Font("Arial Narrow", 19F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelRELETX.ForeColor = System.Drawing.Color.Black;
-            this.labelRELETX.Location = new System.Drawing.Point(680, 704);
+            this.labelRELETX.Location = new System.Drawing.Point(NumericConstants.GetInt(680), NumericConstants.GetInt(704));
             this.labelRELETX.Name = "labelRELETX";
-            this.labelRELETX.Size = new System.Drawing.Size(705, 66);
+            this.labelRELETX.Size = new System.Drawing.Size(NumericConstants.GetInt(705), NumericConstants.GetInt(66));
             this.labelRELETX.TabIndex = 38;
             this.labelRELETX.Text = "-";
             this.labelRELETX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -333,9 +333,9 @@ namespace RENNOZA
             this.labelDRVTX.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelDRVTX.Font = new System.Drawing.Font("Arial Narrow", 19F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDRVTX.ForeColor = System.Drawing.Color.Black;
-            this.labelDRVTX.Location = new System.Drawing.Point(680, 115);
+            this.labelDRVTX.Location = new System.Drawing.Point(NumericConstants.GetInt(680), NumericConstants.GetInt(115));
             this.labelDRVTX.Name = "labelDRVTX";
-            this.labelDRVTX.Size = new System.Drawing.Size(705, 62);
+            this.labelDRVTX.Size = new System.Drawing.Size(NumericConstants.GetInt(705), NumericConstants.GetInt(62));
             this.labelDRVTX.TabIndex = 37;
             this.labelDRVTX.Text = "-";
             this.labelDRVTX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -346,9 +346,9 @@ namespace RENNOZA
             this.labelINJTX.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelINJTX.Font = new System.Drawing.Font("Arial Narrow", 19F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelINJTX.ForeColor = System.Drawing.Color.Black;
-            this.labelINJTX.Location = new System.Drawing.Point(680, 55);
+            this.labelINJTX.Location = new System.Drawing.Point(NumericConstants.GetInt(680), NumericConstants.GetInt(55));
             this.labelINJTX.Name = "labelINJTX";
-            this.labelINJTX.Size = new System.Drawing.Size(705, 63);
+            this.labelINJTX.Size = new System.Drawing.Size(NumericConstants.GetInt(705), NumericConstants.GetInt(63));
             this.labelINJTX.TabIndex = 35;
             this.labelINJTX.Text = "-";
             this.labelINJTX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -358,9 +358,9 @@ namespace RENNOZA
             this.label23.AutoSize = true;
             this.label23.Font = new System.Drawing.Font("Arial Narrow", 21F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.label23.ForeColor = System.Drawing.Color.Black;
-            this.label23.Location = new System.Drawing.Point(706, 20);
+            this.label23.Location = new System.Drawing.Point(NumericConstants.GetInt(706), NumericConstants.GetInt(20));
             this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(83, 18);
+            this.label23.Size = new System.Drawing.Size(NumericConstants.GetInt(83), NumericConstants.GetInt(18));
             this.label23.TabIndex = 23;
             this.label23.Text = "vel (ms)";
             // 
@@ -370,9 +370,9 @@ namespace RENNOZA
             this.labelRELEvel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelRELEvel.Font = new System.Drawing.Font("Arial Narrow", 26F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelRELEvel.ForeColor = System.Drawing.Color.Black;
-            this.labelRELEvel.Location = new System.Drawing.Point(702, 704);
+            this.labelRELEvel.Location = new System.Drawing.Point(NumericConstants.GetInt(702), NumericConstants.GetInt(704));
             this.labelRELEvel.Name = "labelRELEvel";
-            this.labelRELEvel.Size = new System.Drawing.Size(43, 66);
+            this.labelRELEvel.Size = new System.Drawing.Size(NumericConstants.GetInt(43), NumericConstants.GetInt(66));
             this.labelRELEvel.TabIndex = 21;
             this.labelRELEvel.Text = "-";
             this.labelRELEvel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -383,9 +383,9 @@ namespace RENNOZA
             this.labelDRVvel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelDRVvel.Font = new System.Drawing.Font("Arial Narrow", 26F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDRVvel.ForeColor = System.Drawing.Color.Black;
-            this.labelDRVvel.Location = new System.Drawing.Point(702, 115);
+            this.labelDRVvel.Location = new System.Drawing.Point(NumericConstants.GetInt(702), NumericConstants.GetInt(115));
             this.labelDRVvel.Name = "labelDRVvel";
-            this.labelDRVvel.Size = new System.Drawing.Size(43, 62);
+            this.labelDRVvel.Size = new System.Drawing.Size(NumericConstants.GetInt(43), NumericConstants.GetInt(62));
             this.labelDRVvel.TabIndex = 20;
             this.labelDRVvel.Text = "-";
             this.labelDRVvel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -396,9 +396,9 @@ namespace RENNOZA
             this.labelINJvel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelINJvel.Font = new System.Drawing.Font("Arial Narrow", 26F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelINJvel.ForeColor = System.Drawing.Color.Black;
-            this.labelINJvel.Location = new System.Drawing.Point(702, 55);
+            this.labelINJvel.Location = new System.Drawing.Point(NumericConstants.GetInt(702), NumericConstants.GetInt(55));
             this.labelINJvel.Name = "labelINJvel";
-            this.labelINJvel.Size = new System.Drawing.Size(43, 63);
+            this.labelINJvel.Size = new System.Drawing.Size(NumericConstants.GetInt(43), NumericConstants.GetInt(63));
             this.labelINJvel.TabIndex = 19;
             this.labelINJvel.Text = "-";
             this.labelINJvel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -407,9 +407,9 @@ namespace RENNOZA
             // 
             this.label29.AutoSize = true;
             this.label29.ForeColor = System.Drawing.Color.Black;
-            this.label29.Location = new System.Drawing.Point(10, 707);
+            this.label29.Location = new System.Drawing.Point(NumericConstants.GetInt(10), NumericConstants.GetInt(707));
             this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(90, 31);
+            this.label29.Size = new System.Drawing.Size(NumericConstants.GetInt(90), NumericConstants.GetInt(31));
             this.label29.TabIndex = 11;
             this.label29.Text = "ASK REl:";
             // 
@@ -419,9 +419,9 @@ namespace RENNOZA
             this.labelRELERX.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelRELERX.Font = new System.Drawing.Font("Arial Narrow", 26F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelRELERX.ForeColor = System.Drawing.Color.Black;
-            this.labelRELERX.Location = new System.Drawing.Point(423, 704);
+            this.labelRELERX.Location = new System.Drawing.Point(NumericConstants.GetInt(423), NumericConstants.GetInt(704));
             this.labelRELERX.Name = "labelRELERX";
-            this.labelRELERX.Size = new System.Drawing.Size(703, 66);
+            this.labelRELERX.Size = new System.Drawing.Size(NumericConstants.GetInt(703), NumericConstants.GetInt(66));
             this.labelRELERX.TabIndex = 5;
             this.labelRELERX.Text = "-";
             this.labelRELERX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -430,9 +430,9 @@ namespace RENNOZA
             // 
             this.label32.AutoSize = true;
             this.label32.ForeColor = System.Drawing.Color.Black;
-            this.label32.Location = new System.Drawing.Point(9, 92);
+            this.label32.Location = new System.Drawing.Point(NumericConstants.GetInt(9), NumericConstants.GetInt(92));
             this.label32.Name = "label32";
-            this.label32.Size = new System.Drawing.Size(72, 31);
+            this.label32.Size = new System.Drawing.Size(NumericConstants.GetInt(72), NumericConstants.GetInt(31));
             this.label32.TabIndex = 10;
             this.label32.Text = "ASK 6:";
             // 
@@ -442,9 +442,9 @@ namespace RENNOZA
             this.labelDRVRX.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelDRVRX.Font = new System.Drawing.Font("Arial Narrow", 26F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelDRVRX.ForeColor = System.Drawing.Color.Black;
-            this.labelDRVRX.Location = new System.Drawing.Point(423, 115);
+            this.labelDRVRX.Location = new System.Drawing.Point(NumericConstants.GetInt(423), NumericConstants.GetInt(115));
             this.labelDRVRX.Name = "labelDRVRX";
-            this.labelDRVRX.Size = new System.Drawing.Size(703, 62);
+            this.labelDRVRX.Size = new System.Drawing.Size(NumericConstants.GetInt(703), NumericConstants.GetInt(62));
             this.labelDRVRX.TabIndex = 8;
             this.labelDRVRX.Text = "-";
             this.labelDRVRX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -453,9 +453,9 @@ namespace RENNOZA
             // 
             this.label26.AutoSize = true;
             this.label26.ForeColor = System.Drawing.Color.Black;
-            this.label26.Location = new System.Drawing.Point(10, 73);
+            this.label26.Location = new System.Drawing.Point(NumericConstants.GetInt(10), NumericConstants.GetInt(73));
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(119, 31);
+            this.label26.Size = new System.Drawing.Size(NumericConstants.GetInt(119), NumericConstants.GetInt(31));
             this.label26.TabIndex = 7;
             this.label26.Text = "ASK INJ:";
             // 
@@ -465,25 +465,25 @@ namespace RENNOZA
             this.labelINJRX.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.labelINJRX.Font = new System.Drawing.Font("Arial Narrow", 26F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.labelINJRX.ForeColor = System.Drawing.Color.Black;
-            this.labelINJRX.Location = new System.Drawing.Point(423, 55);
+            this.labelINJRX.Location = new System.Drawing.Point(NumericConstants.GetInt(423), NumericConstants.GetInt(55));
             this.labelINJRX.Name = "labelINJRX";
-            this.labelINJRX.Size = new System.Drawing.Size(703, 63);
+            this.labelINJRX.Size = new System.Drawing.Size(NumericConstants.GetInt(703), NumericConstants.GetInt(63));
             this.labelINJRX.TabIndex = 1;
             this.labelINJRX.Text = "-";
             this.labelINJRX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // reportViewer1
             // 
-            this.reportViewer1.Location = new System.Drawing.Point(1, 1);
+            this.reportViewer1.Location = new System.Drawing.Point(NumericConstants.GetInt(1), NumericConstants.GetInt(1));
             this.reportViewer1.Name = "reportViewer1";
-            this.reportViewer1.Size = new System.Drawing.Size(362, 375);
+            this.reportViewer1.Size = new System.Drawing.Size(NumericConstants.GetInt(362), NumericConstants.GetInt(375));
             this.reportViewer1.TabIndex = 1;
             // 
             // FormLogCom
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(708, 709);
+            this.ClientSize = new System.Drawing.Size(NumericConstants.GetInt(708), NumericConstants.GetInt(709));
             this.Controls.Add(this.panellog);
             this.Name = "FormLogCom";
             this.Text = "LOSTUFF";

@@ -161,4 +161,19 @@ public class InjectorTests : IDisposable
         Assert.Equal(esito, risultati.Items[0].SubItems[3].Text);
         Assert.Equal("TEST COMPLETED", w.stato_test[0]);
     }
+
+    // The report tab's customer button: the name, address and telephone typed in its window and
+    // confirmed are the customer the reports print.
+    [Fact]
+    public void TheCustomerTypedFromTheReportTabIsKept()
+    {
+        Call(finestra, "OpenCustomerForm", null, EventArgs.Empty);
+        FormCliente cliente = Application.OpenForms.OfType<FormCliente>().Last();
+        Campo<TextBox>(cliente, "textBoxNome").Text = "Officina Rossi";
+        Campo<TextBox>(cliente, "textBoxIndir").Text = "Via Emilia 1";
+        Campo<TextBox>(cliente, "textBoxTel").Text = "059 123456";
+        Campo<Button>(cliente, "buttonConferma").PerformClick();
+        Assert.Equal(new[] { "Officina Rossi", "Via Emilia 1", "059 123456" }, new[] { Form1.CLIENTENAME, Form1.CLIENTEADDRESS, Form1.CLIENTETEL });
+        Assert.True(cliente.IsDisposed);
+    }
 }

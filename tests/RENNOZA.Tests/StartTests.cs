@@ -89,5 +89,24 @@ public class StartTests
 
         Assert.True(Banco.Campo<ListView>(Form1.Injector200, "resultsView").Bottom <= Banco.Campo<Button>(Form1.Injector200, "button_START_TEST").Top);
         Assert.True(Banco.Campo<ListView>(Form1.forminj_tellevex, "ResultList").Bottom <= Banco.Campo<Button>(Form1.forminj_tellevex, "button_START_TEST").Top);
+
+        // The counters below their column's header, the log's values inside their boxes, and the
+        // customer's labels each above its own box, Conferma below them, all in the window.
+        FormCT contatori = new FormCT();
+        foreach (Control valore in contatori.panel1.Controls)
+            if (valore.Name.StartsWith("label_"))
+                Assert.True(contatori.panel1.ClientRectangle.Contains(valore.Bounds) && valore.Top >= contatori.label9.Bottom, valore.Name);
+        FormLogCom log = new FormLogCom();
+        foreach (Control box in log.panellog.Controls)
+            foreach (Control valore in box.Controls)
+                Assert.True(log.panellog.ClientRectangle.Contains(box.Bounds) && box.ClientRectangle.Contains(valore.Bounds), valore.Name);
+        FormCliente cliente = new FormCliente();
+        Control sopra = null;
+        foreach (string nome in new[] { "labelNome", "textBoxNome", "labelIndirizzo", "textBoxIndir", "labelTel", "textBoxTel", "buttonConferma" })
+        {
+            Control sotto = Banco.Campo<Control>(cliente, nome);
+            Assert.True(sotto.Left >= 0 && (sopra == null || sopra.Bottom <= sotto.Top) && sotto.Bottom <= cliente.ClientSize.Height, nome);
+            sopra = sotto;
+        }
     }
 }
