@@ -34,11 +34,11 @@ namespace GestioneAllarmi
         private string strPath = "";
 
         /// <summary>
-        /// This overload always sets the thermostat flag and clears the pressure-switch flag. A log
-        /// written from it is therefore never skipped and always contains the thermostat line.
+        /// This overload always clears the thermostat and pressure-switch flags. A log written from
+        /// it contains only the alarms passed in and is skipped when none of them is set.
         /// </summary>
         public CLogAllarmi(bool Allarme_INVERTER1, bool Allarme_INVERTER2, bool Allarme_MINOIL, bool Allarme_MAXOIL, bool Allarme_EMERGENZA, bool Allarme_SPORTELLO, string Lingua)
-            : this(true, false, Allarme_INVERTER1, Allarme_INVERTER2, Allarme_MINOIL, Allarme_MAXOIL, Allarme_EMERGENZA, Allarme_SPORTELLO, Lingua) { }
+            : this(false, false, Allarme_INVERTER1, Allarme_INVERTER2, Allarme_MINOIL, Allarme_MAXOIL, Allarme_EMERGENZA, Allarme_SPORTELLO, Lingua) { }
 
         public CLogAllarmi(bool Allarme_TERMOSTATO, bool Allarme_PRESSOSTATO, bool Allarme_INVERTER1, bool Allarme_INVERTER2, bool Allarme_MINOIL, bool Allarme_MAXOIL, bool Allarme_EMERGENZA, bool Allarme_SPORTELLO, string Lingua)
         {
