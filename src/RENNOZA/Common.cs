@@ -353,7 +353,7 @@ namespace RENNOZA
                 // 0. More than 53 tests run past the array and end up in the catch.
                 int v = 0;
 
-                if (percorso.Substring(percorso.Length - 1, 1) == ".n") Form1.datiiniettore[0].estensione_parametro = ".n";
+                if (percorso.EndsWith(".n", StringComparison.Ordinal)) Form1.datiiniettore[0].estensione_parametro = ".n";
                 else Form1.datiiniettore[0].estensione_parametro = ".iniett";
                 
                 while (r.EndOfStream == false)
