@@ -328,10 +328,8 @@ namespace RENNOZA
                                 originalFileStream.CopyTo(compressionStream);
                             }
                         }
-                        // The reported size comes from the same-named .gz under
-                        // ConFigRoute.pathBackup. FileInfo.Length throws FileNotFoundException if
-                        // that file does not exist.
-                        FileInfo info = new FileInfo(ConFigRoute.pathBackup + Path.DirectorySeparatorChar + fileToCompress.Name + ".gz");
+                        // The reported size comes from the .gz just written next to the original.
+                        FileInfo info = new FileInfo(fileToCompress.FullName + ".gz");
 
                         Console.WriteLine("Compressed {0} from {1} to {2} bytes.", fileToCompress.Name, fileToCompress.Length.ToString(), info.Length.ToString());
 
