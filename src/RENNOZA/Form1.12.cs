@@ -197,10 +197,9 @@ namespace RENNOZA
             {
                 label_msgflash3.Text = "MAXIMUM LEVEL OIL ERROR";
                 label_msgflash3.ForeColor = Color.Red;
-                // This clears both flags, so a blocking state set by any earlier block on this
-                // tick is dropped unless a later block sets it again.
-                ALLARMEBLOCCANTE = false;
-                blocco = false;
+                // This sets both flags, like the other oil level alarm.
+                ALLARMEBLOCCANTE = true;
+                blocco = true;
             }
             if (ALLARME_MINOIL == true && MACHINE != "REVO" && MACHINE != "PB3500")
             {

@@ -38,13 +38,19 @@ public class AlarmTests
             Banco.Call("timer1sec_Tick", null, EventArgs.Empty);
             Assert.Equal("EMERGENCY PRESSED", messaggio.Text);
             Assert.False(Form1.formtestpompa.button_STARTTESTPOMPA.Enabled);
+            // The oil level alarm after it keeps the bench blocked.
+            Form1.ALLARME_MAXOIL = true;
+            Banco.Call("timer1sec_Tick", null, EventArgs.Empty);
+            Assert.Equal("MAXIMUM LEVEL OIL ERROR", messaggio.Text);
+            Assert.False(Form1.formtestpompa.button_STARTTESTPOMPA.Enabled);
+            Form1.ALLARME_MAXOIL = false;
 
             voce.PerformClick();
             Assert.False(Form1.ALLARMIBLOCCANTI);
         }
         finally
         {
-            Form1.ALLARME_EMERGENZA = false;
+            Form1.ALLARME_EMERGENZA = Form1.ALLARME_MAXOIL = false;
             Form1.ALLARMIBLOCCANTI = false;
             voce.Checked = true;
         }
