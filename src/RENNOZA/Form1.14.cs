@@ -519,6 +519,11 @@ namespace RENNOZA
                             DRVcoms = DRVcoms + 1;
                             formlog.rispostaDRV = rispostaCOM2;
                         }
+                        if (CHECKSUM != RXBYTES_DRV[9] || RXBYTES_DRV[0] != 2)
+                        {
+                            bytesattesi = 0;
+                            return;
+                        }
 
                         // Bytes 2, 3 and 4 are copied bit by bit into DIAGNO1, DIAGNO2 and
                         // DIAGNO3, with bit 0 as the least significant.
@@ -625,6 +630,11 @@ namespace RENNOZA
                         {
                             DRVcoms = DRVcoms + 1;
                             formlog.rispostaDRV = rispostaCOM2;
+                        }
+                        if (CHECKSUM != RXBYTES_DRV[7] || RXBYTES_DRV[0] != 2)
+                        {
+                            bytesattesi = 0;
+                            return;
                         }
 
                         DIAGNO1.bit0 = Convert.ToBoolean(RXBYTES_DRV[2] & 1);

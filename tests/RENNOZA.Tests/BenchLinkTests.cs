@@ -89,6 +89,13 @@ public class BenchLinkTests
         Assert.Equal(17, Form1.bytesattesi);
         Assert.Equal(0, Form1.PRESSIONE_EFFETTIVA);
         Assert.False(Form1.storagedata.termostato);
+
+        // Nor is a driver-board reply: its diagnostic bits stay as they were.
+        Form1.DIAGNO1.bit0 = false;
+        byte[] drv = { 2, 0, 1, 0, 0, 0, 0, 0, 0, 0 };
+        Form1.RXBYTES_DRV = drv;
+        Ricevi(drv);
+        Assert.False(Form1.DIAGNO1.bit0);
     }
 
     static bool XorChiude(byte[] frame, int length)
