@@ -499,7 +499,8 @@ namespace RENNOZA
                 this.xmldata_info	 =this.xmldata_info +
                         "</TCoTe>" +
 	                        "<TToTe>" +
-	                        RENNOZA.Form1.TimeCounters.time_test.ToString();
+	                        RENNOZA.Form1.TimeCounters.time_test.ToString() +
+                        "</TToTe></Table>";
                 // The report is sent on a BackgroundWorker so the network call does not hold up
                 // the constructor. xmldata_info must be complete before RunWorkerAsync, because
                 // the worker reads the field.
