@@ -196,10 +196,10 @@ namespace RENNOZA
 
                 StreamWriter controcassero = new StreamWriter(Application.StartupPath + "/Counters.txt", false);
 
-                // Only the Hours, Minutes and Seconds components are written, not Days. A total of
-                // 26:03:04 is therefore written as "2,3,4".
-                controcassero.WriteLine("TIME_TEST " + TimeCounters.time_test.Hours.ToString() + "," + TimeCounters.time_test.Minutes.ToString() + "," + TimeCounters.time_test.Seconds.ToString());
-                controcassero.WriteLine("TIME_CODIFICHE " + TimeCounters.time_codifiche.Hours.ToString() + "," + TimeCounters.time_codifiche.Minutes.ToString() + "," + TimeCounters.time_codifiche.Seconds.ToString());
+                // The whole hours, days included, are written with the Minutes and Seconds components. A total of
+                // 26:03:04 is therefore written as "26,3,4".
+                controcassero.WriteLine("TIME_TEST " + ((int)TimeCounters.time_test.TotalHours).ToString() + "," + TimeCounters.time_test.Minutes.ToString() + "," + TimeCounters.time_test.Seconds.ToString());
+                controcassero.WriteLine("TIME_CODIFICHE " + ((int)TimeCounters.time_codifiche.TotalHours).ToString() + "," + TimeCounters.time_codifiche.Minutes.ToString() + "," + TimeCounters.time_codifiche.Seconds.ToString());
                 controcassero.WriteLine("CODIFICATE_FLY " + TimeCounters.numero_tests.ToString());
                 controcassero.WriteLine("NUMERO_CODIFICHE " + TimeCounters.numero_codifiche.ToString());
                 controcassero.WriteLine("TEST_POMPE " + TimeCounters.test_pompe.ToString());
