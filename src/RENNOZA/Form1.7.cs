@@ -213,9 +213,9 @@ namespace RENNOZA
 
                     case "INVERTER_KEB":
                         if (lettura[1].ToUpper() == "TRUE")
-                            INVERTER_KEB = false;
-                        else
                             INVERTER_KEB = true;
+                        else
+                            INVERTER_KEB = false;
 
                         break;
 
@@ -494,8 +494,7 @@ namespace RENNOZA
             else
                 sw.WriteLine("INVERT_MINOIL = FALSE");
 
-            // legge_new_taratura reads TRUE as INVERTER_KEB false.
-            if (INVERTER_KEB == false)
+            if (INVERTER_KEB == true)
                 sw.WriteLine("INVERTER_KEB = TRUE");
             else
                 sw.WriteLine("INVERTER_KEB = FALSE");
@@ -533,7 +532,7 @@ namespace RENNOZA
             // OLE DB binds '?' placeholders by position, not by name, so "@LINGUA" fills the first
             // '?' in the whole statement. The two resource strings must contain no other
             // placeholder.
-            strSQL1 += " , 'LINGUA' = ?"; 
+            strSQL1 += " , [LINGUA] = ?"; 
 
             OleDbCommand cmd = new OleDbCommand(Properties.Resources.SQL_UPDATE_TABLE_COSTANTI + strSQL1, conn);
             // A null LINGUA is stored as an empty string, because AddWithValue cannot take a null.
