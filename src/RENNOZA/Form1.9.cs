@@ -319,7 +319,7 @@ namespace RENNOZA
             reportFree_SubTest = mySqlReadazienda.GetString(mySqlReadazienda.GetOrdinal("subtest"));
             reportFree_NormalValues = mySqlReadazienda.GetString(mySqlReadazienda.GetOrdinal("normalvalues"));
             reportFree_TestValues = mySqlReadazienda.GetString(mySqlReadazienda.GetOrdinal("testvalues"));
-            reportFree_MotorSpeed = mySqlReadazienda.GetString(mySqlReadazienda.GetOrdinal("testvalues"));
+            reportFree_MotorSpeed = mySqlReadazienda.GetString(mySqlReadazienda.GetOrdinal("motorspeed"));
             reportFree_RailBar = mySqlReadazienda.GetString(mySqlReadazienda.GetOrdinal("railbar"));
             reportFree_Opening = mySqlReadazienda.GetString(mySqlReadazienda.GetOrdinal("opening"));
             reportFree_Pressure = mySqlReadazienda.GetString(mySqlReadazienda.GetOrdinal("pressure"));
