@@ -104,7 +104,7 @@ namespace RENNOZA
                 string data2 = Convert.ToString(cast_impulsi);
                 data2 = data2.Substring(0, data2.Length - 1);
                 data2 += ".0";
-                dato = System.Convert.ToDouble(data2);
+                dato = System.Convert.ToDouble(data2, System.Globalization.CultureInfo.InvariantCulture);
                 // GESTIONE BAR DEI GRUPPI AZIONA LA LANCETTA DEL RAIL
                 if (dato <= 200)
                 {
