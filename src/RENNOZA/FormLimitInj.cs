@@ -102,7 +102,7 @@ namespace RENNOZA
             string filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             RichTextBox richTextBox = new RichTextBox();
             richTextBox.Clear();
-            richTextBox.AppendText($@"Manufacturer            ! {this.marca}");
+            richTextBox.AppendText($@"EC            ! {this.marca}");
             richTextBox.AppendText("\n");
             richTextBox.AppendText($@"Model    ! {this.modello}");
             richTextBox.AppendText("\n");
