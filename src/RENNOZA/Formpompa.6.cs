@@ -330,9 +330,10 @@ namespace RENNOZA
                             FASE_TEST += NumericConstants.GetInt(2);
                             return;
                         }
-                        // Outside the window the phase keeps waiting only while QUANTOMANCA is
-                        // above TestTime; otherwise the test is aborted.
-                        if (Form1.QUANTOMANCA > Form1.test_aircleaning[SUBTEST].TestTime)
+                        // Outside the window the phase keeps waiting only while QUANTOMANCA has
+                        // not fallen below the fraction of TestTime used in case 3; otherwise the
+                        // test is aborted.
+                        if (Form1.QUANTOMANCA >= (int)(Form1.test_aircleaning[SUBTEST].TestTime * NumericConstants.GetDouble(172)))
                         {
                             return;
                         }
@@ -437,7 +438,7 @@ namespace RENNOZA
                 }
                 pressureLossTimer.Enabled = NumericConstants.GetInt(1) != 0;
             }
-            pressureLossTimer.Enabled = NumericConstants.GetInt(1) != 0;
+            pressureLossTimer.Enabled = pressure <= warningPressure;
         }
 
         /// <summary>
