@@ -74,7 +74,7 @@ namespace RENNOZA
                     }
                 case 1:
                     {
-                        if ((Form1.storagedata.presrail > (Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16))) || (Form1.storagedata.presrail < (Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))))
+                        if ((Form1.storagedata.presrail > (Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16))) && (Form1.storagedata.presrail < (Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))))
                         {
                             FASE_TEST = FASE_TEST + NumericConstants.GetInt(2);
                             return;
@@ -347,7 +347,7 @@ namespace RENNOZA
                     }
                 case 1:
                     {
-                        if ((Form1.storagedata.presrail > (Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16))) || (Form1.storagedata.presrail < (Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))))
+                        if ((Form1.storagedata.presrail > (Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16))) && (Form1.storagedata.presrail < (Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))))
                             FASE_COOLING = NumericConstants.GetInt(7);
                         return;
                     }
