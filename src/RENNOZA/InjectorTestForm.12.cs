@@ -45,6 +45,7 @@ namespace RENNOZA
                         this.stato_test[i] = "";
                     this.DISATTIVAZIONE_TEST();
                     MessageBox.Show("CODER NON INIZIALIZZATO CORRETTAMENTE\r\nFare un nuovo avvio per inizializzarlo.");
+                    return;
                 }
                 if (!Form1.Conn_C3I.coder_connesso)
                 {
@@ -53,6 +54,7 @@ namespace RENNOZA
                         this.stato_test[index] = "";
                     this.DISATTIVAZIONE_TEST();
                     MessageBox.Show("CODER SCOLLEGATO");
+                    return;
                 }
             }
             switch (this.FASE_TEST)
