@@ -350,8 +350,8 @@ namespace RENNOZA
                 {
                     if (MOSTRA_TEMPO_DI_APERTURA[INIETTORE_DA_TESTARE] == true)
                     {
-                        if (Form1.datiiniettore[OLD_INIETTORE_DA_TESTARE].CodeType == "INTERNAL")
-                            ComputeC3iCode(OLD_INIETTORE_DA_TESTARE);
+                        if (Form1.datiiniettore[INIETTORE_DA_TESTARE].CodeType == "INTERNAL")
+                            ComputeC3iCode(INIETTORE_DA_TESTARE);
                         else
                         {
                             int tr = Form1.common.TEMPO_RISPOSTA_ORIGINALE[INIETTORE_DA_TESTARE];
