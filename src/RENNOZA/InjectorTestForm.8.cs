@@ -125,7 +125,7 @@ namespace RENNOZA
 					// The drive takes this byte as 256 minus the OnTime tick count. For example,
 					// 56 ticks gives 200. The tick count must be between 1 and 256 to fit a byte.
 					Form1.ASKINJ[12] = (byte)(256f - Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OnTime / Form1.BASETEMPI);
-					Form1.ASKINJ[13] = (byte)(1024.0 - Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OffTime / 0.125);
+					Form1.ASKINJ[13] = (byte)(int)(1024.0 - Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OffTime / 0.125);
 				}
 				// Every pass rewrites the whole ASKINJ buffer. Once the adjusting time has counted
 				// down, only MeasurementTime remains and the phase advances.
