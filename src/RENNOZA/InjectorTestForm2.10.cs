@@ -340,6 +340,7 @@ namespace RENNOZA
                         {
                             dialogbox = false;
                             Form1.fm.responso = false;
+                            VELOCITA1000RPM = false;
                         }
 
                         // The shared prompt panel is moved onto this form on every pass while
