@@ -143,7 +143,7 @@ namespace RENNOZA
 			case 1:
 				// The rail pressure window is PRESSIONEDAOTTENERE with the same tolerance on both
 				// sides.
-				if (Form1.storagedata.presrail <= Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16) && Form1.storagedata.presrail >= Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))
+				if (Form1.storagedata.presrail <= Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16) || Form1.storagedata.presrail >= Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))
 				{
 					// The pressure is judged only once the countdown has moved past the
 					// AdjustingTime share of the progress bar.

@@ -152,7 +152,14 @@ public class InjectorTests : IDisposable
         w.FASE_TEST = 1;
         w.TEST_MAXIMUMVALUE();
         Assert.Equal(1000, Form1.PRESSIONEDAOTTENERE);
+        // Off the set pressure while the adjusting time runs, the pressure phase waits.
+        Form1.storagedata.presrail = 0;
+        Form1.QUANTOMANCA = Campo<ProgressBar>(w, "progressBar1").Maximum;
+        w.TEST_MAXIMUMVALUE();
+        Assert.Equal(2, w.FASE_TEST);
         Form1.QUANTOMANCA = 0;
+        // The rail has reached the set pressure, which the pressure phase waits for.
+        Form1.storagedata.presrail = 1000;
         Form1.storagedata.fluxinj = flusso;
         for (int fase = 0; fase < 3; fase++) w.TEST_MAXIMUMVALUE();
 
