@@ -463,7 +463,7 @@ namespace RENNOZA
                                 {
                                     Form1.common.portata_step[i] = "";
                                 }
-                                Form1.RAGGIUNTO_LIMITE_CODIFICA_PIEZO = 1 != 0;
+                                Form1.RAGGIUNTO_LIMITE_CODIFICA_PIEZO = 1 == 0;
                             }
                             else
                             {
