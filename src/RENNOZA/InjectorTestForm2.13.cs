@@ -114,9 +114,9 @@ namespace RENNOZA
 		}
 		private void EvaluateTestResult()
 		{
-			// Until the step limit is reached, the result is recorded as failed and only the
-			// hold-time correction moves. The step limit ends the search.
-			if (STEP_ATTUALE < MAX_STEPS_CORREZIONE_DELPHI)
+			// Until the step limit is reached, a result outside the limits is recorded as failed
+			// and only the hold-time correction moves. The step limit ends the search.
+			if (STEP_ATTUALE < MAX_STEPS_CORREZIONE_DELPHI && (RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] < sogliamin || RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] > sogliamax))
 			{
 				Form1.riga_report[INIETTORE_DA_TESTARE] -= NumericConstants.GetInt(2);
 				stato_test[INDICE_TEST] = "FAILED";
