@@ -31,9 +31,9 @@ namespace RENNOZA
 				stato_test[INDICE_TEST] = "COD.";
 				STEP_ATTUALE += 2;
 				Common obj = Form1.common;
-				// Shrinks the step by dividing by 62 and rounding up, so any positive offset stays
-				// at least 1. For example, 130 becomes 3 and 62 becomes 1.
-				obj.CORREZIONE_OFFSET = (int)Math.Ceiling((double)(obj.CORREZIONE_OFFSET / 62f));
+				// Shrinks the step by dividing by 1.5 and rounding up, so any positive offset stays
+				// at least 1. For example, 130 becomes 87 and 5 becomes 4.
+				obj.CORREZIONE_OFFSET = (int)Math.Ceiling((double)(obj.CORREZIONE_OFFSET / NumericConstants.GetFloat(62)));
 				if (RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE] < ottimalemin)
 				{
 					CORREZIONE_ATTUALE += Form1.common.CORREZIONE_OFFSET;
