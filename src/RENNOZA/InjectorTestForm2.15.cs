@@ -202,9 +202,10 @@ namespace RENNOZA
                         resultsView.Items[INDICE_TEST].SubItems[6].Text = RISULTATO_TEST[INIETTORE_DA_TESTARE, TEST_DA_ESEGUIRE].ToString("N0");
                         resultsView.Items[INDICE_TEST].SubItems[8].Text = "OUT OF RANGE";
                         Form1.datatest[INIETTORE_DA_TESTARE, Form1.riga_report[INIETTORE_DA_TESTARE]].esito = "OUT OF RANGE";
+                        CORREZIONE_ATTUALE = CORREZIONE_ATTUALE + Form1.common.CORREZIONE_OFFSET;
                         StoreCorrectionForCode(a); //riscrivo correzione coding calcolata al passo precedente
-                        // The correction has already been lowered on this call before the stored
-                        // value is written.
+                        // The lowering made on this call is undone before the stored value is
+                        // written.
                         STEP_ATTUALE = 1;
 
 
