@@ -354,7 +354,8 @@ namespace RENNOZA
                 catch(Exception )
                 {
                 }
-                NEW_IMA[iniettore] = codice_ixdalin.GetCode();
+                if(CODING_IMPOSSIBLE[iniettore]==false)
+                    NEW_IMA[iniettore] = codice_ixdalin.GetCode();
             }
 
 						// The sub-injector number in the log is 1 while the opening time is hidden
