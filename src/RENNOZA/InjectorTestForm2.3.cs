@@ -103,7 +103,7 @@ namespace RENNOZA {
                             // Skips empty names, the seven names da_cercare[0..6], and entries
                             // with no set pressure.
                             if ( (Form1.datitest[5, k].Name.Length > 0 ) && (Form1.datitest[5, k].Name!=da_cercare[1] )&& ( Form1.datitest[5, k].Name!=da_cercare[2] )&& (Form1.datitest[5, k].Name!=da_cercare[3] ) && (Form1.datitest[5, k].Name!=da_cercare[4] )&& ( Form1.datitest[5, k].Name!=da_cercare[5] )&& ( Form1.datitest[5, k].Name!=da_cercare[6] )&& ( Form1.datitest[5, k].Name!=da_cercare[0] ) && Form1.datitest[5, k].SettedPressure > 0 ) {
-                                if ( (Form1.datitest[5, k].Name.Substring ( 0, 2 ) ==("LEAK_"))||(Form1.datitest[5, k].Name.Substring ( 0, 2 ) ==("MF_T_"))  ) { 
+                                if ( (Form1.datitest[5, k].Name.StartsWith ( "LEAK_" ))||(Form1.datitest[5, k].Name.StartsWith ( "MF_T_" ))  ) { 
                                     h += 1;
                                     checkListC.Items.Add ( Form1.datitest[5, k].Name );
                                 }
