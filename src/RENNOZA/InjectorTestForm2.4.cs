@@ -256,7 +256,7 @@ namespace RENNOZA
                 this.button_codifica5.BackgroundImage = null;
                 for (int i = 1; i < NumericConstants.GetInt(10); i++)
                 {
-                    this.CODIFICA_INJ[this.INIETTORE_DA_TESTARE] = false;
+                    this.CODIFICA_INJ[i] = false;
                 }
             }
         }
@@ -475,6 +475,7 @@ namespace RENNOZA
 			if ((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor == NumericConstants.GetFloat(8)))
 			{
 				Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor = NumericConstants.GetFloat(9);
+				Form1.TEST_FLOWDIVISOR = Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].FlowDivisor;
 			}
 			else
 			{
