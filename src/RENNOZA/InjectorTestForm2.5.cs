@@ -393,8 +393,8 @@ namespace RENNOZA
                     {
                         // The result is the fluxinj reading taken at the moment the countdown
                         // ends.
-                        Form1.PCINFO1.bit0 = true;
-                        this.StatusLabel.Visible = true;
+                        Form1.PCINFO1.bit0 = false;
+                        this.StatusLabel.Visible = false;
                         this.stato_test[this.INDICE_TEST] = "FAILED - no response from ECU";
                         this.resultsView.Items[this.INDICE_TEST].BackColor = Color.LightSkyBlue;
                         this.RISULTATO_TEST[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE] = (float)Form1.storagedata.fluxinj;
