@@ -55,7 +55,7 @@ namespace RENNOZA
 		            Form1.QUANTOMANCA =Form1.datitest[INIETTORE_DA_TESTARE,TEST_DA_ESEGUIRE].MeasurementTime + Form1.datitest[INIETTORE_DA_TESTARE,TEST_DA_ESEGUIRE].AdjustingTime;
 		
 		            // MACHINE must have at least two characters, or Substring throws here.
-		            if( (Form1.APPLICA_RPM1000_FRA_UN_TEST == true && Form1.MACHINE.ToLower().StartsWith("flow")==false) ||  Form1.MACHINE.ToUpper().Substring(0,2) == "TT" )
+		            if( ((Form1.APPLICA_RPM1000_FRA_UN_TEST == true && Form1.MACHINE.ToLower().StartsWith("flow")==false) ||  Form1.MACHINE.ToUpper().Substring(0,2) == "TT") && Form1.MACHINE.ToLower().EndsWith("p1") == false )
 		            {
 		            	chart1.Visible = false;
 		            	
@@ -136,7 +136,7 @@ namespace RENNOZA
 						break;
 					}
 
-					if(Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE - Form1.TOLLERANZAPRESSIONE  || Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE + Form1.TOLLERANZAPRESSIONE)
+					if(!(Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE - Form1.TOLLERANZAPRESSIONE  || Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE + Form1.TOLLERANZAPRESSIONE))
 		            {
 		               StatusLabel.Visible = true;
 						FASE_TEST ++;
@@ -161,7 +161,6 @@ namespace RENNOZA
 		                else
 		                {
 		                    StatusLabel.Visible = true;
-		                    FASE_TEST ++;
 		                }
 		            }
 				break;	
