@@ -142,7 +142,7 @@ namespace RENNOZA
                     return;
 
                 case 1:
-                    if ((Form1.storagedata.presrail > (Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16))) || (Form1.storagedata.presrail < (Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))))
+                    if ((Form1.storagedata.presrail > (Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16))) && (Form1.storagedata.presrail < (Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))))
                     {
                         this.FASE_TEST += NumericConstants.GetInt(2);
                         return;
