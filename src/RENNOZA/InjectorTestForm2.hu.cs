@@ -141,7 +141,7 @@ namespace RENNOZA
 
                     StoreCorrectionForCode(tk_pressed);
 
-                    // The flag is left set; nothing in this method clears it.
+                    // The flag stays set until a later upward step clears it.
                     Form1.common.RAGGIUNTO_LIMITE_CODIFICA_PIEZO = true;
                     // Resetting to 1 rather than 0 means the next call keeps the current offset
                     // instead of picking a fresh one from the key.
@@ -165,15 +165,15 @@ namespace RENNOZA
                     { 
 
                         CORREZIONE_ATTUALE = CORREZIONE_ATTUALE+Form1.common.CORREZIONE_OFFSET;
-                        // Any upward step sets the flag, which makes a later over-max round end
-                        // coding in the branch below.
-                        Form1.common.RAGGIUNTO_LIMITE_CODIFICA_PIEZO = true;
+                        // Any upward step clears the flag, so a later over-max round keeps
+                        // searching in the branch below.
+                        Form1.common.RAGGIUNTO_LIMITE_CODIFICA_PIEZO = false;
                     }
                     if ((RISULTATO_TEST[INIETTORE_DA_TESTARE,TEST_DA_ESEGUIRE] > ottimalemax )) 
                     {
                         CORREZIONE_ATTUALE = CORREZIONE_ATTUALE-Form1.common.CORREZIONE_OFFSET;
-                        // The flag may have been set by an upward step in an earlier call or by
-                        // the zero-offset path. Once set, any over-max result ends coding here.
+                        // The flag may have been set by the zero-offset path. Once set, any
+                        // over-max result ends coding here.
                         // This end path writes "SI" where the others write "NO".
                         if ((Form1.common.RAGGIUNTO_LIMITE_CODIFICA_PIEZO ))
                         {
