@@ -418,9 +418,9 @@ internal class TrackingLog
         // Проверка значений таблицы вносимых в строку
         if (rows.Count == MAXRECORDS)
         {
-            // Once full, the row at index 125 is removed before the insert, so the count stays at
+            // Once full, the oldest row (the last index) is removed before the insert, so the count stays at
             // 150. The newest row is always at index 0.
-            rows.RemoveAt(MAXRECORDS - 25);
+            rows.RemoveAt(MAXRECORDS - 1);
         }
         // Добавление строки в позицию 0 во всей коллекации строк.
         rows.InsertAt(row, 0);
