@@ -1438,14 +1438,14 @@ namespace RENNOZA
                 int L = NUM.Length;
                 switch (L - 1)
                 {
-                    case 0: NUM = "00" + NUM; break;
-                    case 1: NUM = "0" + NUM; break;
+                    case 0: NUM = "000" + NUM; break;
+                    case 1: NUM = "00" + NUM; break;
                     case 2: NUM = EmbeddedStringTable.LookupString(33061) + NUM; break;
                 }
                 S = S + NUM;
             }
 
-            S = "0" + S;
+            S = "00" + S;
             String b1 = S.Substring(0, 3);
             String adrss1 = S.Substring(3, 5);
             String ss2 = S.Substring(8, 7);
@@ -1457,8 +1457,8 @@ namespace RENNOZA
             String b3 = S.Substring(45, 8);
             String zero = S.Substring(53, 5);
 
-            // The top 3 bits carry the mode, so omod is 0 to 7 here. Only 0 and 1 can pass the
-            // check.
+            // The top 3 bits carry the mode, and the first two are padding, so omod is 0 or 1
+            // here. Only 0 and 1 can pass the check.
             Int16 omod = Convert.ToInt16(b1, 2);
             Int16 offset1 = Convert.ToInt16(adrss1, 2);
             Int16 offset2 = Convert.ToInt16(ss2, 2);
