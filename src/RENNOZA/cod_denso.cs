@@ -31,8 +31,15 @@ namespace RENNOZA
 				for (int i = ConstantResolver.GetInt(1); i < ConstantResolver.GetInt(17); i += ConstantResolver.GetInt(2))
 				{
 					// Each slot is parsed from a fixed-width substring. A character that is not a
-					// digit in that base throws FormatException instead of returning false.
-					array[i] = Convert.ToByte(codice.Substring(i * ConstantResolver.GetInt(6), ConstantResolver.GetInt(6)), ConstantResolver.GetInt(18));
+					// digit in that base makes the code invalid.
+					try
+					{
+						array[i] = Convert.ToByte(codice.Substring(i * ConstantResolver.GetInt(6), ConstantResolver.GetInt(6)), ConstantResolver.GetInt(18));
+					}
+					catch (FormatException)
+					{
+						return result;
+					}
 				}
 				byte b = (byte)ConstantResolver.GetInt(1);
 				for (int j = ConstantResolver.GetInt(1); j < ConstantResolver.GetInt(16); j += ConstantResolver.GetInt(2))
