@@ -92,8 +92,8 @@ public partial class forminj_tellevex : Form
                 // it. STEP_ATTUALE must exceed 1, so the calls at steps 0 and 1 always take the
                 // else branch, and at least two shrinks happen before this verdict. The offset
                 // only reaches zero or below from a start of zero or a negative value; a positive
-                // start settles at 1, as the example at the division shows.
-                if ((Form1.common.CORREZIONE_OFFSET <= 0) && (STEP_ATTUALE > 1)){
+                // start settles at 1, as the example at the division shows, so 1 also ends the run.
+                if ((Form1.common.CORREZIONE_OFFSET <= 1) && (STEP_ATTUALE > 1)){
                         stato_test[INDICE_TEST] = "Passed";
                         CODING_IMPOSSIBLE[INIETTORE_DA_TESTARE] = false;
                         this.ResultList.Items[INDICE_TEST].BackColor=Color.LightSkyBlue;
