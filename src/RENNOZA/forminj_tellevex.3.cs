@@ -81,6 +81,7 @@ namespace RENNOZA
 						// The panel is re-parented on every call until the operator answers. Only
 						// then is it handed back to fm and the phase advanced.
 						if (Form1.fm.responso) {
+							Form1.fm.responso = false;
 							Form1.fm.panel1.Parent = Form1.fm;
 							Form1.fm.SetMeggage("");
 							this.StatusLabel.Text = "1000 rpm";
@@ -148,7 +149,7 @@ namespace RENNOZA
 					break;
 				case 2:
 					
-					if (Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE - 50 || Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE + 50) {
+					if (Form1.storagedata.presrail >= Form1.PRESSIONEDAOTTENERE - 50 && Form1.storagedata.presrail <= Form1.PRESSIONEDAOTTENERE + 50) {
 						this.FASE_TEST += 1;
 					} else {
 						// Pressure is judged only once the countdown has fallen more than 42 below
@@ -302,6 +303,7 @@ namespace RENNOZA
 						Form1.fm.panel1.Size = new System.Drawing.Size(545, 355);
 						Form1.fm.panel1.BringToFront();
 						if (Form1.fm.responso) {
+							Form1.fm.responso = false;
 							Form1.fm.panel1.Parent = Form1.fm;
 							Form1.fm.SetMeggage("");
 							Form1.fm.SetMeggage("");
@@ -338,9 +340,9 @@ namespace RENNOZA
 					}
 					break;
 				case 2:
-					Form1.TimeCounters.numero_tests += 1;
-					Form1.TimeCounters.test_iniettori += 1;
-					if (Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE - 50 || Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE + 50) {
+					if (Form1.storagedata.presrail >= Form1.PRESSIONEDAOTTENERE - 50 && Form1.storagedata.presrail <= Form1.PRESSIONEDAOTTENERE + 50) {
+						Form1.TimeCounters.numero_tests += 1;
+						Form1.TimeCounters.test_iniettori += 1;
 						FASE_TEST += 1;
 					} else {
 						// This is the same settling wait as the main test, but its length comes
