@@ -114,6 +114,8 @@ namespace RENNOZA
                         // above, including borrowing the panel, repeats on each call.
                         if (Form1.fm.responso) {
 
+                            Form1.fm.responso = NumericConstants.GetInt(1) != 0;
+
                             Form1.fm.panel1.Parent = Form1.fm;
 
                             Form1.fm.SetMeggage("");
