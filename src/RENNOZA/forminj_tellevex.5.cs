@@ -165,7 +165,7 @@ namespace RENNOZA
 					{
 						Form1.TimeCounters.numero_tests++;
 						Form1.TimeCounters.test_iniettori++;
-						if (Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16) || Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))
+						if (Form1.storagedata.presrail > Form1.PRESSIONEDAOTTENERE - NumericConstants.GetDouble(16) && Form1.storagedata.presrail < Form1.PRESSIONEDAOTTENERE + NumericConstants.GetDouble(16))
 						{
 							FASE_TEST += 1;
 							break;
