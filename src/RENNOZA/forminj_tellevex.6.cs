@@ -68,6 +68,7 @@ namespace RENNOZA
 					// re-parents the shared panel and shows the message again.
 					if (Form1.fm.responso)
 					{
+						Form1.fm.responso = (NumericConstants.GetInt(1) != 0);
 						// The borrowed panel goes back to its own form before the message is
 						// cleared and the pump is started.
 						Form1.fm.panel1.Parent = Form1.fm;
