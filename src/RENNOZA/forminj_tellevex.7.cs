@@ -457,7 +457,7 @@ namespace RENNOZA
                         }
                         else
                         {
-                            Form1.fm.responso = false;
+                            Form1.fm.responso = true;
                         }
                          // Everything down to the phase advance sits inside this check, so it runs
                          // only on a call where send has been pressed.
