@@ -89,6 +89,7 @@ public partial class forminj_tellevex:Form
 							// phase, including StartInjectorTest, repeats on each call.
 							if(Form1.fm.responso) 
 							{
+								Form1.fm.responso=false;
 								Form1.fm.panel1.Parent=Form1.fm;
 								Form1.fm.SetMeggage("");
 								StatusLabel.Text="STEP 1";
