@@ -487,7 +487,10 @@ namespace RENNOZA
 				{
 				}
 
-				this.NEW_IMA[a] = this.codice_ixdalin.GetCode();
+				if (!this.CODING_IMPOSSIBLE[a])
+				{
+					this.NEW_IMA[a] = this.codice_ixdalin.GetCode();
+				}
 			}
 			int vals = 0;
 			// 1 when the opening time is not shown, 2 when it is. It is passed as the last
