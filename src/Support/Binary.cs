@@ -50,7 +50,7 @@ namespace Support
             if (x < 0) y = (int)Math.Pow(2, bits) + x;
             else y = x;
             for (int ii = 0; ii < bits; ii += 1)
-                Data[ii] = (BitTests.IsMaskSet((byte)y, BitTests.dhs[bits - 1 - ii]) ? (byte)1 : (byte)0) > 0;
+                Data[ii] = ((y >> (bits - 1 - ii)) & 1) != 0;
             return Data;
         }
     }
