@@ -93,8 +93,7 @@ namespace RENNOZA
 				else if (!Form1.STARTTESTFREE)
 				{
 					// With nothing selected, the method returns without changing any test flag.
-					bool flag = !this.SEL_POMPA && !this.SEL_INJ1 && !this.SEL_INJ2 && !this.SEL_INJ3 && !this.SEL_INJ4 && !this.SEL_INJ5 && !this.SEL_INJ6;
-					if (flag)
+					if (!this.SEL_POMPA && !this.SEL_INJ1 && !this.SEL_INJ2 && !this.SEL_INJ3 && !this.SEL_INJ4 && !this.SEL_INJ5 && !this.SEL_INJ6)
 					{
 						return;
 					}
@@ -216,8 +215,7 @@ namespace RENNOZA
 						this.ButtonRpo2Close.BackgroundImage = Resources.dis;
 						this.GroupPilotPanel.Visible = false;
 					}
-					bool flag = Form1.datipompa.PumpType == "HP2";
-					if (flag)
+					if (Form1.datipompa.PumpType == "HP2")
 					{
 						if (Form1.DENSOEXT)
 						{
@@ -225,8 +223,7 @@ namespace RENNOZA
 						}
 						// Without DENSOEXT the Denso pilot mode is forced off, so the branch at
 						// 232 runs.
-						bool flag2 = !Form1.DENSOEXT;
-						if (flag2)
+						if (!Form1.DENSOEXT)
 						{
 							this.GroupPilotPanel.Visible = false;
 							this.PILOTA_HP2_CON_DENSO = false;
@@ -250,8 +247,7 @@ namespace RENNOZA
 							this.ButtonRpo2Open.BackgroundImage = Resources.dxp;
 							this.ButtonRpo2Close.BackgroundImage = Resources.dis;
 						}
-						bool flag3 = !this.PILOTA_HP2_CON_DENSO;
-						if (flag3)
+						if (!this.PILOTA_HP2_CON_DENSO)
 						{
 							this.gaugerpo1.Enabled = true;
 							this.ButtonRpo1Open.Enabled = true;
@@ -267,8 +263,7 @@ namespace RENNOZA
 							this.ButtonRpo2Close.BackgroundImage = Resources.dis;
 						}
 					}
-					bool flag4 = Form1.datipompa.PumpType != "SDS" && Form1.datipompa.PumpType != "HP2";
-					if (flag4)
+					if (Form1.datipompa.PumpType != "SDS" && Form1.datipompa.PumpType != "HP2")
 					{
 						this.GroupPilotPanel.Visible = false;
 						string pumpEquipment = Form1.datipompa.PumpEquipment;
@@ -435,8 +430,7 @@ namespace RENNOZA
 			}
 			// datiiniettore is indexed by the same injector number, so an out-of-range number
 			// throws here after the bits above have already been cleared.
-			bool flag = Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorType == "MNP";
-			if (flag)
+			if (Form1.datiiniettore[Form1.INIETTORE_DATESTARE].InjectorType == "MNP")
 			{
 				Form1.ASKRELE[NumericConstants.GetInt(7)] = (byte)NumericConstants.GetInt(8);
 			}
@@ -464,8 +458,7 @@ namespace RENNOZA
 				this.RPO1 = 0;
 			}
 			this.RPO2 = (int)this.gaugerpo2.LinearGauges[0].Pointers[0].Value;
-			bool flag3 = this.RPO2 < 0;
-			if (flag3)
+			if (this.RPO2 < 0)
 			{
 				this.RPO2 = 0;
 			}

@@ -127,8 +127,7 @@ namespace RENNOZA
                 {
                     // This only shows a message and does not return, so the length checks below
                     // still run and can overwrite result.
-                    bool flag = !Form1.Conn_C3I.coder_connesso;
-                    if (flag)
+                    if (!Form1.Conn_C3I.coder_connesso)
                     {
                         result = NumericConstants.GetInt(1) != 0;
                         MessageBox.Show(EmbeddedStringTable.LookupString(43771));
@@ -256,8 +255,7 @@ namespace RENNOZA
             // The ixdalin_* fields are changed in place. They must be filled again through
             // SetIxdalinValue before each call, or a second call scales them a second time.
             float Quantization = (float)this.codice_ixdalin.Quantisation;
-			bool flag6 = text == EmbeddedStringTable.LookupString(43694);
-			if (flag6)
+			if (text == EmbeddedStringTable.LookupString(43694))
 			{
 				// Float division by a zero Quantisation gives infinity or NaN instead of throwing.
 				this.ixdalin_VL /= Quantization;
@@ -266,8 +264,7 @@ namespace RENNOZA
 				this.ixdalin_EM /= Quantization;
 				this.ixdalin_VE2 /= Quantization;
 			}
-			bool flag7 = text == EmbeddedStringTable.LookupString(43691);
-			if (flag7)
+			if (text == EmbeddedStringTable.LookupString(43691))
 			{
 				int tmpmin = NumericConstants.GetInt(1);
 				int tmpem = NumericConstants.GetInt(1);
@@ -297,8 +294,7 @@ namespace RENNOZA
 			}
 			// CODING_IMPOSSIBLE stays set across calls, so once it is set, this injector is never
 			// encoded again.
-			bool flag8 = this.CODING_IMPOSSIBLE[iniettore];
-            if (flag8)
+            if (this.CODING_IMPOSSIBLE[iniettore])
             {
                 NEW_IMA[iniettore] = EmbeddedStringTable.LookupString(43671);
             }
@@ -308,8 +304,7 @@ namespace RENNOZA
 				{
 					// The cast truncates toward zero, so 3.7 is range-checked and stored as 3, and
 					// -0.5 as 0.
-					bool flag9 = this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43687)) <= (int)this.ixdalin_VL && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43687)) >= (int)this.ixdalin_VL;
-					if (flag9)
+					if (this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43687)) <= (int)this.ixdalin_VL && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43687)) >= (int)this.ixdalin_VL)
 					{
                         this.codice_ixdalin.SetData(EmbeddedStringTable.LookupString(43687), (int)this.ixdalin_VL);
 					}
@@ -320,8 +315,7 @@ namespace RENNOZA
 						this.CODING_IMPOSSIBLE[iniettore] = NumericConstants.GetInt(2) != 0;
                         NEW_IMA[iniettore] = EmbeddedStringTable.LookupString(43671);
 					}
-					bool flag10 = this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43677)) <= (int)this.ixdalin_EM && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43677)) >= (int)this.ixdalin_EM;
-					if (flag10)
+					if (this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43677)) <= (int)this.ixdalin_EM && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43677)) >= (int)this.ixdalin_EM)
 					{
                         this.codice_ixdalin.SetData(EmbeddedStringTable.LookupString(43677), (int)this.ixdalin_EM);
 					}
@@ -330,8 +324,7 @@ namespace RENNOZA
                         this.CODING_IMPOSSIBLE[iniettore] = NumericConstants.GetInt(2) != 0;
                         NEW_IMA[iniettore] = EmbeddedStringTable.LookupString(43671);
 					}
-					bool flag11 = this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43682)) <= (int)this.ixdalin_LL && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43682)) >= (int)this.ixdalin_LL;
-					if (flag11)
+					if (this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43682)) <= (int)this.ixdalin_LL && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43682)) >= (int)this.ixdalin_LL)
 					{
                         this.codice_ixdalin.SetData(EmbeddedStringTable.LookupString(43682), (int)this.ixdalin_LL);
 					}
@@ -340,8 +333,7 @@ namespace RENNOZA
                         this.CODING_IMPOSSIBLE[iniettore] = NumericConstants.GetInt(2) != 0;
                         NEW_IMA[iniettore] = EmbeddedStringTable.LookupString(43671);
 					}
-					bool flag12 = this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43672)) <= (int)this.ixdalin_VE && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43672)) >= (int)this.ixdalin_VE;
-					if (flag12)
+					if (this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43672)) <= (int)this.ixdalin_VE && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43672)) >= (int)this.ixdalin_VE)
 					{
                         this.codice_ixdalin.SetData(EmbeddedStringTable.LookupString(43672), (int)this.ixdalin_VE);
 					}
@@ -350,8 +342,7 @@ namespace RENNOZA
                         this.CODING_IMPOSSIBLE[iniettore] = NumericConstants.GetInt(2) != 0;
                         NEW_IMA[iniettore] = EmbeddedStringTable.LookupString(43671);
 					}
-					bool flag13 = this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43675)) <= (int)this.ixdalin_VE2 && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43675)) >= (int)this.ixdalin_VE2;
-					if (flag13)
+					if (this.codice_ixdalin.GetMinValue(EmbeddedStringTable.LookupString(43675)) <= (int)this.ixdalin_VE2 && this.codice_ixdalin.GetMaxValue(EmbeddedStringTable.LookupString(43675)) >= (int)this.ixdalin_VE2)
 					{
                         this.codice_ixdalin.SetData(EmbeddedStringTable.LookupString(43675), (int)this.ixdalin_VE2);
 					}
@@ -372,8 +363,7 @@ namespace RENNOZA
 				}
 			}
 			int mma;
-			bool flag15 = !this.MOSTRA_TEMPO_DI_APERTURA[iniettore];
-			if (flag15)
+			if (!this.MOSTRA_TEMPO_DI_APERTURA[iniettore])
 			{
 				mma = NumericConstants.GetInt(2);
 			}
@@ -403,8 +393,7 @@ namespace RENNOZA
             {
                 CORREZIONE_TEST1 += NumericConstants.GetInt(2);
             }
-            bool flag = CORREZIONE_TEST2 == 0;
-            if (flag)
+            if (CORREZIONE_TEST2 == 0)
             {
                 CORREZIONE_TEST2 += NumericConstants.GetInt(2);
             }
