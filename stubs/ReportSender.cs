@@ -1,4 +1,4 @@
-// Stands in for ReportSender, the maker's service that uploads the bench's usage report (Form1.3.cs,
+// Stands in for ReportSender, the maker's service that uploads the bench's usage report (Form1.Constructor.cs,
 // worker_DoWork). Its address is not in the program, so the report is kept beside the program instead.
 using System.IO;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // Stand-in for the maker's TaldavoLib library, which can't be had: the constants
-// InjectorTestForm.4.cs reads from it, with the values its comments and twins give.
+// InjectorTestForm.TestSequencing.cs reads from it, with the values its comments and twins give.
 namespace TaldavoLib
 {
     public static class common

@@ -111,7 +111,7 @@ public class BenchLinkTests
         // Under Mono the port can't be opened, so Write throws after each frame is complete:
         // the frames are read where invianextcommand builds them (ASKINJ, ASKRELE, ASKDRV).
         Call("assegnabytes");
-        Form1.ASKINJ[2] = 17;   // the length byte an injector test sets (InjectorTestForm.7.cs:104)
+        Form1.ASKINJ[2] = 17;   // the length byte an injector test sets (InjectorTestForm.PreinjectionTest.cs:104)
         Form1.PCINFO1.bit0 = true;
         Form1.comandoinviato = 0;
         Call("invianextcommand");

@@ -2,7 +2,7 @@ using System;
 using RENNOZA;
 using Xunit;
 
-// The pressure regulator the bench link runs (Form1.13.cs: SetPoint.SetValue(PRESSIONEDAOTTENERE),
+// The pressure regulator the bench link runs (Form1.SerialRequests.cs: SetPoint.SetValue(PRESSIONEDAOTTENERE),
 // then SetNewEntry(PRESSIONE_EFFETTIVA) gives the regulator byte), built as the start builds it.
 public class PidTests
 {

@@ -376,7 +376,7 @@ namespace RENNOZA
         // Test slots per injector in datitest, as Common.copiadatitest copies them (0 to 53); NUM_TESTS is the last one.
         public const int NMAXSOLUZIONIXFORMA = 54;
         public const int NUM_TESTS = NMAXSOLUZIONIXFORMA - 1;
-        // Injector-test options read by InjectorTestForm2.6.cs:58 and InjectorTestForm.4.cs:627.
+        // Injector-test options read by InjectorTestForm2.BackflowTest2.cs:58 and InjectorTestForm.TestSequencing.cs:627.
         public static bool APPLICA_RPM1000_FRA_UN_TEST;
         public static string DensoManualeSecondaFase = "DENSO";
         #endregion
@@ -410,7 +410,7 @@ namespace RENNOZA
         public static float BASETEMPI_NORMAL;
         public static float BASETEMPI_SPECIAL;
         public static float BASETEMPI;
-        // Divisor of slopes and off time in the injector frame of InjectorTestForm2.5.cs; forminj_tellevex.9.cs:72-99 writes 25.
+        // Divisor of slopes and off time in the injector frame of InjectorTestForm2.CodingPhaseAndBackflowTest.cs; forminj_tellevex.InjectorCoding.cs:72-99 writes 25.
         public const int BASETENSIONI = 25;
         #endregion
 
@@ -646,7 +646,7 @@ namespace RENNOZA
        public static int STEPS_TESTDRV_FUNCTIONALITYUP;
        public static int STEPS_TESTDRV_FUNCTIONALITYDOWN;
 
-       // Steps of the DRV file, from index 1 (Formpompa.3.cs LoadDrvFile); nothing else allocates them.
+       // Steps of the DRV file, from index 1 (Formpompa.DrvFileLoading.cs LoadDrvFile); nothing else allocates them.
        public static TESTDRV_CONTINUITY[] testdrv_continuity = new TESTDRV_CONTINUITY[11];
        public static TESTDRV_FUNCTIONALITYUP[] testdrv_functionalityup = new TESTDRV_FUNCTIONALITYUP[11];
        public static TESTDRV_FUNCTIONALITYDOWN[] testdrv_functionalitydown = new TESTDRV_FUNCTIONALITYDOWN[11];
@@ -1036,7 +1036,7 @@ namespace RENNOZA
 
         public static string overwrite_file;
 
-        // Language texts looked up by key (InjectorTestForm2.6.cs) or by number (loadlangmsg).
+        // Language texts looked up by key (InjectorTestForm2.BackflowTest2.cs) or by number (loadlangmsg).
         public static System.Resources.ResourceManager strManager = Properties.Resources.ResourceManager;
         #endregion
 
@@ -1162,7 +1162,7 @@ namespace RENNOZA
         /// 7 by 9: the first index runs 0 to 6 and the second 0 to 8. All entries start false.
         /// </summary>
         public static bool[,] TestProgrammato=new bool[7,9];
-        // Last second index of TestProgrammato the injector windows clear (InjectorTestForm2.4.cs:320 runs it to 7).
+        // Last second index of TestProgrammato the injector windows clear (InjectorTestForm2.TestSequencing.cs:320 runs it to 7).
         public const int NUMERO_INIETTORI_LINEA = 7;
         #endregion
         #endregion

@@ -726,9 +726,9 @@ namespace RENNOZA
 		}
 
 		/// <summary>
-		/// Texts InjectorTestForm.17.cs shows and compares, as the twin windows write them at the
-		/// same places: InjectorTestForm2.17.cs:127-140 and 201-292, InjectorTestForm2.16.cs:627-650,
-		/// forminj_tellevex.Designer.cs:7-107 (CanCode).
+		/// Texts InjectorTestForm.DelphiAndDensoCoding.cs shows and compares, as the twin windows write them at the
+		/// same places: InjectorTestForm2.CodingButtons.cs:127-140 and 201-292, InjectorTestForm2.CodeValidationAndEncoding.cs:627-650,
+		/// forminj_tellevex.ControlEventHandlers.cs:7-107 (CanCode).
 		/// </summary>
 		public static class GVR_HTML
 		{

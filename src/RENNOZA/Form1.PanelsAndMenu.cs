@@ -668,7 +668,7 @@ namespace RENNOZA
         // svuota filtro uscita
         public void svuotafiltroinj()
         {
-            // ultimoflux must hold at least FILTERMAX + 1 entries, the filter's length (Form1.14.cs),
+            // ultimoflux must hold at least FILTERMAX + 1 entries, the filter's length (Form1.SerialReplies.cs),
             // or this loop throws IndexOutOfRangeException.
             for (int idx = 0; idx < FILTERMAX + 1; idx++)
                 ultimoflux[idx] = 0;

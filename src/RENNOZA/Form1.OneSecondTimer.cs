@@ -421,7 +421,7 @@ namespace RENNOZA
         /// <summary>
         /// Adds this tick's reading to the chart of the running test at X = offset_axisx: injector
         /// flow on the injector windows, pump flow on Formpompa (rail pressure in the low-speed
-        /// test, which grades presrail; Formpompa.7.cs:258 picks that test by the same name) and
+        /// test, which grades presrail; Formpompa.TestControl.cs:258 picks that test by the same name) and
         /// the selected flow on Formfree. Each test's set-up leaves one series on its chart.
         /// </summary>
         private void AGGIORNA_GRAFICI()
