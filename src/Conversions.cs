@@ -6,7 +6,7 @@ static class Conversions
 
     public enum PressureControl { NO, YES }
 
-    public enum PumpDirection { CLOCKWISE }
+    public enum PumpDirection { CLOCKWISE, COUNTERCLOCKWISE }
 
     public enum RegulatorType { Rack1, STD }
 }

@@ -30,7 +30,7 @@ internal sealed class ReflectionBinder : Binder
         for (var i = 0; i < match.Length; i++)
         {
             var field = match[i];
-            if (field.FieldType.Equals(value.GetType()))
+            if (value == null ? !field.FieldType.IsValueType : field.FieldType.Equals(value.GetType()))
             {
                 output = field;
                 break;
@@ -50,6 +50,18 @@ internal sealed class ReflectionBinder : Binder
             var method = match[i];
             if (_isGeneric != method.IsGenericMethodDefinition)
                 continue;
+
+            if (_isGeneric)
+            {
+                try
+                {
+                    method = ((MethodInfo)method).MakeGenericMethod(_genericArguments);
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+            }
 
             var parameters = method.GetParameters();
             var methodMatchFound = IsMatch(parameters, args);
@@ -168,7 +180,8 @@ internal sealed class ReflectionBinder : Binder
 
         for (var methodArgumentIndex = 0; methodArgumentIndex < target.Length; methodArgumentIndex++)
         {
-            isParameterTypeMatch = target[methodArgumentIndex].ParameterType.Equals(invocationTargetArguments[methodArgumentIndex].GetType());
+            var argument = invocationTargetArguments[methodArgumentIndex];
+            isParameterTypeMatch = argument == null ? !target[methodArgumentIndex].ParameterType.IsValueType : target[methodArgumentIndex].ParameterType.Equals(argument.GetType());
 
             if (!isParameterTypeMatch)
                 break;

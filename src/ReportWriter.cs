@@ -549,7 +549,7 @@ static class ReportWriter
                 sw.WriteLine(EmbeddedStringTable.LookupString(35213), Conversions.PumpDirection.CLOCKWISE.ToString());
                 break;
             case 1:
-                sw.WriteLine(EmbeddedStringTable.LookupString(35213), Conversions.PumpDirection.CLOCKWISE.ToString());
+                sw.WriteLine(EmbeddedStringTable.LookupString(35213), Conversions.PumpDirection.COUNTERCLOCKWISE.ToString());
                 break;
         }
 

@@ -180,8 +180,14 @@ namespace RENNOZA
 			
 			
 			
+			text_SlopeUp.Text=text_SlopeUp.Text.Replace(".",separatore); 
+			text_SlopeUp.Text=text_SlopeUp.Text.Replace(",",separatore); 
+			
 			float SLOPEUP=Convert.ToSingle(Convert.ToSingle(text_SlopeUp.Text));
 			
+			
+			text_SlopeDown.Text=text_SlopeDown.Text.Replace(".",separatore); 
+			text_SlopeDown.Text=text_SlopeDown.Text.Replace(",",separatore); 
 			
 			float SLOPEDOWN=Convert.ToSingle(Convert.ToSingle(text_SlopeDown.Text));
 			
@@ -223,7 +229,9 @@ namespace RENNOZA
 		/// static settings as it goes.
 		/// </summary>
 		private void writeconfig(){
-			StreamWriter cfg=new StreamWriter(Application.StartupPath + "\\param\\icona.ini",false);
+			// The lines are gathered first and written to icona.ini once every field has parsed, so
+			// a bad entry leaves the file as it was.
+			StringWriter cfg=new StringWriter();
 			
 			// The machine radios share groupBox18, so at most one is checked. If none is checked,
 			// MACHINE keeps its previous value.
@@ -305,9 +313,13 @@ namespace RENNOZA
 			cfg.WriteLine("RDS="+textbox_kbar.Text);
 			Form1.KRDS=Convert.ToSingle(textbox_kbar.Text);
 
+			TEMPERATURE_OFFSET.Text= TEMPERATURE_OFFSET.Text.Replace(",",separatore);
+			TEMPERATURE_OFFSET.Text = TEMPERATURE_OFFSET.Text.Replace(".",separatore);
 			cfg.WriteLine("ZTEMP="+TEMPERATURE_OFFSET.Text);
 			Form1.ZTEMP=Convert.ToSingle(TEMPERATURE_OFFSET.Text);
 
+			TEMPERATURE_GAIN.Text= TEMPERATURE_GAIN.Text.Replace(",",separatore);
+			TEMPERATURE_GAIN.Text = TEMPERATURE_GAIN.Text.Replace(".",separatore);
 			cfg.WriteLine("KTEMP="+TEMPERATURE_GAIN.Text);
             Form1.KTEMP = Convert.ToSingle(TEMPERATURE_GAIN.Text);
 
@@ -319,6 +331,8 @@ namespace RENNOZA
 			cfg.WriteLine("pulser_Zero="+textBox_PRZero.Text);
 
 			Form1.Z_flow=Convert.ToInt32(textBox_PRZero.Text);
+			textBox_PRGain.Text= textBox_PRGain.Text.Replace(",",separatore);
+			textBox_PRGain.Text = textBox_PRGain.Text.Replace(".",separatore);
 			cfg.WriteLine("pulser_K="+textBox_PRGain.Text);
 			Form1.K_flow=Convert.ToSingle(textBox_PRGain.Text);
 			baratimiscelatore.Text= baratimiscelatore.Text.Replace(",",separatore);
@@ -402,6 +416,7 @@ namespace RENNOZA
 
 			
 			cfg.Close(); 
+			File.WriteAllText(Application.StartupPath + "\\param\\icona.ini", cfg.ToString());
 			Form1.SLEEP1=Convert.ToInt32(textBox_refresh.Text);
 			Form1.INVERT_MINOIL=radioButton4.Checked;
 			// The start reads the calibration file, so the values saved here go there too.

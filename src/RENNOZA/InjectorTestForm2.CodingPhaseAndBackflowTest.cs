@@ -167,18 +167,18 @@ namespace RENNOZA
                         // The voltage is sent in tenths, so 12.5 becomes 125. It fits in a byte
                         // only up to 25.5.
                         Form1.ASKINJ[9] = (byte)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].HighVoltage * 10F);
-                        // InjectionRate*83 is split in base 258, not 256, so the value is high*258
-                        // + low. For example, rate 10 gives 830, which becomes byte 10 = 3 and
-                        // byte 5 = 56.
-                        Form1.ASKINJ[10] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) / 258);
-                        Form1.ASKINJ[5] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) % 258);
+                        // InjectionRate*83 is split in base 256, so the value is high*256 + low.
+                        // For example, rate 10 gives 830, which becomes byte 10 = 3 and byte 5 =
+                        // 62.
+                        Form1.ASKINJ[10] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) / 256);
+                        Form1.ASKINJ[5] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) % 256);
                         // The time is first converted to BASETEMPI steps and then split in base
-                        // 258. For example, 600 / 2 = 300 steps, which gives byte 0 = 1 and byte
-                        // 11 = 42.
-                        Form1.ASKINJ[0] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI / 258F);
-                        Form1.ASKINJ[11] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI % 258F);
-                        Form1.ASKINJ[12] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI / 258F);
-                        Form1.ASKINJ[13] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI % 258F);
+                        // 256. For example, 600 / 2 = 300 steps, which gives byte 0 = 1 and byte
+                        // 11 = 44.
+                        Form1.ASKINJ[0] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI / 256F);
+                        Form1.ASKINJ[11] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI % 256F);
+                        Form1.ASKINJ[12] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI / 256F);
+                        Form1.ASKINJ[13] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI % 256F);
                         if (this.MOSTRA_TEMPO_DI_APERTURA[this.INIETTORE_DA_TESTARE])
                         {
                             // This runs after all the time pairs are filled, so none of the
@@ -199,18 +199,18 @@ namespace RENNOZA
                         Form1.ASKINJ[7] = 6;
                         Form1.ASKINJ[8] = 1;
                         Form1.ASKINJ[9] = (byte)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].HighVoltage * 10F);
-                        Form1.ASKINJ[10] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) / 258);
-                        Form1.ASKINJ[5] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) % 258);
-                        Form1.ASKINJ[0] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI / 258F);
-                        Form1.ASKINJ[11] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI % 258F);
+                        Form1.ASKINJ[10] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) / 256);
+                        Form1.ASKINJ[5] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) % 256);
+                        Form1.ASKINJ[0] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI / 256F);
+                        Form1.ASKINJ[11] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI % 256F);
                         if (this.MOSTRA_TEMPO_DI_APERTURA[this.INIETTORE_DA_TESTARE])
                         {
                             // SplitPair rewrites the HoldTime pair in place, through ref.
                             PairCodec.SplitPair(ref Form1.ASKINJ[0], ref Form1.ASKINJ[11]);
                         }
-                        // Sent as the complement to 258. For example, OnTime 100 with BASETEMPI 1
-                        // gives 158.
-                        Form1.ASKINJ[0x0C] = (byte)(258F - (float)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OnTime / Form1.BASETEMPI));
+                        // Sent as the complement to 256. For example, OnTime 100 with BASETEMPI 1
+                        // gives 156.
+                        Form1.ASKINJ[0x0C] = (byte)(256F - (float)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OnTime / Form1.BASETEMPI));
                         // Sent as the complement to 10. For example, OffTime 4 with BASETENSIONI 1
                         // gives 6.
                         Form1.ASKINJ[0x0D] = (byte)(10F - (float)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OffTime / Form1.BASETENSIONI));
@@ -348,12 +348,12 @@ namespace RENNOZA
                         }
                         Form1.ASKINJ[8] = 1;
                         Form1.ASKINJ[9] = (byte)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].HighVoltage * 10F);
-                        Form1.ASKINJ[10] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) / 258);
-                        Form1.ASKINJ[5] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) % 258);
-                        Form1.ASKINJ[0] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI / 258F);
-                        Form1.ASKINJ[11] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI % 258F);
-                        Form1.ASKINJ[12] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI / 258F);
-                        Form1.ASKINJ[13] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI % 258F);
+                        Form1.ASKINJ[10] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) / 256);
+                        Form1.ASKINJ[5] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) % 256);
+                        Form1.ASKINJ[0] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI / 256F);
+                        Form1.ASKINJ[11] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InRushTime / Form1.BASETEMPI % 256F);
+                        Form1.ASKINJ[12] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI / 256F);
+                        Form1.ASKINJ[13] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI % 256F);
                         if (this.MOSTRA_TEMPO_DI_APERTURA[this.INIETTORE_DA_TESTARE])
                         {
                             Form1.common.CORREGGI_CICLIMACCHINA(this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE);
@@ -369,15 +369,15 @@ namespace RENNOZA
                         Form1.ASKINJ[7] = 6;
                         Form1.ASKINJ[8] = 1;
                         Form1.ASKINJ[9] = (byte)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].HighVoltage * 10F);
-                        Form1.ASKINJ[10] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) / 258);
-                        Form1.ASKINJ[5] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) % 258);
-                        Form1.ASKINJ[0] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI / 258F);
-                        Form1.ASKINJ[11] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI % 258F);
+                        Form1.ASKINJ[10] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) / 256);
+                        Form1.ASKINJ[5] = (byte)((Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].InjectionRate * 83) % 256);
+                        Form1.ASKINJ[0] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI / 256F);
+                        Form1.ASKINJ[11] = (byte)(Form1.datitest[this.INIETTORE_DA_TESTARE, this.TEST_DA_ESEGUIRE].HoldTime / Form1.BASETEMPI % 256F);
                         if (this.MOSTRA_TEMPO_DI_APERTURA[this.INIETTORE_DA_TESTARE])
                         {
                             PairCodec.SplitPair(ref Form1.ASKINJ[0], ref Form1.ASKINJ[11]);
                         }
-                        Form1.ASKINJ[0x0C] = (byte)(258F - (float)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OnTime / Form1.BASETEMPI));
+                        Form1.ASKINJ[0x0C] = (byte)(256F - (float)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OnTime / Form1.BASETEMPI));
                         Form1.ASKINJ[0x0D] = (byte)(10F - (float)(Form1.datiiniettore[this.INIETTORE_DA_TESTARE].OffTime / Form1.BASETENSIONI));
                     }
                     // Measurement starts once only MeasurementTime is left on the countdown. The

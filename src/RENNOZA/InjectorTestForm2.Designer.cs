@@ -2535,7 +2535,7 @@ namespace RENNOZA
 			this.reportViewer1.LocalReport.EnableExternalImages = true;
 			this.reportViewer1.LocalReport.EnableHyperlinks = true;
 			this.reportViewer1.LocalReport.ReportEmbeddedResource = "RENNOZA.ReportINJ.rdlc";
-			this.reportViewer1.LocalReport.ReportPath = "C:\\Users\\operator\\Desktop\\RENNOZA.0\\RENNOZA\\REPORT_INJ.rdlc";
+			this.reportViewer1.LocalReport.ReportPath = "";
 			this.reportViewer1.Location = new Point(10, 47);
 			this.reportViewer1.Name = "reportViewer1";
 			this.reportViewer1.ShowBackButton = false;

@@ -444,7 +444,7 @@ namespace RENNOZA
 				if (RENNOZA.Form1.datiiniettore[0].Manufacturer.ToUpper() == "IXDALIN")
 				{
 					string codeType = RENNOZA.Form1.datiiniettore[0].CodeType;
-					if (codeType == "CodeST")
+					if (codeType == "8-CHAR")
 					{
 						this.injectorImageBox.BackgroundImage = RENNOZA.Properties.Resources.djd;
 					}
@@ -452,11 +452,11 @@ namespace RENNOZA
 					{
 						this.injectorImageBox.BackgroundImage = RENNOZA.Properties.Resources.dja;
 					}
-					else if (codeType == "CodeST")
+					else if (codeType == "U")
 					{
 						this.injectorImageBox.BackgroundImage = RENNOZA.Properties.Resources.djc;
 					}
-					else if (codeType == "CodeST")
+					else if (codeType == "B")
 					{
 						if (RENNOZA.Form1.datiiniettore[0].Calibration_Id != "" && RENNOZA.Form1.datiiniettore[0].Calibration_Id.Length == 2)
 						{

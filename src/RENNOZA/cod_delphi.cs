@@ -127,8 +127,8 @@ namespace RENNOZA
             applica_percentuale_test2 = (12 != 0);
             applica_percentuale_test3 = (12 != 0);
             applica_percentuale_test4 = (12 != 0);
-            // The clamps scale by CODIFICA_MASSIMA / 100, which is 9.98 with this value; a limit
-            // of 5 is written as 49.9.
+            // The clamps scale by CODIFICA_MASSIMA / 1000, which is 0.998 with this value; a
+            // limit of 300 is written as 299.4.
             CODIFICA_MASSIMA = 998;
 
             // All three arrays have seven entries, so inj and iniettore must be 0 to 6 or indexing
@@ -187,7 +187,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test1)
                 {
-                    datic2i[inj].OFF1 = MIN_O1 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF1 = MIN_O1 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -198,7 +198,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test1)
                 {
-                    datic2i[inj].OFF1 = MAX_O1 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF1 = MAX_O1 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -210,7 +210,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test1)
                 {
-                    datic2i[inj].OFF2 = MIN_O2 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF2 = MIN_O2 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -221,7 +221,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test1)
                 {
-                    datic2i[inj].OFF2 = MAX_O2 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF2 = MAX_O2 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -234,7 +234,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test2)
                 {
-                    datic2i[inj].OFF3 = MIN_O3 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF3 = MIN_O3 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -245,7 +245,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test2)
                 {
-                    datic2i[inj].OFF3 = MAX_O3 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF3 = MAX_O3 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -257,7 +257,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test2)
                 {
-                    datic2i[inj].OFF4 = MIN_O4 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF4 = MIN_O4 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -268,7 +268,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test2)
                 {
-                    datic2i[inj].OFF4 = MAX_O4 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF4 = MAX_O4 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -281,7 +281,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test3)
                 {
-                    datic2i[inj].OFF5 = MIN_O5 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF5 = MIN_O5 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -292,7 +292,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test3)
                 {
-                    datic2i[inj].OFF5 = MAX_O5 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF5 = MAX_O5 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -304,7 +304,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test3)
                 {
-                    datic2i[inj].OFF6 = MIN_O6 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF6 = MIN_O6 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -315,7 +315,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test3)
                 {
-                    datic2i[inj].OFF6 = MAX_O6 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF6 = MAX_O6 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -328,7 +328,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test4)
                 {
-                    datic2i[inj].OFF7 = MIN_O7 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF7 = MIN_O7 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -339,7 +339,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test4)
                 {
-                    datic2i[inj].OFF7 = MAX_O7 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF7 = MAX_O7 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -351,7 +351,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test4)
                 {
-                    datic2i[inj].OFF8 = MIN_O8 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF8 = MIN_O8 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -362,7 +362,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test4)
                 {
-                    datic2i[inj].OFF8 = MAX_O8 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF8 = MAX_O8 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -627,7 +627,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test1)
                 {
-                    datic2i[inj].OFF1 = MIN_O1 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF1 = MIN_O1 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -638,7 +638,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test1)
                 {
-                    datic2i[inj].OFF1 = MAX_O1 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF1 = MAX_O1 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -650,7 +650,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test1)
                 {
-                    datic2i[inj].OFF2 = MIN_O2 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF2 = MIN_O2 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -661,7 +661,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test1)
                 {
-                    datic2i[inj].OFF2 = MAX_O2 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF2 = MAX_O2 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -674,7 +674,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test2)
                 {
-                    datic2i[inj].OFF3 = MIN_O3 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF3 = MIN_O3 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -685,7 +685,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test2)
                 {
-                    datic2i[inj].OFF3 = MAX_O3 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF3 = MAX_O3 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -697,7 +697,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test2)
                 {
-                    datic2i[inj].OFF4 = MIN_O4 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF4 = MIN_O4 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -708,7 +708,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test2)
                 {
-                    datic2i[inj].OFF4 = MAX_O4 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF4 = MAX_O4 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -721,7 +721,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test3)
                 {
-                    datic2i[inj].OFF5 = MIN_O5 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF5 = MIN_O5 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -732,7 +732,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test3)
                 {
-                    datic2i[inj].OFF5 = MAX_O5 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF5 = MAX_O5 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -744,7 +744,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test3)
                 {
-                    datic2i[inj].OFF6 = MIN_O6 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF6 = MIN_O6 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -755,7 +755,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test3)
                 {
-                    datic2i[inj].OFF6 = MAX_O6 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF6 = MAX_O6 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -768,7 +768,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test4)
                 {
-                    datic2i[inj].OFF7 = MIN_O7 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF7 = MIN_O7 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -779,7 +779,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test4)
                 {
-                    datic2i[inj].OFF7 = MAX_O7 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF7 = MAX_O7 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -791,7 +791,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test4)
                 {
-                    datic2i[inj].OFF8 = MIN_O8 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF8 = MIN_O8 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {
@@ -802,7 +802,7 @@ namespace RENNOZA
             {
                 if (applica_percentuale_test4)
                 {
-                    datic2i[inj].OFF8 = MAX_O8 * (CODIFICA_MASSIMA / 100f);
+                    datic2i[inj].OFF8 = MAX_O8 * (CODIFICA_MASSIMA / 1000f);
                 }
                 else
                 {

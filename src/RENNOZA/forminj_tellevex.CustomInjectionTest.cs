@@ -54,6 +54,7 @@ namespace RENNOZA
                     }
                     DISATTIVAZIONE_TEST();
                     MessageBox.Show("CODE SCANNER NOT READY");
+                    return;
                 }
 
                 if (Form1.Conn_C3I.coder_connesso == false)
@@ -65,6 +66,7 @@ namespace RENNOZA
                     }
                     DISATTIVAZIONE_TEST();
                     MessageBox.Show("CODE SCANNER NOT CONNECTED");
+                    return;
                 }
             }
             // Each test starts at FASE_TEST 1 (StartTestClick, cooling, stop dialog): the set-up below.
@@ -183,6 +185,7 @@ namespace RENNOZA
                         // The phase advances only after the answer.
                         if (Form1.fm.responso == true)
                         {
+                            Form1.fm.responso = false;
                             Form1.fm.panel1.Parent = Form1.fm;
                             Form1.fm.SetMeggage("");
                             StatusLabel.Text = "CHANGE SPEED";

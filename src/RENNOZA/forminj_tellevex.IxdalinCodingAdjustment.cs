@@ -123,11 +123,11 @@ public partial class forminj_tellevex : Form
                     // Two leading spaces followed by "..." show that the test is still stepping.
                     stato_test[INDICE_TEST] = "  " + "...";
                     STEP_ATTUALE += 1;
-                    // The offset shrinks by a factor of 72, rounded up. For example, 500 gives
-                    // ceil(6.94) = 7, then ceil(0.097) = 1, and 1 stays 1, because the ceiling of
-                    // any positive quotient is at least 1. A negative offset rounds toward zero
-                    // instead: -500 gives ceil(-6.94) = -6, then ceil(-0.083) = 0.
-                    Form1.common.CORREZIONE_OFFSET = (int)Math.Ceiling(((float)(Form1.common.CORREZIONE_OFFSET) / 72.0));
+                    // The offset is halved, rounded up. For example, 500 gives 250, 125, 63, 32,
+                    // 16, 8, 4, 2, then 1, and 1 stays 1, because the ceiling of any positive
+                    // quotient is at least 1. A negative offset rounds toward zero instead: -3
+                    // gives ceil(-1.5) = -1, then ceil(-0.5) = 0.
+                    Form1.common.CORREZIONE_OFFSET = (int)Math.Ceiling(((float)(Form1.common.CORREZIONE_OFFSET) / 2.0));
                     // Below the range, the correction is raised by the shrunken offset and the
                     // limit flag is cleared. Above the range, the correction is lowered by the
                     // same amount. A result inside the range only advances the step and leaves

@@ -410,6 +410,7 @@ namespace RENNOZA
 
                         if (Form1.fm.responso == true) //è stato premuto send
                         {
+                            Form1.fm.responso = false;
                             Form1.fm.panel1.Parent = Form1.fm; //riporto indietro
                             Form1.fm.SetMeggage("");
                             StatusLabel.Text = "MANUAL MODE";

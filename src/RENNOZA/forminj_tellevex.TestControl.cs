@@ -8,7 +8,7 @@ namespace RENNOZA
     {
         private void StartTestClick(object a, EventArgs e)
         {
-            if ((Form1.MACHINE.ToUpper() == ("Tellevex 5" + 2)) || (Form1.MACHINE.ToUpper() == ("IXDALIN " + ' ')))
+            if ((Form1.MACHINE.ToUpper() == ("TELLEVEX 5" + 2)) || (Form1.MACHINE.ToUpper() == ("IXDALIN " + ' ')))
             {
                 // Forcing thermoregulation on here lets the check below pass.
                 Form1.TERMOREGOLAZIONE = true;
@@ -490,8 +490,8 @@ namespace RENNOZA
         }
 
         /// <summary>
-        /// Only the three listed equipment types write ASKDRV[32]. Any other type still sets
-        /// PCINFO2.bit0 but leaves that slot and corrente as they were.
+        /// Only the three listed equipment types write ASKDRV[5] (and "4 WIRES" ASKDRV[6]). Any
+        /// other type still sets PCINFO2.bit0 but leaves those slots and corrente as they were.
         /// </summary>
         private void SetPumpCurrent()
         {
@@ -503,24 +503,23 @@ namespace RENNOZA
                 // The byte cast truncates: a current of 1000 gives (88000 + 670) / 1000 = 88.67,
                 // sent as 88.
                 this.setpor = ((88 * this.corrente) + 670f) / 1000f;
-                Form1.ASKDRV[32] = (byte) this.setpor;
+                Form1.ASKDRV[5] = (byte) this.setpor;
             }
             else if (pumpEquipment == "2 WIRES")
             {
                 this.corrente = Form1.datipompa.I_RegulatorCurrentForInjTests;
                 this.setpor = ((88 * this.corrente) + 670f) / 1000f;
-                Form1.ASKDRV[32] = (byte) this.setpor;
+                Form1.ASKDRV[5] = (byte) this.setpor;
             }
             else if (pumpEquipment == "4 WIRES")
             {
                 this.corrente = Form1.datipompa.I_RegulatorCurrentForInjTests;
                 this.setpor = ((88 * this.corrente) + 670f) / 1000f;
-                Form1.ASKDRV[32] = (byte) this.setpor;
+                Form1.ASKDRV[5] = (byte) this.setpor;
                 this.corrente2 = Form1.datipompa.II_RegulatorCurrentForInjTests;
                 this.setpor = ((88 * this.corrente2) + 670f) / 1000f;
-                // 0x20 is 32, the same ASKDRV slot written just above, so with "4 WIRES" the value
-                // from the second regulator current is the one left in it.
-                Form1.ASKDRV[0x20] = (byte) this.setpor;
+                // The second regulator has the slot after the first one's.
+                Form1.ASKDRV[6] = (byte) this.setpor;
             }
         }
 

@@ -321,7 +321,7 @@ namespace RENNOZA
                 dirdafile = System.Windows.Forms.Application.StartupPath + "\\test" + "\\" +
                             InjectorFolderBox.Text + "\\" + InjectorFileList.Text;
 
-                if (dirdafile.Substring(dirdafile.Length - 1, 1) == ".T")
+                if (dirdafile.Substring(dirdafile.Length - 5, 2) == ".T")
                 {
                     estensione = ".TEST";
                 }
@@ -677,7 +677,7 @@ namespace RENNOZA
 
 
 
-                            if (Form1.datitest[0, i].Name.Substring(0, 6) == "x(i)_PL" || Form1.datitest[0, i].Name.Substring(0, 6) == "x(i)_DL")   //injector leak -> seconda riga
+                            if (Form1.datitest[0, i].Name.StartsWith("x(i)_PL") || Form1.datitest[0, i].Name.StartsWith("x(i)_DL"))   //injector leak -> seconda riga
                             {
                                 contatore = contatore + 1;
                                 CodedItemsList.Items.Add(Form1.datitest[0, i].Name);

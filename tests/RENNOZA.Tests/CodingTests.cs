@@ -56,4 +56,46 @@ public class CodingTests
         // The coding request of the slot is used up.
         Assert.False(w.CODIFICA_INJ[1]);
     }
+
+    [Fact]
+    public void DelphiCodingKeepsAnOffsetPastItsLimitJustInsideIt()
+    {
+        using InjectorTests banco = new InjectorTests();
+        InjectorTestForm2 w = banco.Finestra();
+        Form1.delphicoding = new cod_delphi();
+        Form1.datiiniettore[1].Manufacturer = "DELPHI";
+        w.CORREZIONE_TEST1 = 400;
+        w.CORREZIONE_TEST2 = w.CORREZIONE_TEST3 = w.CORREZIONE_TEST4 = 1;
+        w.CODIFICA_INJ[1] = true;
+        w.CODING_IMPOSSIBLE[1] = false;
+
+        typeof(InjectorTestForm2).GetMethod("ProcessDelphiCoding", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w, new object[] { 1 });
+
+        // The limit of 300, scaled by the 99.8 % the coder allows.
+        Assert.Equal(299.4f, Form1.delphicoding.datic2i[1].OFF1, 3);
+        Assert.True(Form1.delphicoding.CONTROLLA_CHECK(Form1.NEW_CODICE[1], 0));
+    }
+
+    [Fact]
+    public void TheCodingPhaseSplitsItsTimesIntoBytes()
+    {
+        using InjectorTests banco = new InjectorTests();
+        InjectorTestForm2 w = banco.Finestra();
+        w.INIETTORE_DA_TESTARE = 1; w.TEST_DA_ESEGUIRE = 0;
+        w.FASE_TEST = 2;
+        Form1.QUANTOMANCA = 100;
+        Form1.datiiniettore[1].InjectorType = "0";
+        Form1.datiiniettore[1].Manufacturer = "";
+        // 256 and 513 time units: high byte 1 and 2, low byte 0 and 1.
+        float basetempi = Form1.BASETEMPI;
+        Form1.BASETEMPI = 2;
+        Form1.datitest[1, 0].InRushTime = 256 * 2;
+        Form1.datitest[1, 0].HoldTime = 513 * 2;
+        w.MOSTRA_TEMPO_DI_APERTURA[1] = false;
+
+        typeof(InjectorTestForm2).GetMethod("RunCodingPhase", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w, null);
+        Form1.BASETEMPI = basetempi;
+
+        Assert.Equal(new byte[] { 1, 0, 2, 1 }, new[] { Form1.ASKINJ[0], Form1.ASKINJ[11], Form1.ASKINJ[12], Form1.ASKINJ[13] });
+    }
 }

@@ -151,6 +151,32 @@ public class MenuTests
     }
 
     [Fact]
+    public void ConfigurationSaveReadsEitherDecimalSeparator()
+    {
+        Formconfig config = Banco.Campo<Formconfig>("formconfig");
+        Form1.MACHINE = "MORELLO"; Form1.FILTERMAX = 4;
+        Banco.Call("VoceMenu4_2_Click", null, EventArgs.Empty);
+        try
+        {
+            TextBox Box(string name) => (TextBox)typeof(Formconfig).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(config);
+            string altro = config.separatore == "." ? "," : ".";
+            Box("TEMPERATURE_OFFSET").Text = "2" + altro + "5";
+            Box("TEMPERATURE_GAIN").Text = "1" + altro + "5";
+            Box("textBox_PRGain").Text = "0" + altro + "25";
+            // The test host's folder has no param folder, so only the file itself is not written.
+            Exception salva = Record.Exception(() => typeof(Formconfig).GetMethod("KbarClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, new object[] { null, EventArgs.Empty }));
+            Assert.IsType<System.IO.DirectoryNotFoundException>(salva.InnerException);
+            Assert.Equal(2.5f, Form1.ZTEMP);
+            Assert.Equal(1.5f, Form1.KTEMP);
+            Assert.Equal(0.25f, Form1.K_flow);
+        }
+        finally
+        {
+            Banco.Call("VoceMenu4_2_Click", null, EventArgs.Empty);
+        }
+    }
+
+    [Fact]
     public void LicenceDataMarksAnExpiredLicence()
     {
         Form1.formlicense = Form1.formlicense ?? new FormLicense();

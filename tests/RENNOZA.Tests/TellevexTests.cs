@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -169,5 +170,72 @@ public class TellevexTests : IDisposable
     {
         Call(w, "PrepareInjectorTest", null, EventArgs.Empty);
         Assert.False(w.INIETTORE_INSTALLATO[1]);
+    }
+
+    [Fact]
+    public void TheStartButtonAndThePhasesFollowTheBench()
+    {
+        // The TELLEVEX 52 bench turns thermoregulation on itself; a running test then takes the click.
+        Form1.MACHINE = "TELLEVEX 52";
+        Form1.TERMOREGOLAZIONE = false;
+        Form1.POMPASELEZIONATABOOL = Form1.TESTINCORSO = true;
+        Call(w, "StartTestClick", null, EventArgs.Empty);
+        Assert.True(Form1.TERMOREGOLAZIONE);
+        Form1.TESTINCORSO = false;
+
+        // A four-wire pump gets both regulator currents, each in its own slot.
+        Form1.datipompa.PumpEquipment = "4 WIRES";
+        Form1.datipompa.I_RegulatorCurrentForInjTests = 1000;
+        Form1.datipompa.II_RegulatorCurrentForInjTests = 2000;
+        Call(w, "SetPumpCurrent");
+        Assert.Equal(88, Form1.ASKDRV[5]);
+        Assert.Equal(176, Form1.ASKDRV[6]);
+        Form1.datipompa.PumpEquipment = "";
+
+        // On the HDEP222 bench each test waits for its own answer to the speed prompt.
+        Scegli("DEMO.test", false);
+        Form1.MACHINE = "HDEP222";
+        Form1.fm.responso = true;
+        Call(w, "StartTestClick", null, EventArgs.Empty);
+        Banco.Call("timer1_Tick", null, EventArgs.Empty);
+        Assert.Equal(2, w.FASE_TEST);
+        Assert.False(Form1.fm.responso);
+    }
+
+    [Fact]
+    public void TheCodingSearchHalvesItsStep()
+    {
+        w.INIETTORE_DA_TESTARE = 1; w.TEST_DA_ESEGUIRE = 0; w.INDICE_TEST = 0;
+        w.stato_test = new string[1];
+        w.RISULTATO_TEST[1, 0] = 10;
+        w.ottimalemin = 20; w.ottimalemax = 30;
+        w.STEP_ATTUALE = 0; w.CORREZIONE_ATTUALE = 0;
+        Form1.common.delphi_p1_positivo = 500;
+        Call(w, "AdjustCodingTest", "Inj. 1");
+        Call(w, "AdjustCodingTest", "Inj. 1");
+        Assert.Equal(250 + 125, w.CORREZIONE_ATTUALE);
+    }
+
+    [Fact]
+    public void AnUpperCaseTestFileAndItsLeakTestsAreTakenAsSuch()
+    {
+        // An upper-case .TEST file allows corrections of 1 to 30.
+        string cartella = Path.Combine(Path.GetTempPath(), "tellevex-TEST");
+        Directory.CreateDirectory(cartella);
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test", "DEMO", "DEMO.test"), Path.Combine(cartella, "DEMO.TEST"), true);
+        ComboBox cartelle = Campo<ComboBox>(w, "InjectorFolderBox");
+        cartelle.Items.Add(string.Concat(System.Linq.Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + cartella);
+        cartelle.SelectedIndex = 0;
+        ListBox files = Campo<ListBox>(w, "InjectorFileList");
+        files.Items.Clear();
+        files.Items.Add("DEMO.TEST");
+        files.SelectedIndex = 0;
+        // A leak test and a step with a short name, as a file may hold them.
+        Form1.datitest[0, 40].Name = "x(i)_PL1";
+        Form1.datitest[0, 41].Name = "PL";
+        Form1.datitest[0, 40].SettedPressure = Form1.datitest[0, 41].SettedPressure = 100;
+        Call(w, "PrepareInjectorTest", null, EventArgs.Empty);
+        Assert.Equal("ADJUSTMENT [Code+/-X   X = 1 to 30]", Campo<Label>(w, "CodeLabel").Text);
+        Assert.Contains("x(i)_PL1", Campo<CheckedListBox>(w, "CodedItemsList").Items.Cast<object>());
     }
 }
