@@ -224,7 +224,7 @@ public class TellevexTests : IDisposable
         Directory.CreateDirectory(cartella);
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test", "DEMO", "DEMO.test"), Path.Combine(cartella, "DEMO.TEST"), true);
         ComboBox cartelle = Campo<ComboBox>(w, "InjectorFolderBox");
-        cartelle.Items.Add(string.Concat(System.Linq.Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + cartella);
+        cartelle.Items.Add(Banco.Accanto(cartella));
         cartelle.SelectedIndex = 0;
         ListBox files = Campo<ListBox>(w, "InjectorFileList");
         files.Items.Clear();
