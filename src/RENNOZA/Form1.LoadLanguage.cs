@@ -29,9 +29,9 @@ namespace RENNOZA
         private void Leggelingua()
         {
             // The Jet 4.0 OLE DB provider is 32-bit only, so the process must run as 32-bit. The
-            // relative Data Source resolves against the current working directory. LINGUA is the
+            // database is the one in the program's folder. LINGUA is the
             // database password here and also the key that controllalingua matches.
-            OleDbConnection mySqlFConn = new OleDbConnection("provider=Microsoft.Jet.OLEDB.4.0;Data Source=prodotti.mdb;Persist Security Info=False;Jet OLEDB:Database Password=" + LINGUA +";");
+            OleDbConnection mySqlFConn = new OleDbConnection("provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\prodotti.mdb;Persist Security Info=False;Jet OLEDB:Database Password=" + LINGUA +";");
             OleDbCommand mySqlCmd , cmd;
             OleDbDataReader mySqlRead, mySqlReadazienda;
             // This one connection serves every query below. Each reader must be closed before the

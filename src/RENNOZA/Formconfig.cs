@@ -359,6 +359,7 @@ namespace RENNOZA
 			{
 				cfg.WriteLine("INVERTER_KEB=FALSE");
 			}
+			Form1.INVERTER_KEB=radiobutton_inverterKeb.Checked;
 
             text_temp.Text = text_temp.Text.Replace(",", separatore);
             text_temp.Text = text_temp.Text.Replace(".", separatore);
@@ -491,12 +492,10 @@ namespace RENNOZA
                         break;
                     }
 			}
-			// "N" shows two decimals, so 0.832 appears as "0.83", and that is what a later save
-			// reads back.
-			text_Kp.Text=  Form1.PID_P.ToString("N");
-			text_Ti.Text=  Form1.PID_I.ToString("N");
-			text_Td.Text=  Form1.PID_D.ToString("N");
-			text_Ts.Text=  Form1.PID_T.ToString("N");
+			text_Kp.Text=  Form1.PID_P.ToString();
+			text_Ti.Text=  Form1.PID_I.ToString();
+			text_Td.Text=  Form1.PID_D.ToString();
+			text_Ts.Text=  Form1.PID_T.ToString();
 			
 			text_SlopeUp.Text=  Form1.PID_SLOPEUP.ToString();
 			text_SlopeDown.Text=  Form1.PID_SLOPEDOWN.ToString();

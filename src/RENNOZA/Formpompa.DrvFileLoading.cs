@@ -304,7 +304,7 @@ namespace RENNOZA
 			// rows match, the last one wins.
 			this.fileanimazione = defaultAnimation;
 
-			string dataSource = "ANIMAZIONE.mdb";
+			string dataSource = defaultAnimation;
 			string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + dataSource;
 			OleDbConnection connection = new OleDbConnection(connectionString);
 			string query = "SELECT * FROM ANIMAZIONE";

@@ -131,7 +131,7 @@ public class MenuTests
     {
         Formconfig config = Banco.Campo<Formconfig>("formconfig");
         Form1.MACHINE = "MORELLO"; Form1.FILTERMAX = 4;
-        Form1.R0 = 80; Form1.G = 3;
+        Form1.R0 = 80; Form1.G = 3; Form1.PID_P = 1234.567f;
         Banco.Call("VoceMenu4_2_Click", null, EventArgs.Empty);
         try
         {
@@ -139,6 +139,7 @@ public class MenuTests
             TextBox Box(string name) => (TextBox)typeof(Formconfig).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(config);
             Assert.Equal("80", Box("textBox_ro").Text);
             Assert.Equal("3", Box("textBox_gravity").Text);
+            Assert.Equal(Form1.PID_P, Convert.ToSingle(config.text_Kp.Text));
             // MORELLO has no radio of its own: none stays checked, so a save keeps the bench.
             foreach (Control radio in config.groupBox18.Controls)
                 Assert.False(radio is RadioButton && ((RadioButton)radio).Checked, radio.Name);
@@ -163,12 +164,15 @@ public class MenuTests
             Box("TEMPERATURE_OFFSET").Text = "2" + altro + "5";
             Box("TEMPERATURE_GAIN").Text = "1" + altro + "5";
             Box("textBox_PRGain").Text = "0" + altro + "25";
+            Form1.INVERTER_KEB = true;
+            ((RadioButton)typeof(Formconfig).GetField("radiobutton_inverterZircon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(config)).Checked = true;
             // The test host's folder has no param folder, so only the file itself is not written.
             Exception salva = Record.Exception(() => typeof(Formconfig).GetMethod("KbarClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, new object[] { null, EventArgs.Empty }));
             Assert.IsType<System.IO.DirectoryNotFoundException>(salva.InnerException);
             Assert.Equal(2.5f, Form1.ZTEMP);
             Assert.Equal(1.5f, Form1.KTEMP);
             Assert.Equal(0.25f, Form1.K_flow);
+            Assert.False(Form1.INVERTER_KEB);
         }
         finally
         {
